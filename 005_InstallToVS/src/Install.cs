@@ -326,8 +326,9 @@ namespace InstallToVS
 
 		private static void AddAssembly(XmlElement node, string assemblyName, bool remove)
 		{
-			foreach(XmlNode child in node.ChildNodes)
+			for(int i = node.ChildNodes.Count - 1; i >= 0; --i)
 			{
+				XmlNode child = node.ChildNodes[i];
 				try
 				{
 					XmlElement element = child as XmlElement;
@@ -339,9 +340,6 @@ namespace InstallToVS
 						// entry for any version or key of the same assembly is removed.
 						if(strings[0] == assemblyName.Split(',')[0])
 						{
-							// Removing the current child while iterating with foreach on
-							// ChildNodes can end the loop early or skip the next node, so
-							// duplicate entries may survive.
 							node.RemoveChild(element);
 						}
 					}
