@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Xml;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>The installer (005, with 002) run through its own Main on a temporary tree.</summary>
+  public class InstallerTests : IDisposable
+  {
+    static readonly string[] Libraries = {
+      "GarteTo.Framework", "GarteTo.Framework.Connectivity", "GarteTo.Framework.Export", "GarteTo.Framework.Model",
+      "GarteTo.Reporting", "GarteTo.Reporting.Export.CSV", "GarteTo.Reporting.Export.ExcelXML", "GarteTo.Reporting.Export.HTML",
+      "GarteTo.Reporting.Export.RTF", "GarteTo.Reporting.Export.Excel", "GarteTo.Reporting.Export.PDF", "GarteTo.Reporting.Web",
+      "GarteTo.Reporting.Web.WebReportViewer", "GarteTo.Writers.Excel", "GarteTo.Writers.Pdf", "GarteTo.Writers.Flash",
+      "GarteTo.Writers.Svg", "GarteTo.Instrumentation", "GarteTo.Instrumentation.Web", "GarteTo.Olap", "GarteTo.Charts" };
+
+    static readonly string BinFolder = MakeLibraries();
+    readonly string root = Path.Combine(Path.GetTempPath(), "installer-" + Guid.NewGuid().ToString("N"));
+    readonly string windows, config;
+
+    public InstallerTests()
+    {
+      windows = Path.Combine(root, "windows");
+      Directory.CreateDirectory(Path.Combine(root, "suite", "Bin"));
+      foreach (string file in Directory.GetFiles(BinFolder))
+        File.Copy(file, Path.Combine(root, "suite", "Bin", Path.GetFileName(file)));
+      string configFolder = Path.Combine(windows, "Microsoft.NET", "Framework", string.Format("v{0}.{1}.{2}", Environment.Version.Major, Environment.Version.Minor, Environment.Version.Build), "CONFIG");
+      Directory.CreateDirectory(configFolder);
+      config = Path.Combine(configFolder, "machine.config");
+      File.WriteAllText(config, "<configuration><system.web><compilation><assemblies><add assembly=\"mscorlib\"/><add assembly=\"GarteTo.Olap, Version=1.0.0.0\"/></assemblies></compilation></system.web></configuration>");
+      Environment.SetEnvironmentVariable("IIS_METABASE", Path.Combine(root, "metabase.txt"));
+      Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(root, "eventlog"));
+    }
+
+    public void Dispose()
+    {
+      Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+      Directory.Delete(root, true);
+    }
+
+    /// <summary>Real assemblies under the library names, version 2.5, made once.</summary>
+    static string MakeLibraries()
+    {
+      string folder = Path.Combine(Path.GetTempPath(), "installer-libraries-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(folder);
+      foreach (string name in Libraries)
+      {
+        AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(name) { Version = new Version(2, 5, 0, 0) }, AssemblyBuilderAccess.Save, folder);
+        builder.DefineDynamicModule(name, name + ".dll");
+        builder.Save(name + ".dll");
+      }
+      return folder;
+    }
+
+    void Run(string mode, string generateApps = "x")
+    {
+      Type install = Type.GetType("InstallToVS.Install, InstallToVS", true);
+      install.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { mode, Path.Combine(root, "suite") + "/", generateApps, windows } });
+    }
+
+    string[] Entries()
+    {
+      XmlDocument document = new XmlDocument();
+      document.Load(config);
+      return document.SelectNodes("//assemblies/add/@assembly").Cast<XmlNode>().Select(a => a.Value).ToArray();
+    }
+
+    string[] Copies(string folder)
+    {
+      return Directory.GetFiles(Path.Combine(root, "suite", "Samples", folder)).Select(Path.GetFileName).ToArray();
+    }
+
+    [Fact]
+    public void InstallCopiesLibrariesAndRegistersThemInTheConfig()
+    {
+      Run("i");
+
+      Assert.Equal(16, Copies("Report Sharp-Shooter/CSharp/WebDemo/Bin").Length);
+      Assert.Equal(16, Copies("Report Sharp-Shooter/VisualBasic/WebPublishVB/bin").Length);
+      Assert.Equal(7, Copies("Instrumentation ModelKit/VisualBasic/WebDemo/bin").Length);
+      Assert.True(File.Exists(config + ".backup"));
+      string[] entries = Entries();
+      Assert.Equal(21, entries.Length);
+      Assert.Contains("GarteTo.Olap, Version=2.5.0.0, Culture=neutral, PublicKeyToken=null", entries);
+      Assert.DoesNotContain("GarteTo.Olap, Version=1.0.0.0", entries);
+    }
+
+    [Fact]
+    public void UninstallDeletesCopiesAndEntriesButKeepsFolders()
+    {
+      Run("i");
+      Run("r");
+
+      Assert.Empty(Copies("Report Sharp-Shooter/CSharp/WebDemo/Bin"));
+      Assert.Empty(Copies("Instrumentation ModelKit/CSharp/WebDemo/bin"));
+      Assert.Equal(new[] { "mscorlib" }, Entries());
+
+      Run("i");
+      Run("i", "");
+      Assert.Equal(new[] { "mscorlib" }, Entries());
+    }
+
+    [Fact]
+    public void VirtualFoldersAreCreatedAndDeletedInTheMetabase()
+    {
+      Run("i");
+      string metabase = File.ReadAllText(Path.Combine(root, "metabase.txt"));
+      Assert.Contains("[IIS://localhost/W3SVC/1/Root/GarteToRSSWebPublishVB] IIsWebVirtualDir", metabase);
+      Assert.Contains("Path=" + Path.Combine(Path.Combine(root, "suite") + "/", @"Samples\Report Sharp-Shooter\VisualBasic\WebPublishVB"), metabase);
+      Assert.Equal(6, metabase.Split('\n').Count(l => l.StartsWith("AppIsolated=")));
+
+      Run("r");
+      Assert.DoesNotContain("GarteTo", File.ReadAllText(Path.Combine(root, "metabase.txt")));
+    }
+
+    [Fact]
+    public void ToolboxStepsLogTheirErrors()
+    {
+      Run("r");
+
+      string[] log = Directory.GetFiles(Path.Combine(root, "eventlog", "Application")).Select(File.ReadAllText).ToArray();
+      Assert.Contains(log, entry => entry.Contains(".NET ModelKit Suite") && entry.Contains("installer.UninstallControl(libraries);"));
+    }
+
+    [Fact]
+    public void AddAssemblyReplacesEveryEntryOfTheSameSimpleName()
+    {
+      XmlDocument document = new XmlDocument();
+      document.LoadXml("<assemblies><add assembly=\"GarteTo.Reporting, Version=1.0\"/><add assembly=\"GarteTo.Reporting, Version=1.5\"/><add assembly=\"GarteTo.Reporting.Web\"/><add assembly=\"GarteTo.Reporting\"/></assemblies>");
+      MethodInfo addAssembly = Type.GetType("InstallToVS.Install, InstallToVS", true).GetMethod("AddAssembly", BindingFlags.Static | BindingFlags.NonPublic);
+
+      addAssembly.Invoke(null, new object[] { document.DocumentElement, "GarteTo.Reporting, Version=2.5", false });
+      Assert.Equal("<assemblies><add assembly=\"GarteTo.Reporting.Web\" /><add assembly=\"GarteTo.Reporting, Version=2.5\" /></assemblies>", document.OuterXml);
+
+      addAssembly.Invoke(null, new object[] { document.DocumentElement, "GarteTo.Reporting, Version=2.5", true });
+      Assert.Equal("<assemblies><add assembly=\"GarteTo.Reporting.Web\" /></assemblies>", document.OuterXml);
+    }
+  }
+}
