@@ -47,6 +47,8 @@ namespace Tests
     {
       string folder = Path.Combine(Path.GetTempPath(), "installer-libraries-" + Guid.NewGuid().ToString("N"));
       Directory.CreateDirectory(folder);
+      foreach (AssemblyName reference in typeof(InstallerTests).Assembly.GetReferencedAssemblies())
+        Assembly.Load(reference);
       foreach (string name in Libraries)
       {
         AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(name) { Version = new Version(2, 5, 0, 0) }, AssemblyBuilderAccess.Save, folder);
