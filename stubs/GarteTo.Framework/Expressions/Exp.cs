@@ -6,14 +6,15 @@
 // - literals: numbers (invariant culture; a `px` or `cm` suffix converts to the model's document units,
 //   1/300 inch: 1px = 3.125, 1cm = 118.11), strings in '…' or "…", vectors [x, y] (a System.Drawing.PointF);
 // - identifiers, resolved case-insensitively against the context: an IExpressionContext first, else
-//   DataRow / DataRowView columns, IDictionary keys, public properties and fields of the object;
+//   DataRow / DataRowView columns, IDictionary keys, public properties and fields of the object
+//   (an IExpressionContext gets the name as written and matches it case-insensitively itself);
 // - member access and method calls on values by reflection (OrderDate.Year, Slider1.GetPosition(0).X);
 //   a method that the value lacks is called as the function of that name with the value first
 //   ([175px, 0].Rotate(angle) is rotate([175px, 0], angle));
 // - operators, loosest first: not, comparison (= != <> < > <= >=), & (string concatenation), + -, * / %,
 //   unary -; arithmetic is done in double, on numbers and on vectors (PointF, SizeF, Point, Size);
 //   a null operand gives null;
-// - functions: if, switch, format, abs, not, sin, cos, tan, getYear, getMonth, getQuarter, toUpper, rotate;
+// - functions: if, switch, format, abs, sin, cos, tan, getYear, getMonth, getQuarter, toUpper, rotate;
 //   a call looks first for an IFunction that the IExpressionContext gives under the function's name
 //   (the instrument's r() and a()), then for one registered with BuiltInFunctions.RegisterFunction,
 //   then for the built-ins. Names of functions are case-insensitive.
@@ -85,7 +86,6 @@ namespace GarteTo.Framework.Expressions
 				case "sin": Count(name, v, 1); return v[0] == null ? null : (object)Math.Sin(Exp.ToDouble(v[0]));
 				case "cos": Count(name, v, 1); return v[0] == null ? null : (object)Math.Cos(Exp.ToDouble(v[0]));
 				case "tan": Count(name, v, 1); return v[0] == null ? null : (object)Math.Tan(Exp.ToDouble(v[0]));
-				case "not": Count(name, v, 1); return !Exp.IsTrue(v[0]);
 				case "format":
 					Count(name, v, 2);
 					var formattable = v[0] as IFormattable;
@@ -142,8 +142,7 @@ namespace GarteTo.Framework.Expressions
 
 		internal static double ToDouble(object v)
 		{
-			if (v is string) return double.Parse((string)v, CultureInfo.InvariantCulture);
-			return Convert.ToDouble(v, CultureInfo.InvariantCulture);
+			return (double)AtomExp.CastType(v, typeof(double));
 		}
 
 		internal static PointF ToVector(object v)
@@ -294,10 +293,13 @@ namespace GarteTo.Framework.Expressions
 			var values = new object[args.Length];
 			for (int i = 0; i < args.Length; i++) values[i] = args[i].Evaluate(context);
 			if (obj == null) return null;
+			bool named = false;
 			foreach (var m in obj.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static))
 			{
 				var ps = m.GetParameters();
-				if (ps.Length != values.Length || !string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase)) continue;
+				if (!string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase)) continue;
+				named = true;
+				if (ps.Length != values.Length) continue;
 				var converted = new object[ps.Length];
 				try
 				{
@@ -306,6 +308,7 @@ namespace GarteTo.Framework.Expressions
 				catch (Exception) { continue; }
 				return m.Invoke(m.IsStatic ? null : obj, converted);
 			}
+			if (named) throw new ExpressionException(obj.GetType().Name + "." + name + " does not take these arguments");
 			var all = new object[values.Length + 1];
 			all[0] = obj;
 			values.CopyTo(all, 1);
@@ -359,7 +362,6 @@ namespace GarteTo.Framework.Expressions
 			}
 			if (a == null || b == null) return null;
 			if (IsVector(a) || IsVector(b)) return Vector(a, b);
-			if (op == "+" && (a is string || b is string)) return ToText(a) + ToText(b);
 			double x = ToDouble(a), y = ToDouble(b);
 			switch (op)
 			{
