@@ -1,8 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Reflection.Emit;
 using System.Xml;
 using Xunit;
 
@@ -32,36 +32,47 @@ namespace Tests
       Directory.CreateDirectory(configFolder);
       config = Path.Combine(configFolder, "machine.config");
       File.WriteAllText(config, "<configuration><system.web><compilation><assemblies><add assembly=\"mscorlib\"/><add assembly=\"GarteTo.Olap, Version=1.0.0.0\"/></assemblies></compilation></system.web></configuration>");
-      Environment.SetEnvironmentVariable("IIS_METABASE", Path.Combine(root, "metabase.txt"));
-      Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(root, "eventlog"));
     }
 
     public void Dispose()
     {
-      Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
       Directory.Delete(root, true);
     }
 
-    /// <summary>Real assemblies under the library names, version 2.5, made once.</summary>
+    /// <summary>
+    /// Real assemblies under the library names, version 2.5, made once by the compiler in its own
+    /// process, so that none of them stands in this process beside the stand-ins of the same name.
+    /// </summary>
     static string MakeLibraries()
     {
       string folder = Path.Combine(Path.GetTempPath(), "installer-libraries-" + Guid.NewGuid().ToString("N"));
       Directory.CreateDirectory(folder);
-      foreach (AssemblyName reference in typeof(InstallerTests).Assembly.GetReferencedAssemblies())
-        Assembly.Load(reference);
+      string source = Path.Combine(folder, "version.cs");
+      File.WriteAllText(source, "[assembly: System.Reflection.AssemblyVersion(\"2.5.0.0\")]");
       foreach (string name in Libraries)
-      {
-        AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(name) { Version = new Version(2, 5, 0, 0) }, AssemblyBuilderAccess.Save, folder);
-        builder.DefineDynamicModule(name, name + ".dll");
-        builder.Save(name + ".dll");
-      }
+        Execute("mcs", string.Format("-target:library -out:\"{0}\" \"{1}\"", Path.Combine(folder, name + ".dll"), source));
+      File.Delete(source);
       return folder;
     }
 
+    static void Execute(string program, string arguments)
+    {
+      using (Process process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false }))
+        process.WaitForExit();
+    }
+
+    /// <summary>The installer as a user starts it, with the metabase and event log in the temporary tree.</summary>
     void Run(string mode, string generateApps = "x")
     {
-      Type install = Type.GetType("InstallToVS.Install, InstallToVS", true);
-      install.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { mode, Path.Combine(root, "suite") + "/", generateApps, windows } });
+      ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}/\" \"{3}\" \"{4}\"",
+        Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InstallToVS.exe"), mode, Path.Combine(root, "suite"), generateApps, windows)) { UseShellExecute = false };
+      start.EnvironmentVariables["IIS_METABASE"] = Path.Combine(root, "metabase.txt");
+      start.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + Path.Combine(root, "eventlog");
+      using (Process process = Process.Start(start))
+      {
+        process.WaitForExit();
+        Assert.Equal(0, process.ExitCode);
+      }
     }
 
     string[] Entries()
