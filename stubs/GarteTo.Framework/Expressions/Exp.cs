@@ -138,7 +138,7 @@ namespace GarteTo.Framework.Expressions
 			return false;
 		}
 
-		internal static bool IsVector(object v) { return v is PointF || v is SizeF || v is Point || v is Size; }
+		internal static bool IsVector(object v) { return v is PointF || v is SizeF || v is Point || v is Size || v is GarteTo.Framework.Drawing.Vector; }
 
 		internal static double ToDouble(object v)
 		{
@@ -151,6 +151,7 @@ namespace GarteTo.Framework.Expressions
 			if (v is SizeF) return new PointF(((SizeF)v).Width, ((SizeF)v).Height);
 			if (v is Point) return (Point)v;
 			if (v is Size) return new PointF(((Size)v).Width, ((Size)v).Height);
+			if (v is GarteTo.Framework.Drawing.Vector) return new PointF((float)((GarteTo.Framework.Drawing.Vector)v).X, (float)((GarteTo.Framework.Drawing.Vector)v).Y);
 			throw new ExpressionException("'" + v + "' is not a vector");
 		}
 
