@@ -267,6 +267,11 @@ namespace GarteTo.Charts.Windows.Forms
 		/// <summary>Prints the chart's picture on the printer the user picks.</summary>
 		public void PrintDialog()
 		{
+			if (PrinterSettings.InstalledPrinters.Count == 0)
+			{
+				MessageBox.Show(this, "No printers are installed.", "Print", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
 			using (PrintDocument document = CreatePrintDocument())
 			using (System.Windows.Forms.PrintDialog dialog = new System.Windows.Forms.PrintDialog())
 			{

@@ -272,7 +272,7 @@ namespace GarteTo.Framework.Serialization
 				{
 					DesignerSerializationVisibilityAttribute visibility = (DesignerSerializationVisibilityAttribute)Attribute.GetCustomAttribute(property, typeof(DesignerSerializationVisibilityAttribute));
 					if (property.CanRead && property.GetIndexParameters().Length == 0 && (visibility == null || visibility.Visibility != DesignerSerializationVisibility.Hidden)
-						&& property.DeclaringType.Namespace != null && !property.DeclaringType.Namespace.StartsWith("System") && FindProperty(type, property.Name) == property)
+						&& property.DeclaringType.Namespace != null && !property.DeclaringType.Namespace.StartsWith("System") && FindProperty(type, property.Name).DeclaringType == property.DeclaringType)
 						yield return property;
 				}
 			}
