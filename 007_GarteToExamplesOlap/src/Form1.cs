@@ -258,12 +258,14 @@ namespace GarteTo.Examples.Olap
                 "if cell content starts with assigned substring." 
                 );
 
+            /* Left out until its sample class comes in (issue 9).
             AddNode("Custom cell drawing",  
                 typeof(CustomCellDrawing.CustomCellDrawingControl), groupNode,
                 "This example demonstrates how to specify custom drawing for some table cells. " +
                 "If fact value represents percentage, pie chart is drawn in the cell. Icon is " + 
                 "drawn for dimension cells which correspond to the total." 
                 );
+            */
           
             groupNode = AddNode("Data sources", null, null, "This group of examples demonstrates how to use " + 
                 "different data sources for OLAP Cube.");
@@ -300,14 +302,17 @@ namespace GarteTo.Examples.Olap
                 "effect when pivot table recalculation occurs. "
                 ); 
             
+            /* Left out until its sample class comes in (issue 9).
             AddNode("DataCubeView use",
                 typeof(DataCubeView.DataCubeViewControl), groupNode,
                 "This example shows how to get data cube slice by any dimension."
                 );
+            */
 
             groupNode = AddNode("Expressions use", null, null, 
                 "This group of examples demonstrates expressions use capabilities.");
 
+            /* Left out until its sample class comes in (issue 9).
             AddNode("Expressions",  
                 typeof(Expressions.ExpressionsControl), groupNode,
                 "Special expression language used in OLAP ModelKit performs an unmatched " + 
@@ -316,20 +321,26 @@ namespace GarteTo.Examples.Olap
                 "expressions. The field indicated in the facts table represents the total sum " + 
                 "taking into account the amount of purchased goods, its price and discount." 
                 );
+            */
 
+            /* Left out until its sample class comes in (issue 9).
             AddNode("Time span", typeof(TimeSpan.TimeSpanControl), groupNode,
                 "This example shows how to use functions of date in expressions. Purchase and " + 
                 "sale dates are grouped here in different periods of time with help of an expression. " + 
                 "Please pay attention to the fields expressions for Y dimension." 
                 ); 
+            */
 
+            /* Left out until its sample class comes in (issue 9).
             AddNode("Grouping via expresions",
                 typeof(GroupingViaExpressions.GroupingViaExpressionsControl), groupNode,
                 "This example demonstrates grouping of product units values. The grouping is carried " + 
                 "out by the first letters of the value. SubString() string function is used for " + 
                 "grouping in Product Group field."
                 );
+            */
             
+            /* Left out until its sample class comes in (issue 9).
             AddNode("Custom function", typeof(CustomFunction.CustomFunctionControl), groupNode, 
                 "Expression language in OLAP ModelKit allows a user to define and " + 
                 "use custom functions. This ability is shown in this example. ConvertCurency() " + 
@@ -337,6 +348,7 @@ namespace GarteTo.Examples.Olap
                 "from one currency into another. As a result, product price is given in four " +
                 "different currencies in the table."
                 );
+            */
 
             groupNode = AddNode("Other features", null, null,
                 "Other OLAP ModelKit features.");
@@ -356,6 +368,7 @@ namespace GarteTo.Examples.Olap
                 "ModelKit package."
                 );
 
+            /* Left out until its sample class comes in (issue 9).
             AddNode("CustomGrouping",  
                 typeof(CustomGrouping.CustomGroupingControl), groupNode,
                 "This example demonstrates how to design pivot table groups. Purchasing countries " + 
@@ -364,7 +377,9 @@ namespace GarteTo.Examples.Olap
                 "is necessary to select Group settings option after the right click on the Part of " + 
                 "world field title."
                 );
+            */
 
+            /* Left out until its sample class comes in (issue 9).
             AddNode("CustomAggregation", 
                 typeof(CustomAggregation.CustomAggregationControl), groupNode, 
                 "OLAP ModelKit features abundance of imbedded aggregate functions. In addition, the " +
@@ -372,12 +387,15 @@ namespace GarteTo.Examples.Olap
                 "create Custom aggregate function which returns the number of elements having value " +
                 "that is greater than specified one."
                 );
+            */
             
             groupNode = AddNode("Using with charts", null, null,
                 "Using OLAP ModelKit features with charts.");
 
+            /* Left out until the Charts stand-in comes in.
             AddNode("Using charts", typeof (UsingWithChart.ChartsExample), groupNode,
                 "This example demonstrates the use of data cube as a data source for charts.");
+            */
 
             // All groups start expanded, so every sample is visible at startup.
             treeView1.ExpandAll();

@@ -170,7 +170,8 @@ namespace GarteTo.Examples.Olap.BusinessObjects
 
 			// The path is set first because the file list is read back from the text box; GetFiles
 			// lists only the folder's own files, not subfolders.
-			this.pathTextBox.Text = Environment.SystemDirectory;
+			// Mono has no system folder (""): the runtime's folder stands in for it there.
+			this.pathTextBox.Text = Environment.SystemDirectory != "" ? Environment.SystemDirectory : System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory();
 			this.filesDataCube.DataSource = (new DirectoryInfo(this.pathTextBox.Text)).GetFiles();
 			this.filesDataCube.RaiseDataCubeChanged();
 		}

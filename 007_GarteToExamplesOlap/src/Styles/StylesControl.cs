@@ -371,10 +371,11 @@ namespace GarteTo.Examples.Olap.Styles
             {
                 stylesListBox.Items.Add(new NamedValue(style.Name, style));
             }
-            // This fires SelectedIndexChanged before sorting, so the first style in GetStyles
-            // order replaces the sheet from the layout. With no styles, index 0 throws.
-            stylesListBox.SelectedIndex = 0;
+            // Sorted before selecting, so the highlighted first name is the style that
+            // SelectedIndexChanged applies in place of the sheet from the layout. With no styles,
+            // index 0 throws.
             stylesListBox.Sorted = true;
+            stylesListBox.SelectedIndex = 0;
         }
 
         /// <summary>
