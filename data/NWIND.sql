@@ -6,7 +6,7 @@ CREATE TABLE Suppliers (SupplierID INTEGER PRIMARY KEY, CompanyName TEXT, City T
 CREATE TABLE Products (ProductID INTEGER PRIMARY KEY, ProductName TEXT, SupplierID INTEGER, CategoryID INTEGER);
 CREATE TABLE Customers (CustomerID TEXT PRIMARY KEY, Country TEXT, Region TEXT);
 CREATE TABLE Orders (OrderID INTEGER PRIMARY KEY, CustomerID TEXT, OrderDate DATETIME);
-CREATE TABLE [Order Details] (OrderID INTEGER, ProductID INTEGER, UnitPrice REAL, Quantity SMALLINT, Discount REAL);
+CREATE TABLE [Order Details] (OrderID INTEGER, ProductID INTEGER, UnitPrice DOUBLE, Quantity SMALLINT, Discount DOUBLE);
 INSERT INTO Categories VALUES (1, 'Beverages'), (2, 'Condiments'), (3, 'Confections'), (4, 'Dairy Products'), (5, 'Seafood');
 INSERT INTO Suppliers VALUES
   (1, 'Exotic Liquids', 'London', 'UK'),

@@ -2,8 +2,8 @@
 // constructor). Compiled into the programs that use it, so these types win over the framework's
 // (warning CS0436). The given SQL is handed unchanged to SQLite (Mono.Data.Sqlite); the connection
 // string's Data Source names the database file, and a relative path is taken beside the program.
-// When that file is missing and a .sql script of the same name lies beside it (data/NWIND.sql is
-// copied there by the build), the database is built from the script first.
+// When a .sql script of the same name lies beside that file (data/NWIND.sql is copied there by the
+// build) and the file is missing or older, the database is built from the script first.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -29,7 +29,11 @@ namespace System.Data.OleDb
 			builder.ConnectionString = connectionString;
 			string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string)builder["Data Source"]);
 			string script = Path.ChangeExtension(path, ".sql");
-			bool create = !File.Exists(path) && File.Exists(script);
+			bool create = File.Exists(script) && (!File.Exists(path) || File.GetLastWriteTimeUtc(script) > File.GetLastWriteTimeUtc(path));
+			if (create)
+			{
+				File.Delete(path);
+			}
 			SqliteConnection connection = new SqliteConnection("Data Source=" + path);
 			connection.Open();
 			if (create)

@@ -35,8 +35,8 @@ namespace GarteTo.Examples.Olap.UsingWithChart
 		/// Both views read the same cube. The X view follows the Country and City columns, and the
 		/// Y view follows the year and month rows.
 		/// </summary>
-		private DataCubeView dataCubeViewXSlice;
-		private DataCubeView dataCubeViewYSlice;
+		private GarteTo.Olap.DataCubeView dataCubeViewXSlice;
+		private GarteTo.Olap.DataCubeView dataCubeViewYSlice;
 		private GarteTo.Charts.Windows.Forms.ChartDataSource chartDataSource1;
 		private GarteTo.Charts.Windows.Forms.ChartDataSource cubeDataSource;
 		private GarteTo.Olap.Windows.Forms.DataCubeGrid dataCubeGrid1;

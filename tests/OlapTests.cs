@@ -1,0 +1,239 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarteTo.Examples.Olap;
+using GarteTo.Olap;
+using GarteTo.Olap.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>The OLAP samples as the browser creates them, over the NorthWind script in data/.</summary>
+	public class OlapTests
+	{
+		static object Get(object o, string name)
+		{
+			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		static void Call(object o, string name, params object[] args)
+		{
+			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+		}
+
+		/// <summary>Creates the sample control as Form1 does and shows it, which runs its OnLoad.</summary>
+		static Control Open(Type type)
+		{
+			Control control = (Control)Activator.CreateInstance(type);
+			control.Dock = DockStyle.Fill;
+			Form form = new Form { Width = 900, Height = 700 };
+			form.Controls.Add(control);
+			form.Show();
+			Application.DoEvents();
+			return control;
+		}
+
+		static TableCell Cell(DataCubeGrid grid, object x, object y, string field)
+		{
+			CubeTable table = (CubeTable)Get(grid, "table");
+			return table.Cells.First(c => c.Info.Kind != CellKind.FieldCaption && c.Info.Field != null && c.Info.Field.Caption == field
+				&& Equals(c.Info.XFieldItem == null ? null : c.Info.XFieldItem.Value, x) && Equals(c.Info.YFieldItem == null ? null : c.Info.YFieldItem.Value, y));
+		}
+
+		static object Value(DataCube cube, DataCubeGrid grid, object x, object y, string field)
+		{
+			return cube.GetValueByCell(Cell(grid, x, y, field).Info);
+		}
+
+		/// <summary>Clicks a cell as the user does.</summary>
+		static void Click(DataCubeGrid grid, TableCell cell)
+		{
+			System.Drawing.Rectangle r = ((CubeTable)Get(grid, "table")).Bounds(cell);
+			Call(grid, "OnSurfaceMouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, r.X + 30, r.Y + 5, 0));
+		}
+
+		[Fact]
+		public void GettingStartedSumsPricesAndQuantitiesBySupplierAndProduct()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.GettingStarted.GettingStartedControl));
+			DataCube cube = (DataCube)Get(c, "salesDataCube");
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Assert.Equal(114.0, Value(cube, grid, "Exotic Liquids", "Chang", "UnitPrice"));
+			Assert.Equal(200.0, Value(cube, grid, "Exotic Liquids", "Chang", "Quantity"));
+			Assert.Equal(1130.0, cube.GetSum(cube.XRoot, cube.YRoot, 1));
+			Assert.Equal(5, cube.YRoot.Children.Count);
+			Assert.Equal(8, cube.XRoot.Children.Count);
+			Assert.Null(Value(cube, grid, "Tokyo Traders", "Chang", "Quantity"));
+			Assert.Equal("Chang", Value(cube, grid, null, "Chang", "ProductName"));
+		}
+
+		[Fact]
+		public void StylesRecolourTheSameNumbers()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.Styles.StylesControl));
+			DataCube cube = (DataCube)Get(c, "salesDataCube");
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			ListBox list = (ListBox)Get(c, "stylesListBox");
+			Assert.Equal(list.SelectedItem.ToString(), cube.StyleSheet.Name);
+			Assert.IsType<OfficePainter>(grid.Painter);
+			list.SelectedIndex = list.Items.Count - 1;
+			((RadioButton)Get(c, "xpPainterRadio")).Checked = true;
+			Assert.Equal("Style4", cube.StyleSheet.Name);
+			Assert.IsType<XPPainter>(grid.Painter);
+			TableCell cell = Cell(grid, "Exotic Liquids", "Chang", "Sum");
+			Assert.Same(cube.StyleSheet.OddRowFactStyle, grid.StyleOf(cell));
+			Assert.Equal("3800.0 (13.8%)", cell.Text);
+		}
+
+		[Fact]
+		public void ConditionStylesMarkLargeFactsAndDimensionsByPrefix()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.ConditionStyle.ConditionStyleControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			object fact = Get(c, "factCellStyle"), dimension = Get(c, "dimensionCellStyle");
+			TableCell total = Cell(grid, null, null, "Quantity");
+			Assert.Same(fact, grid.StyleOf(total));
+			Assert.Same(dimension, grid.StyleOf(Cell(grid, null, "Condiments", "CategoryName")));
+			Assert.NotSame(dimension, grid.StyleOf(Cell(grid, null, "Seafood", "CategoryName")));
+			((NumericUpDown)Get(c, "factLimitNumericUpDown")).Value = 100000;
+			((TextBox)Get(c, "dimensionStringTextBox")).Text = "Sea";
+			Assert.NotSame(fact, grid.StyleOf(total));
+			Assert.Same(dimension, grid.StyleOf(Cell(grid, null, "Seafood", "CategoryName")));
+		}
+
+		[Fact]
+		public void AdoSourcesSwitchBetweenSalesAndPurchases()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.AdoSources.AdoSourcesControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			ListBox list = (ListBox)Get(c, "dataCubeslistBox");
+			Assert.Equal(27625.8, (double)grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 2), 6);
+			list.SelectedIndex = 1;
+			Assert.Same(Get(c, "purchasesDataCube"), grid.Source);
+			Assert.Equal(447.0, grid.Source.GetValueByCell(Cell(grid, 1996, null, "Quantity").Info));
+			Assert.Equal(new object[] { 1996, 1997, 1998 }, grid.Source.XRoot.Children.Select(i => i.Value));
+		}
+
+		[Fact]
+		public void BusinessObjectsSumTheWorksOfEachWorker()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.BusinessObjects.BusinessObjectsControl));
+			DataCube cube = (DataCube)Get(c, "dataCube");
+			var workers = ((IList)cube.DataSource).Cast<GarteTo.Examples.Olap.BusinessObjects.Worker>();
+			var smith = workers.Where(w => w.Name == "Smith");
+			double expected = smith.SelectMany(w => w.Works.Cast<GarteTo.Examples.Olap.BusinessObjects.Work>()).Sum(w => w.HourSpent);
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			CellInfo cell = Cell(grid, "Smith", null, "Hour spent").Info;
+			Assert.Equal(expected, cube.GetValueByCell(cell));
+			Assert.Equal(smith.ToList(), cube.GetSourceRowsByCell(cell).Cast<object>().ToList());
+			Assert.Equal(7, cube.YRoot.Children.SelectMany(m => m.Children).Select(w => w.Value).Distinct().Count());
+		}
+
+		[Fact]
+		public void BusinessObjects2ShowsTheFilesOfTheRuntimeFolderByExtension()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.BusinessObjects.BusinessObjectsControl1));
+			DataCube cube = (DataCube)Get(c, "filesDataCube");
+			FileInfo[] files = new DirectoryInfo(((TextBox)Get(c, "pathTextBox")).Text).GetFiles();
+			Assert.NotEmpty(files);
+			Assert.Equal(files.Sum(f => f.Length) / 1024.0, (double)cube.GetSum(cube.XRoot, cube.YRoot, 0), 6);
+			Assert.Equal(files.Select(f => f.Extension.ToUpper()).Distinct().OrderBy(e => e), cube.YRoot.Children.Select(i => (string)i.Value).OrderBy(e => e));
+		}
+
+		[Fact]
+		public void CellSourceListsAndEditsTheRowsBehindAClickedCell()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CellSourceRows.CellSourceRowsControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Click(grid, Cell(grid, "Exotic Liquids", "Chang", "Quantity"));
+			Assert.Equal("'Exotic Liquids' : 'Chang'", ((StatusBarPanel)Get(c, "itemCoordinateStatusBarPanel")).Text);
+			Assert.Equal("Cell value = 200", ((StatusBarPanel)Get(c, "cellValueStatusBarPanel")).Text);
+			Assert.Equal("Field = Quantity", ((StatusBarPanel)Get(c, "fieldCaptionStatusBarPanel")).Text);
+			IList rows = (IList)((DataGrid)Get(c, "dataGrid1")).DataSource;
+			Assert.Equal(6, rows.Count);
+			Assert.All(rows.Cast<DataRowView>(), r => Assert.Equal("Chang", r["ProductName"]));
+			DataRowView edited = (DataRowView)rows[0];
+			edited["Quantity"] = (double)edited["Quantity"] + 1000;
+			edited.EndEdit();
+			Assert.Equal(200.0, grid.Source.GetValueByCell(Cell(grid, "Exotic Liquids", "Chang", "Quantity").Info));
+			grid.Recalculate();
+			Assert.Equal(1200.0, grid.Source.GetValueByCell(Cell(grid, "Exotic Liquids", "Chang", "Quantity").Info));
+		}
+
+		[Fact]
+		public void PrintingExportsTheComputedTable()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.Printing.PrintingControl));
+			DataCube cube = (DataCube)Get(c, "purchasesDataCube");
+			string dir = Path.Combine(Path.GetTempPath(), "olap-export");
+			Directory.CreateDirectory(dir);
+			cube.ExportToExcel(Path.Combine(dir, "p.xls"));
+			cube.ExportToHtml(Path.Combine(dir, "p.html"));
+			cube.ExportToPdf(Path.Combine(dir, "p.pdf"), new GarteTo.Olap.Export.Pdf.PdfExportSettings());
+			Assert.Contains("<Data ss:Type=\"Number\">1130</Data>", File.ReadAllText(Path.Combine(dir, "p.xls")));
+			Assert.Contains(">1130.00</td>", File.ReadAllText(Path.Combine(dir, "p.html")));
+			string pdf = File.ReadAllText(Path.Combine(dir, "p.pdf"));
+			Assert.StartsWith("%PDF-1.4", pdf);
+			Assert.Contains("Carnarvon Tigers", pdf);
+		}
+
+		[Fact]
+		public void LocalizationListsTheFolderLanguagesAndTranslatesTheGrid()
+		{
+			string data = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../data/Localization"));
+			Type type = typeof(GarteTo.Examples.Olap.Localization.LocalizationControl);
+			// The settings key, as the sample names it (its first string that starts with "Software").
+			byte[] il = type.GetMethod("FillLocalizationList", BindingFlags.NonPublic | BindingFlags.Instance).GetMethodBody().GetILAsByteArray();
+			string path = Enumerable.Range(0, il.Length - 4).Where(i => il[i] == 0x72 && il[i + 4] == 0x70)
+				.Select(i => type.Module.ResolveString(BitConverter.ToInt32(il, i + 1))).First(s => s.StartsWith("Software"));
+			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(path))
+			{
+				key.SetValue("LocalizationFolder", data);
+			}
+			try
+			{
+				Control c = Open(type);
+				ListBox list = (ListBox)Get(c, "listBox1");
+				Assert.Equal(new[] { "Default", "Deutsch" }, list.Items.Cast<object>().Select(i => i.ToString()));
+				DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+				list.SelectedIndex = 1;
+				Assert.Contains(((CubeTable)Get(grid, "table")).Cells, cell => cell.Text == "Gesamtsumme");
+				list.SelectedIndex = 0;
+				Assert.Contains(((CubeTable)Get(grid, "table")).Cells, cell => cell.Text == "Grand Total");
+			}
+			finally
+			{
+				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(path, true))
+				{
+					key.DeleteValue("LocalizationFolder");
+				}
+			}
+		}
+
+		[Fact]
+		public void BrowserCreatesEachSampleOnceAndGroupsKeepTheShownOne()
+		{
+			Form1 form = new Form1();
+			form.Show();
+			Application.DoEvents();
+			TreeView tree = (TreeView)Get(form, "treeView1");
+			Panel host = (Panel)Get(form, "hostPanel");
+			Control first = host.Controls[0];
+			Assert.IsType<GarteTo.Examples.Olap.GettingStarted.GettingStartedControl>(first);
+			tree.SelectedNode = tree.Nodes[1];
+			Assert.Same(first, host.Controls[0]);
+			Assert.Equal(((SampleTag)tree.Nodes[1].Tag).Description, ((Label)Get(form, "descriptionLabel")).Text);
+			tree.SelectedNode = tree.Nodes[1].Nodes[0];
+			Assert.IsType<GarteTo.Examples.Olap.Styles.StylesControl>(host.Controls[0]);
+			tree.SelectedNode = tree.Nodes[0];
+			Assert.Same(first, host.Controls[0]);
+			Assert.Single(host.Controls.Cast<Control>());
+			form.Close();
+		}
+	}
+}
