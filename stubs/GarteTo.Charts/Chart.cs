@@ -19,6 +19,12 @@ namespace GarteTo.Charts
 	{
 		public Fill Fill { get { return Get<Fill>(); } set { Set(value); } }
 
+		/// <summary>The chart's own element types, offered on a designer's toolbar.</summary>
+		public static Type[] GetCategoryTypes()
+		{
+			return new Type[] { typeof(ChartArea), typeof(Axis), typeof(Series), typeof(Legend), typeof(Title), typeof(GridLines), typeof(ValueLabels), typeof(ValueMarkers) };
+		}
+
 		/// <summary>The viewer's data sources, which the series bind to.</summary>
 		internal IEnumerable DataSources;
 

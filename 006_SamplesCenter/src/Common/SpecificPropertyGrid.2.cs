@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 
 namespace SamplesCenter.Common
 {
@@ -19,19 +20,32 @@ namespace SamplesCenter.Common
 		
 		public event FilterPropertyEventHandler FilterProperty 
 		{ 
-			// PropertyTabs[0] must be the tab added in the constructor, or this cast throws.
 			add 
 			{
-				((SpecificPropertyTab)PropertyTabs[0]).FilterProperty += new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
+				SpecificTab.FilterProperty += new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
 				filterProperty += value; 
 			}
 			remove 
 			{ 
-				((SpecificPropertyTab)PropertyTabs[0]).FilterProperty -= new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
+				SpecificTab.FilterProperty -= new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
 				filterProperty -= value; 
 			} 
 		}
 		
+		/// <summary>
+		/// The tab added in the constructor, found by its type: Mono keeps the default tab first.
+		/// </summary>
+		private SpecificPropertyTab SpecificTab
+		{
+			get
+			{
+				foreach (PropertyTab tab in PropertyTabs)
+					if (tab is SpecificPropertyTab)
+						return (SpecificPropertyTab)tab;
+				return null;
+			}
+		}
+
 		private void SpecificPropertyGrid_FilterProperty(object sender, FilterPropertyEvantArgs e)
 		{
 			if (filterProperty != null)

@@ -11,9 +11,6 @@ namespace SamplesCenter.Elements
 {
     public partial class PictureControl : System.Windows.Forms.UserControl
     {
-        private SamplesCenter.Common.SpecificPropertyGrid propertyGrid1;
-        private GarteTo.Instrumentation.Windows.Forms.IndicatorWidget indicatorWidget1;
-
         private void PictureControl_Load(object sender, EventArgs e)
         {
             // The element is looked up by its name in the instrument, so renaming "Picture1" in

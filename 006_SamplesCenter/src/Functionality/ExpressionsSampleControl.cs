@@ -20,7 +20,7 @@ namespace SamplesCenter.Functionality
     {
         private LinkLabel linkLabel1;
         private GroupBox groupBox1;
-        private Label label1;
+        private System.Windows.Forms.Label label1;
         private IndicatorWidget widget1;
         private System.ComponentModel.Container components = null;
 

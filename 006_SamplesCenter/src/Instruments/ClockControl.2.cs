@@ -10,18 +10,6 @@ namespace SamplesCenter.Instruments
 
 	public partial class ClockControl : System.Windows.Forms.UserControl
 	{
-		private GarteTo.Instrumentation.Windows.Forms.Widget widget1;
-		private GarteTo.Instrumentation.Windows.Forms.Widget widget2;
-		private System.Windows.Forms.LinkLabel linkLabel1;
-		private System.Windows.Forms.LinkLabel linkLabel2;
-
-		private GarteTo.Instrumentation.Model.Slider	hour1;
-		private GarteTo.Instrumentation.Model.Slider	minute1;
-
-		private GarteTo.Instrumentation.Model.Slider	hour2;
-		private GarteTo.Instrumentation.Model.Slider	minute2;
-		private GarteTo.Instrumentation.Model.Slider	second2;
-
 
 		private void Init()
 		{

@@ -158,8 +158,13 @@ namespace GarteTo.Framework.Serialization
 				}
 				if (typeof(Image).IsAssignableFrom(type))
 				{
-					using (Image image = Image.FromStream(new MemoryStream(Convert.FromBase64String(element.InnerText))))
-						return new Bitmap(image);
+					// An image whose data can't be read (broken in the stream) is left out, as missing art.
+					try
+					{
+						using (Image image = Image.FromStream(new MemoryStream(Convert.FromBase64String(element.InnerText))))
+							return new Bitmap(image);
+					}
+					catch (Exception) { return null; }
 				}
 				if (type.IsAbstract || type.IsInterface || (!type.IsValueType && type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null) == null))
 					return null;

@@ -456,3 +456,32 @@ namespace GarteTo.Instrumentation.Model
       }
    }
 }
+
+namespace GarteTo.Instrumentation.Model
+{
+   public class ImageCollection : System.Collections.ObjectModel.Collection<Image> { }
+
+   /// <summary>Shows the picture at ImageIndex of its set of loaded pictures.</summary>
+   public class PictureSet : Element
+   {
+      private ImageCollection images = new ImageCollection();
+
+      public Vector Center { get { return Get<Vector>(); } set { Set(value); } }
+      public Vector Size { get { return Get<Vector>(); } set { Set(value); } }
+      public int ImageIndex { get { return Get(0); } set { Set(value); } }
+      public ImageCollection Images { get { return images; } set { images = value ?? new ImageCollection(); } }
+
+      protected internal override GraphicsPath GetPath()
+      {
+         var path = new GraphicsPath();
+         path.AddRectangle(Painter.Box(Center, Size));
+         return path;
+      }
+
+      protected internal override void Draw(Painter p)
+      {
+         if (ImageIndex >= 0 && ImageIndex < images.Count && images[ImageIndex] != null)
+            p.Image(images[ImageIndex], Center, Size);
+      }
+   }
+}

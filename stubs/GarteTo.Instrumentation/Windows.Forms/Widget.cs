@@ -24,6 +24,8 @@ namespace GarteTo.Instrumentation.Windows.Forms
             | ControlStyles.UserPaint | ControlStyles.Selectable, true);
       }
 
+      protected override Size DefaultSize { get { return new Size(150, 150); } }
+
       /// <summary>The instrument as serialized text; setting it reads a new instrument.</summary>
       [DefaultValue(null)]
       public string InstrumentationStream
