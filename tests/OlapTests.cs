@@ -216,6 +216,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChartSlicesFollowTheClickedCell()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.UsingWithChart.ChartsExample));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			DataCubeView x = (DataCubeView)Get(c, "dataCubeViewXSlice"), y = (DataCubeView)Get(c, "dataCubeViewYSlice");
+			int changes = 0;
+			x.ListChanged += delegate { changes++; };
+			TableCell cell = Cell(grid, "Germany", 1997, "Sales");
+			Assert.True(cell.Info.XFieldItem.Collapsed);
+			Click(grid, cell);
+			Assert.Equal(1, changes);
+			object value = grid.Source.GetValueByCell(cell.Info);
+			Hashtable germany = x.Cast<Hashtable>().Single(i => (string)i["Country"] == "Germany");
+			Assert.Equal(value, germany["Sales"]);
+			Assert.Equal("Berlin", ((Hashtable)((IList)germany["Child"])[0])["City"]);
+			Assert.Equal(value, y.Cast<Hashtable>().Single(i => (int)i["OrderYear"] == 1997)["Sales"]);
+			Assert.Equal(3, y.Count);
+		}
+
+		[Fact]
 		public void BrowserCreatesEachSampleOnceAndGroupsKeepTheShownOne()
 		{
 			Form1 form = new Form1();

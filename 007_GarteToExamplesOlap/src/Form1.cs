@@ -392,10 +392,8 @@ namespace GarteTo.Examples.Olap
             groupNode = AddNode("Using with charts", null, null,
                 "Using OLAP ModelKit features with charts.");
 
-            /* Left out until the Charts stand-in comes in.
             AddNode("Using charts", typeof (UsingWithChart.ChartsExample), groupNode,
                 "This example demonstrates the use of data cube as a data source for charts.");
-            */
 
             // All groups start expanded, so every sample is visible at startup.
             treeView1.ExpandAll();
