@@ -15,6 +15,7 @@ namespace ReportDesigner
         public Document GetSubReportTemplate(string name)
         {
             // A missing file yields null rather than an exception.
+            name=Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), name+".rst");
             if(File.Exists(name))
             {
                 return (Document)GarteTo.Framework.Serialization.XSerializationManager.Read(name);
