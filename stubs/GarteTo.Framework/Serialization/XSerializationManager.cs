@@ -319,7 +319,7 @@ namespace GarteTo.Framework.Serialization
 			bool IsPlace(object value, object owner, PropertyInfo property)
 			{
 				KeyValuePair<object, PropertyInfo> place;
-				return value.GetType().IsValueType || (places.TryGetValue(value, out place) && ReferenceEquals(place.Key, owner) && place.Value == property);
+				return value.GetType().IsValueType || (places.TryGetValue(value, out place) && ReferenceEquals(place.Key, owner) && (place.Value == null ? property == null : property != null && place.Value.Name == property.Name));
 			}
 
 			XmlElement Element(string name, object value)
