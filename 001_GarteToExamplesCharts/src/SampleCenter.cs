@@ -286,8 +286,8 @@ namespace GarteTo.Examples.Charts
 		{
 			// Must stay the first root node, because the end of this method selects Nodes[0] to
 			// show a sample at startup.
-			AddNode("Getting Started", typeof(GarteTo.Examples.Charts.GettingStarted.GettingStartedControl), null,
-				"A simple example of Chart ModelKit utilization. DataSet is used as data source. Data is grouped by years.");
+//			AddNode("Getting Started", typeof(GarteTo.Examples.Charts.GettingStarted.GettingStartedControl), null,
+//				"A simple example of Chart ModelKit utilization. DataSet is used as data source. Data is grouped by years.");
 
 			//	<< Examples of different chart types. >>
 			TreeNode chartEx = AddNode("Chart types", null, null, "These exaples demonstrate different chart types.");
@@ -333,15 +333,15 @@ namespace GarteTo.Examples.Charts
 				"This example demonstrates Level chart.");
 			AddNode("Thermometer", typeof(GarteTo.Examples.Charts.ChartTypes.Thermometer), chartEx, 
 				"This example demonstrates Thermometer chart.");
-			AddNode("Thermometers", typeof(GarteTo.Examples.Charts.ChartTypes.Thermometers), chartEx, 
-				"This example demonstrates Thermometer chart.");
+//			AddNode("Thermometers", typeof(GarteTo.Examples.Charts.ChartTypes.Thermometers), chartEx, 
+//				"This example demonstrates Thermometer chart.");
 
 			//	<< Examples of most Chart Elements utilization. >>
             TreeNode elemEx = AddNode("Chart Elements using", null, null, 
                 "These examples demonstrate the ability to use various elements for charts creation.");
 
-			AddNode("All elements using", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.AllElementsUsing), elemEx,
-				"This example demonstrates the ability to manage visibility of various chart elements.");
+//			AddNode("All elements using", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.AllElementsUsing), elemEx,
+//				"This example demonstrates the ability to manage visibility of various chart elements.");
 
 			// Axis
 			TreeNode axisEx = AddNode("Axis", null, elemEx, 
@@ -363,8 +363,8 @@ namespace GarteTo.Examples.Charts
 				"This example demonstrates simultaneous use of multiple ValueLabels in a single series.");
 			AddNode("ScaleLabels", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.ScaleLabelsExample), labelsEx,
 				"This example demonstrates ScaleLabels features. You can customize various parameters influencing ValueLabels position as well as data displayed in it.");
-			AddNode("CustomLabels", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.CustomLabelsExample), labelsEx,
-				"This example demonstrates CustomLabels features. It is possible to display arbitrary strings on the axes.");
+//			AddNode("CustomLabels", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.CustomLabelsExample), labelsEx,
+//				"This example demonstrates CustomLabels features. It is possible to display arbitrary strings on the axes.");
 
 			// GridLines
 			TreeNode gridLinesEx = AddNode("GridLines", null, elemEx, 
@@ -391,18 +391,18 @@ namespace GarteTo.Examples.Charts
             AddNode("MultiTitle", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.MultiTitle), titleEx,
                 "This example demonstrates the use of multiple titles in a single shart.");
 
-			AddNode("MultiArea", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.MultiArea), elemEx, 
-				"This example demonstrates the use of multiple ChartArea elements in a single chart.");
+//			AddNode("MultiArea", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.MultiArea), elemEx, 
+//				"This example demonstrates the use of multiple ChartArea elements in a single chart.");
 
             // << Examples of DataSources utilization >>
             TreeNode dsEx = AddNode("Data sources", null, null, "These examples demonstrate work with data sources.");
             TreeNode dstypes = AddNode("Data sources types", null, dsEx, "These examples demonstrate work with data sources of different types.");
-            AddNode("ADO data source", typeof(GarteTo.Examples.Charts.DataSources.AdoDataSource), dstypes,
-                "This example demonstrates work with ADO.NET data source. Data is transferred to DataSet which is a data source for the chart.");
+//            AddNode("ADO data source", typeof(GarteTo.Examples.Charts.DataSources.AdoDataSource), dstypes,
+//                "This example demonstrates work with ADO.NET data source. Data is transferred to DataSet which is a data source for the chart.");
             AddNode("Custom business object", typeof(GarteTo.Examples.Charts.DataSources.CustomBusinessObject), dstypes,
                 "This example demonstrates the use of a set of business-objects as a data source.");
-            AddNode("Multi DataSource", typeof(GarteTo.Examples.Charts.DataSources.MultiDataSorcesExample), dstypes, 
-                "This example demonstrates the use of two unconnected DataSets as data sources for two different series.");
+//            AddNode("Multi DataSource", typeof(GarteTo.Examples.Charts.DataSources.MultiDataSorcesExample), dstypes, 
+//                "This example demonstrates the use of two unconnected DataSets as data sources for two different series.");
 
             TreeNode dsbinding = AddNode("Data sources binding", null, dsEx, "These examples demonstrate the use of DataSource.");
             AddNode("Linear Binding", typeof(GarteTo.Examples.Charts.DataSources.LinearDataSource), dsbinding,
@@ -413,8 +413,8 @@ namespace GarteTo.Examples.Charts
                 "This example demonstrates the ability to divide data from a data source into multiple series. Division is performed by the Splitter field value.");
             AddNode("Sorting", typeof(GarteTo.Examples.Charts.DataSources.SortingExample), dsbinding, 
                 "This example demostrates the ability to sort data inside every series and the ability to sort series.");
-            AddNode("Nested data source", typeof(GarteTo.Examples.Charts.DataSources.NestedDataSource), dsbinding,
-                "This example demonstrates work with nested datasource.");
+//            AddNode("Nested data source", typeof(GarteTo.Examples.Charts.DataSources.NestedDataSource), dsbinding,
+//                "This example demonstrates work with nested datasource.");
 
             // << Examples of new features demonstration >>
             TreeNode features = AddNode("Features", null, null, "These examples demonstrate additional features of Chart ModelKit.");
@@ -427,27 +427,27 @@ namespace GarteTo.Examples.Charts
             AddNode("Print and export", typeof(GarteTo.Examples.Charts.Features.PrintAndExport), features,
                 "This example demonstrates the ability to export charts to image and to print chart.");
             AddNode("Ocilloscope", typeof(GarteTo.Examples.Charts.Features.Oscilloscope), features, "This example demonstrates creation of an oscilloscope using of the Chart ModelKit");
-            AddNode("Localization", typeof(GarteTo.Examples.Charts.Features.LocalizationExample), features,
-                "This example demonstrates the ability to localize the product.");
+//            AddNode("Localization", typeof(GarteTo.Examples.Charts.Features.LocalizationExample), features,
+//                "This example demonstrates the ability to localize the product.");
 
             // << Use of Chart ModelKit in the DashboardViewer >>
             TreeNode dashboardUsing = AddNode("Using DashboardViewer control", null, null, "These examples demonstrate the use of DashboardViewer control");
-			AddNode("Using DashboardViewer", typeof(GarteTo.Examples.Charts.Dashboard.DashboardUsing), dashboardUsing, 
-                "These example demonstrate the use Chart ModelKit with Instrumnetation ModelKit. A chart and different indicators are used on the same instrument.");
+//			AddNode("Using DashboardViewer", typeof(GarteTo.Examples.Charts.Dashboard.DashboardUsing), dashboardUsing, 
+//                "These example demonstrate the use Chart ModelKit with Instrumnetation ModelKit. A chart and different indicators are used on the same instrument.");
 
 			// << Use of Charts in Report Sharp-Shooter >>
 			TreeNode usingRSS = AddNode("Using in Report Shart-Shooter", null, null, "These examples demonstrate the use of Chart ModelKit in Report Sharp-Shooter");
-			AddNode("Using in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartInRSS), usingRSS, 
-				"Тhis example demonstrates the ude of charts in Report Sharp-Shooter. The report desplays charts for sales of every product type.");
-			AddNode("Charts types in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartsTypesInRSS), usingRSS,
-				"Тhis example demonstrates the use of various chart series in Report Sharp-Shooter.");
-			AddNode("Chart and OLAP in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartAndOlapInRSS), usingRSS,
-				"Тhis example demonstrates combined use of Charts and OLAP for creating reports in Report Sharp-Shooter.");
+//			AddNode("Using in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartInRSS), usingRSS, 
+//				"Тhis example demonstrates the ude of charts in Report Sharp-Shooter. The report desplays charts for sales of every product type.");
+//			AddNode("Charts types in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartsTypesInRSS), usingRSS,
+//				"Тhis example demonstrates the use of various chart series in Report Sharp-Shooter.");
+//			AddNode("Chart and OLAP in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartAndOlapInRSS), usingRSS,
+//				"Тhis example demonstrates combined use of Charts and OLAP for creating reports in Report Sharp-Shooter.");
 
 			// << Visualization over OLAP>>
 			TreeNode usingOlap = AddNode("Using with OLAP", null, null, "These example demonsrate the use of Chart ModelKit in OLAP ModelKit");
-			AddNode("Using with OLAP DataCubeView", typeof(GarteTo.Examples.Charts.UsingWithOLAP.DataCubeViewControl), usingOlap, 
-				"Тhis example demonstrates the use of data calculated in Olap cube as a data source for charts. Charts display data by every dimension.");
+//			AddNode("Using with OLAP DataCubeView", typeof(GarteTo.Examples.Charts.UsingWithOLAP.DataCubeViewControl), usingOlap, 
+//				"Тhis example demonstrates the use of data calculated in Olap cube as a data source for charts. Charts display data by every dimension.");
 
 			// Expanding first makes every sample visible without the user opening groups.
 			treeView1.ExpandAll();

@@ -60,12 +60,6 @@ namespace GarteTo.Charts
 				series.Bind(DataSources);
 			OnChanged();
 		}
-
-		/// <summary>Tells the viewer that an element changed.</summary>
-		internal void Notify()
-		{
-			OnChanged();
-		}
 	}
 
 	public enum AreaDock { None, Client }

@@ -207,7 +207,7 @@ namespace GarteTo.Examples.Charts.ChartTypes
 			{
 				// X is the array index, so the six values sit at X = 0..5; ChartStream binds X to
 				// Argument and Y to Value, with AutoArgument off.
-				list.Add(new GarteTo.Charts.Point(i, data[i]));
+				list.Add(new GarteTo.Examples.Charts.Point(i, data[i]));
 			}
 			return list;
 		}
@@ -223,7 +223,7 @@ namespace GarteTo.Examples.Charts.ChartTypes
 				new double[]{5.0,8.5,7.0,3.6,4.5,3.0};
 			for (int i=0; i<data.Length; i++)
 			{
-				list.Add(new GarteTo.Charts.Point(i, data[i]));
+				list.Add(new GarteTo.Examples.Charts.Point(i, data[i]));
 			}
 			return list;
 		}

@@ -184,5 +184,17 @@ namespace GarteTo.Examples.Charts.ChartTypes
             this.reductionComboBox.SelectedIndex =
                 this.reductionComboBox.Items.IndexOf(ReductionValue.Switch);
         }
+
+        private void reductionComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            // As the bar samples set the view type: series that are missing, or whose view is not a
+            // financial view, are skipped.
+            foreach (string name in new string[] {"Series1", "Series2"})
+            {
+                Series series = chartViewer1.Chart.GetByName(name) as Series;
+                if (series != null && series.View is FinancialSeriesViewBase)
+                    ((FinancialSeriesViewBase)series.View).ReductionValue = (ReductionValue)reductionComboBox.SelectedItem;
+            }
+        }
 	}
 }

@@ -10,7 +10,7 @@ using GarteTo.Instrumentation.Model;
 
 namespace GarteTo.Examples.Charts.ChartsElementsUsing
 {
-	public class GridLinesExample : GarteTo.Examples.Charts.ChartsElementsUsing.BaseUserControl
+	public class GridLinesExample : GarteTo.Examples.Charts.BaseUserControl
 	{
 		private System.Windows.Forms.Panel panel1;
 		private GarteTo.Charts.Windows.Forms.ChartViewer chartViewer1;

@@ -2,7 +2,7 @@ using GarteTo.Charts.Windows.Forms;
 using GarteTo.Instrumentation.Model;
 using System;
 using System.Windows.Forms;
-using BaseUserControl = GarteTo.Examples.Common.BaseUserControl;
+using BaseUserControl = GarteTo.Examples.Charts.BaseUserControl;
 
 namespace GarteTo.Examples.Charts.ChartsElementsUsing
 {

@@ -9,6 +9,7 @@ using GarteTo.Framework.Drawing;
 using GarteTo.Instrumentation.Model;
 using GarteTo.Instrumentation.Model.Drawing;
 using GarteTo.Instrumentation.Model.Expressions;
+using Label = System.Windows.Forms.Label;
 
 namespace GarteTo.Examples.Charts.ChartsElementsUsing
 {

@@ -278,7 +278,7 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
             double[] values = new double[]{3, -5, 8, 10, 7, 3, 6, 7};
 
             for (int i = 0; i < values.Length; i++)
-                list.Add(new GarteTo.Charts.Point(i * 5, values[i]));
+                list.Add(new GarteTo.Examples.Charts.Point(i * 5, values[i]));
 
             return list;
         }

@@ -12,7 +12,7 @@ namespace GarteTo.Examples.Charts.DataSources
 	/// <summary>
 	/// Summary description for GrouppingExample.
 	/// </summary>
-	public class GrouppingExample : GarteTo.Examples.BaseUserControl
+	public class GrouppingExample : GarteTo.Examples.Charts.BaseUserControl
 	{
 		private System.Windows.Forms.Splitter splitter1;
         private GarteTo.Charts.Windows.Forms.ChartViewer chartViewer1;

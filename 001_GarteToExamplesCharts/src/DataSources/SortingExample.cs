@@ -154,6 +154,8 @@ namespace GarteTo.Examples.Charts.DataSources
 																				this.valueColumn,
 																				this.splitterColumn});
 			this.dataTable1.TableName = "Table1";
+			this.dataTable1.RowDeleted += new System.Data.DataRowChangeEventHandler(this.dataTable1_RowChanged);
+			this.dataTable1.RowChanged += new System.Data.DataRowChangeEventHandler(this.dataTable1_RowChanged);
 			// 
 			// argumentColumn
 			// 
@@ -401,6 +403,11 @@ namespace GarteTo.Examples.Charts.DataSources
 			
 			if (series != null)
 				series.SortingType = (GarteTo.Charts.SortingType) valuesComboBox.SelectedItem;	
+		}
+
+		private void dataTable1_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
+		{
+			ResetСhartDataSources();
 		}
 
 		private void ResetСhartDataSources()

@@ -93,6 +93,11 @@ namespace GarteTo.Charts.Windows.Forms
 			return solid != null ? solid.Color : otherwise;
 		}
 
+		private static Color ColorOf(GarteTo.Instrumentation.Model.Drawing.Colorizer colorizer, Fill fill)
+		{
+			return colorizer != null ? colorizer.GetColor(0, Color.Black) : ColorOf(fill, Color.Black);
+		}
+
 		private static Color ColorOf(Stroke stroke, Color otherwise)
 		{
 			SimpleStroke simple = stroke as SimpleStroke;
@@ -1158,7 +1163,7 @@ namespace GarteTo.Charts.Windows.Forms
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
 					float odd = i % 2 == 1 ? (float)labels.OddLabelsDistance / Unit : 0;
 					float distance = side * (extent + (float)labels.Padding / Unit + odd);
-					RectangleF r = DrawText(text, f, Color.Black, Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
+					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1177,7 +1182,7 @@ namespace GarteTo.Charts.Windows.Forms
 					SizeF size = g.MeasureString(item.Text ?? "", f);
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
 					double v = scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
-					RectangleF r = DrawText(item.Text ?? "", f, Color.Black, Off(scale, scale.Map(v), cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
+					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null), Off(scale, scale.Map(v), cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1193,7 +1198,7 @@ namespace GarteTo.Charts.Windows.Forms
 				float position = scale.Horizontal ? (plot.Left + plot.Right) / 2 : (plot.Top + plot.Bottom) / 2;
 				float distance = scale.Horizontal ? 30 : 42;
 				double angle = scale.Horizontal ? 0 : -90;
-				AddHit(DrawText(text, f, Color.Black, Off(scale, position, cross, distance * outward), angle), title);
+				AddHit(DrawText(text, f, ColorOf(title.Colorizer, title.Fill), Off(scale, position, cross, distance * outward), angle), title);
 			}
 		}
 

@@ -173,13 +173,12 @@ namespace GarteTo.Charts.Windows.Forms
 				Button ok = new Button();
 				ok.Text = "OK";
 				ok.DialogResult = DialogResult.OK;
-				ok.Location = new Point(form.ClientSize.Width - 170, 6);
-				ok.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+				ok.Dock = DockStyle.Right;
 				Button cancel = new Button();
 				cancel.Text = "Cancel";
 				cancel.DialogResult = DialogResult.Cancel;
-				cancel.Location = new Point(form.ClientSize.Width - 85, 6);
-				cancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+				cancel.Dock = DockStyle.Right;
+				buttons.Padding = new Padding(6);
 				buttons.Controls.Add(ok);
 				buttons.Controls.Add(cancel);
 				form.Controls.Add(grid);

@@ -1,0 +1,337 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarteTo.Charts;
+using GarteTo.Charts.Windows.Forms;
+using GarteTo.Examples.Charts;
+using GarteTo.Framework.Serialization;
+using GarteTo.Instrumentation.Model;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>The chart samples browser (001): each sample as the browser creates it, acted on through its controls.</summary>
+	public class ChartsTests
+	{
+		static T F<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		static void Call(object o, string method, params object[] args)
+		{
+			o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+		}
+
+		/// <summary>Creates the sample as the browser does and shows it, so that its OnLoad runs.</summary>
+		static Control Open(Type type)
+		{
+			Form form = new Form();
+			Control sample = (Control)Activator.CreateInstance(type);
+			sample.Dock = DockStyle.Fill;
+			form.Controls.Add(sample);
+			form.Show();
+			Application.DoEvents();
+			return sample;
+		}
+
+		static T Open<T>() where T : Control { return (T)Open(typeof(T)); }
+
+		static ChartViewer Viewer(Control sample) { return F<ChartViewer>(sample, "chartViewer1"); }
+
+		static T Get<T>(Control sample, string name) where T : class { return Viewer(sample).Chart.GetByName(name) as T; }
+
+		/// <summary>The bound points of each part of a series.</summary>
+		static SeriesValue[][] Bound(Control sample, string series)
+		{
+			return Get<Series>(sample, series).Bound.Cast<BoundSeries>().Select(p => Series.PointsOf(p).Cast<SeriesValue>().ToArray()).ToArray();
+		}
+
+		[Fact]
+		public void BrowserShowsTheSelectedSampleAndEnablesRunDesignerForBaseUserControls()
+		{
+			SampleCenter center = new SampleCenter();
+			center.Show();
+			Application.DoEvents();
+			TreeView tree = F<TreeView>(center, "treeView1");
+			Button designer = F<Button>(center, "runDesignerButton");
+			Panel host = F<Panel>(center, "hostPanel");
+			TreeNode[] nodes = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(n.Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()))).ToArray();
+
+			tree.SelectedNode = nodes.First(n => n.Text == "GridLines Example");
+			Assert.IsType<GarteTo.Examples.Charts.ChartsElementsUsing.GridLinesExample>(host.Controls[0]);
+			Assert.True(designer.Enabled);
+			tree.SelectedNode = nodes.First(n => n.Text == "Ocilloscope");
+			Assert.IsType<GarteTo.Examples.Charts.Features.Oscilloscope>(host.Controls[0]);
+			Assert.False(designer.Enabled);
+			center.Close();
+		}
+
+		[Fact]
+		public void DisplaySamplesBindTheirData()
+		{
+			string[] names = { "ChartTypes.Line", "ChartTypes.StepLine", "ChartTypes.Spline", "ChartTypes.Points", "ChartTypes.Buble", "ChartTypes.Area",
+				"ChartTypes.SplineArea", "ChartTypes.StackedArea", "ChartTypes.Stacked100Area", "ChartTypes.MultiSeries1", "ChartTypes.Tank",
+				"ChartTypes.Level", "ChartTypes.SpectrumAnalyser", "ChartTypes.Thermometer", "ChartsElementsUsing.MultiAxis",
+				"ChartsElementsUsing.MultiValueLabels", "ChartsElementsUsing.MultiGridLines", "ChartsElementsUsing.MultiTicks",
+				"ChartsElementsUsing.MultiTitle", "DataSources.CustomBusinessObject" };
+			foreach (string name in names)
+			{
+				Control sample = Open(typeof(SampleCenter).Assembly.GetType("GarteTo.Examples.Charts." + name, true));
+				Chart chart = Viewer(sample).Chart;
+				Assert.True(chart.GetSeries().Count > 0, name);
+				foreach (Series series in chart.GetSeries())
+					Assert.True(Series.PointsOf((BoundSeries)series.Bound[0]).Count > 0, name + " " + series.Name);
+			}
+			// Buble binds Radius to Y * 20; Custom business object sums the sales per year (getYear(Date)).
+			Assert.Equal(10 * 20.0, Bound(Open(typeof(GarteTo.Examples.Charts.ChartTypes.Buble)), "Series1")[0].Max(p => p.Radius));
+			SeriesValue[] years = Bound(Open<GarteTo.Examples.Charts.DataSources.CustomBusinessObject>(), "Series1")[0];
+			Assert.Equal(new object[] { 2003, 2004, 2005, 2006 }, years.Select(p => p.Argument).ToArray());
+			Assert.Equal(new double[] { 125, 190, 700, 740 }, years.Select(p => p.Value).ToArray());
+		}
+
+		[Fact]
+		public void BarViewTypeComboBoxesSetTheViewsOfBothSeries()
+		{
+			foreach (Type type in new[] { typeof(GarteTo.Examples.Charts.ChartTypes.Bar), typeof(GarteTo.Examples.Charts.ChartTypes.StackedBar), typeof(GarteTo.Examples.Charts.ChartTypes.Stacked100Bar) })
+			{
+				Control sample = Open(type);
+				ComboBox box = F<ComboBox>(sample, "viewTypes");
+				box.SelectedItem = ViewType.Cylinder;
+				Assert.Equal(ViewType.Cylinder, ((BarSeriesViewBase)Get<Series>(sample, "Series1").View).ViewType);
+				Assert.Equal(ViewType.Cylinder, ((BarSeriesViewBase)Get<Series>(sample, "Series2").View).ViewType);
+			}
+		}
+
+		[Fact]
+		public void PieTrackBarsAndPlacingType()
+		{
+			var pie = Open<GarteTo.Examples.Charts.ChartTypes.Pie>();
+			F<TrackBar>(pie, "radiusTrackBar").Value = 60;
+			F<TrackBar>(pie, "internalTrackBar").Value = 25;
+			F<TrackBar>(pie, "angleTrackBar").Value = 90;
+			Call(F<TrackBar>(pie, "angleTrackBar"), "OnScroll", EventArgs.Empty);
+			PieSeriesView view = (PieSeriesView)Get<Series>(pie, "Series1").View;
+			Assert.Equal(new SmartValue(SmartValueKind.Percent, 60), view.Radius);
+			Assert.Equal(0.25, view.InternalRadius);
+			Assert.Equal(90, view.StartAngle);
+
+			var types = Open<GarteTo.Examples.Charts.ChartTypes.PieViewTypes>();
+			F<ComboBox>(types, "viewTypes").SelectedItem = PieSeriesPlacingType.Separated;
+			Assert.Equal(PieSeriesPlacingType.Separated, ((PieSeriesView)Get<Series>(types, "Series2").View).PlacingType);
+		}
+
+		[Fact]
+		public void ReductionComboBoxesSetTheFinancialViews()
+		{
+			var stock = Open<GarteTo.Examples.Charts.ChartTypes.Stock>();
+			Assert.Equal(ReductionValue.Switch, ((FinancialSeriesViewBase)Get<Series>(stock, "Series2").View).ReductionValue);
+			var candles = Open<GarteTo.Examples.Charts.ChartTypes.CandleStick>();
+			F<ComboBox>(candles, "reductionComboBox").SelectedItem = ReductionValue.Switch;
+			Assert.Equal(ReductionValue.Switch, ((FinancialSeriesViewBase)Get<Series>(candles, "Series1").View).ReductionValue);
+			Assert.Equal(11, Bound(candles, "Series1")[0].Length);
+		}
+
+		[Fact]
+		public void AxisCrossValuesReverseAndDirections()
+		{
+			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.AxisExample>();
+			Axis x = Get<Axis>(sample, "AxisX"), y = Get<Axis>(sample, "AxisY");
+			F<TrackBar>(sample, "trackBarX").Value = 40;
+			F<CheckBox>(sample, "invertXCheckBox").Checked = true;
+			Assert.True(x.Reverse);
+			Assert.Equal(40, x.CrossValue.Value + y.CrossValue.Value);
+			F<CheckBox>(sample, "reverseAxisCheckBox").Checked = true;
+			Assert.Equal(AxisDirection.Y, x.Direction);
+			Assert.Equal(AxisDirection.X, y.Direction);
+		}
+
+		[Fact]
+		public void LegendControls()
+		{
+			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.Legend>();
+			GarteTo.Charts.Legend legend = Get<GarteTo.Charts.Legend>(sample, "Legend1");
+			F<ComboBox>(sample, "dockingTypeComboBox").SelectedItem = DockingType.Right;
+			F<NumericUpDown>(sample, "columnsCountNumericUpDown").Value = 3;
+			F<CheckBox>(sample, "showValuesCheckBox").Checked = false;
+			Assert.Equal(DockingType.Right, legend.DockingType);
+			Assert.Equal(3, legend.ColumnsCount);
+			Assert.Equal(DisplayingInLegendType.Title, Get<Series>(sample, "Series2").DisplayingInLegendType);
+			Assert.Equal(4, Bound(sample, "Series1")[0].Length);
+		}
+
+		[Fact]
+		public void ValueLabelsControlsAndFormula()
+		{
+			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.ValueLabelsExample>();
+			ValueLabels labels = Get<ValueLabels>(sample, "ValueLabels1");
+			F<ComboBox>(sample, "positionComboBox").SelectedItem = LabelsPosition.Center;
+			F<NumericUpDown>(sample, "distanceNumericUpDown").Value = 20;
+			F<NumericUpDown>(sample, "angleNumericUpDown").Value = 40;
+			F<CheckBox>(sample, "formulaCheckBox").Checked = true;
+			F<Button>(sample, "formulaOKbutton").PerformClick();
+			Assert.Equal(LabelsPosition.Center, labels.Position);
+			Assert.Equal(20, labels.Distance);
+			Assert.Equal(40, labels.Angle);
+			Assert.Equal(F<TextBox>(sample, "formulaTextBox").Text, labels.Formula);
+			Assert.ThrowsAny<Exception>(() => labels.Formula = "Value &");
+		}
+
+		[Fact]
+		public void ScaleLabelsControlsSetTheChosenAxisLabels()
+		{
+			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.ScaleLabelsExample>();
+			F<RadioButton>(sample, "yScaleRadioButton").Checked = true;
+			ScaleLabels labels = Get<ScaleLabels>(sample, "ScaleLabelsY");
+			F<ComboBox>(sample, "maxLimitComboBox").Text = "50%";
+			F<NumericUpDown>(sample, "divisionsNumericUpDown").Value = 7;
+			F<CheckBox>(sample, "useRoundValuesCheckBox").Checked = !labels.UseRoundValues;
+			Assert.Equal(new SmartValue(SmartValueKind.Percent, 50), labels.MaxLimit);
+			Assert.Equal(7, labels.Divisions);
+			Assert.Equal(F<CheckBox>(sample, "useRoundValuesCheckBox").Checked, labels.UseRoundValues);
+		}
+
+		[Fact]
+		public void GridLinesTicksAndTitleControls()
+		{
+			var grid = Open<GarteTo.Examples.Charts.ChartsElementsUsing.GridLinesExample>();
+			F<NumericUpDown>(grid, "stepNumericUpDown").Value = 7;
+			F<NumericUpDown>(grid, "subLinesCountNumericUpDown").Value = 2;
+			Assert.Equal(7, Get<GridLines>(grid, "GridLines1").Step.Value);
+			Assert.Equal(2, Get<GridLines>(grid, "GridLines1").SubLinesCount);
+
+			var ticks = Open<GarteTo.Examples.Charts.ChartsElementsUsing.TicksExample>();
+			F<NumericUpDown>(ticks, "subDivisionsNumericUpDown").Value = 3;
+			F<NumericUpDown>(ticks, "tickLengthNumericUpDown").Value = 50;
+			Assert.Equal(3, Get<Ticks>(ticks, "Ticks1").SubDivisions);
+			Assert.Equal(50, Get<Ticks>(ticks, "Ticks1").Length);
+
+			var title = Open<GarteTo.Examples.Charts.ChartsElementsUsing.TitleExample>();
+			F<ComboBox>(title, "dockComboBox").SelectedItem = DockingType.Left;
+			F<NumericUpDown>(title, "angleNumericUpDown").Value = 90;
+			Assert.Equal(DockingType.Left, Get<Title>(title, "Title1").DockingType);
+			Assert.Equal(90, Get<Title>(title, "Title1").TextAngle);
+		}
+
+		[Fact]
+		public void GridEditsRebindSumAndSplit()
+		{
+			var linear = Open<GarteTo.Examples.Charts.DataSources.LinearDataSource>();
+			DataTable table = F<DataTable>(linear, "dataTable1");
+			table.Rows[0]["Value"] = 42.0;
+			Assert.Equal(42, Bound(linear, "Series1")[0][0].Value);
+
+			var aggregate = Open<GarteTo.Examples.Charts.DataSources.AggregateDataSource>();
+			Assert.Equal(new double[] { 9, 13 }, Bound(aggregate, "Series1")[0].Select(p => p.Value).ToArray());
+			F<DataTable>(aggregate, "dataTable1").Rows.Add("B", 1.0);
+			Assert.Equal(new double[] { 9, 14 }, Bound(aggregate, "Series1")[0].Select(p => p.Value).ToArray());
+
+			var grouping = Open<GarteTo.Examples.Charts.DataSources.GrouppingExample>();
+			Assert.Equal(new[] { "A", "B", "C" }, Get<Series>(grouping, "Series1").Bound.Cast<BoundSeries>().Select(p => p.Name).ToArray());
+			F<DataTable>(grouping, "dataTable1").Rows[0]["Splitter"] = "D";
+			Assert.Equal(4, Bound(grouping, "Series1").Length);
+		}
+
+		[Fact]
+		public void SortingOrdersPointsAndSplitSeries()
+		{
+			var sample = Open<GarteTo.Examples.Charts.DataSources.SortingExample>();
+			Series series = Get<Series>(sample, "Series1");
+			Assert.Equal(new[] { "C", "B", "A" }, series.Bound.Cast<BoundSeries>().Select(p => p.Name).ToArray());
+			F<ComboBox>(sample, "seriesSortComboBox").SelectedItem = SortingType.Ascending;
+			F<ComboBox>(sample, "valuesComboBox").SelectedItem = SortingType.Ascending;
+			Assert.Equal(new[] { "A", "B", "C" }, series.Bound.Cast<BoundSeries>().Select(p => p.Name).ToArray());
+			F<DataTable>(sample, "dataTable1").Rows[1]["Value"] = 1.0;
+			Assert.Equal(new double[] { 1, 4 }, Bound(sample, "Series1")[0].Select(p => p.Value).ToArray());
+			foreach (SeriesValue[] part in Bound(sample, "Series1"))
+				Assert.Equal(part.OrderBy(p => p.Value).ToArray(), part);
+		}
+
+		[Fact]
+		public void ExpressionBecomesTheValueBinding()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Features.Expression>();
+			F<TextBox>(sample, "expressionTextBox").Text = "X * 2";
+			Call(sample, "UpdateExpresion");
+			SeriesValue[] points = Bound(sample, "Series1")[0];
+			Assert.Equal(-Math.PI * 2, points[0].Value, 6);
+			Assert.Equal("X * 2", Get<Title>(sample, "Title1").Text);
+		}
+
+		[Fact]
+		public void InteractiveNamesAndSelectsTheElementUnderTheMouse()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Features.Interactive>();
+			ChartViewer viewer = Viewer(sample);
+			viewer.Refresh();
+			Call(viewer, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, viewer.Width / 2, 8, 0));
+			Assert.Contains("'Title'", F<System.Windows.Forms.Label>(sample, "infoLabel").Text);
+			Call(viewer, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, viewer.Width / 2, 8, 0));
+			Assert.Same(viewer.Chart.GetByName("Title"), F<PropertyGrid>(sample, "propertyGrid").SelectedObject);
+		}
+
+		[Fact]
+		public void ChartsSaveAndOpenBackPrintAndExport()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Features.PrintAndExport>();
+			ChartViewer viewer = Viewer(sample);
+			string file = Path.GetTempFileName();
+			XSerializationManager.Write(file, viewer.Chart);
+			Chart read = (Chart)XSerializationManager.Read(file);
+			Assert.Equal(((Title)viewer.Chart.GetByName("Title1")).Text, ((Title)read.GetByName("Title1")).Text);
+			Assert.Equal("Data", ((Series)read.GetByName("Series1")).DataSource);
+
+			viewer.SaveAsImage(file + ".png");
+			using (var image = System.Drawing.Image.FromFile(file + ".png"))
+				Assert.Equal(viewer.Width, image.Width);
+			// No printer here: the page is printed on a bitmap.
+			using (var page = new System.Drawing.Bitmap(400, 300))
+			using (var g = System.Drawing.Graphics.FromImage(page))
+			{
+				var bounds = new System.Drawing.Rectangle(0, 0, 400, 300);
+				Call(viewer.CreatePrintDocument(), "OnPrintPage", new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, null));
+				Assert.NotEqual(page.GetPixel(0, 0), page.GetPixel(200, 290));
+			}
+		}
+
+		[Fact]
+		public void OscilloscopeAddsPointsWhileShown()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Features.Oscilloscope>();
+			SeriesValue[] before = Bound(sample, "Series1")[0];
+			Call(sample, "timer1_Tick", sample, EventArgs.Empty);
+			SeriesValue[] after = Bound(sample, "Series1")[0];
+			Assert.Equal(200, after.Length);
+			Assert.Equal(before[1].Value, after[0].Value);
+			Assert.Equal(200, Get<Axis>(sample, "AxisX").MaxValue.Value);
+		}
+
+		[Fact]
+		public void RunDesignerOkAppliesTheEditedCopy()
+		{
+			var sample = Open<GarteTo.Examples.Charts.ChartTypes.Bar>();
+			ChartViewer viewer = Viewer(sample);
+			Chart before = viewer.Chart;
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += delegate
+			{
+				Form designer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Chart Designer");
+				if (designer == null)
+					return;
+				timer.Stop();
+				PropertyGrid grid = designer.Controls.OfType<PropertyGrid>().First();
+				((Chart)grid.SelectedObject).Name = "Edited";
+				designer.DialogResult = DialogResult.OK;
+			};
+			timer.Start();
+			sample.GetType().GetMethod("RunDesigner").Invoke(sample, null);
+			Assert.NotSame(before, viewer.Chart);
+			Assert.Equal("Edited", viewer.Chart.Name);
+			Assert.Equal(6, Bound(sample, "Series1")[0].Length);
+		}
+	}
+}
