@@ -229,8 +229,8 @@ namespace Tests
 		public void SerializerResolvesTypesReferencesAndRoundTrips()
 		{
 			string png = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg==";
-			string xml = "<?xml version=\"1.0\" encoding=\"utf-16\"?><root type=\"PerpetuumSoft.Tests.Node\" id=\"1\" version=\"2\" Name=\"R\" Size=\"1.5\" Unknown=\"x\">" +
-				"<Items type=\"GarteTo.Tests.Node\" id=\"2\"><Item type=\"PerpetumSoft.Tests.Node\" id=\"3\" Link=\"5\" Color=\"0, 0, 160\" Alignment=\"MiddleRight\">" +
+			string xml = "<?xml version=\"1.0\" encoding=\"utf-16\"?><root type=\"Older.Tests.Node\" id=\"1\" version=\"2\" Name=\"R\" Size=\"1.5\" Unknown=\"x\">" +
+				"<Items type=\"GarteTo.Tests.Node\" id=\"2\"><Item type=\"Misspelt.Tests.Node\" id=\"3\" Link=\"5\" Color=\"0, 0, 160\" Alignment=\"MiddleRight\">" +
 				"<Argument type=\"System.Double\" id=\"4\" value=\"2000.5\" /><Nothing type=\"GarteTo.Tests.Node\" id=\"9\" /></Item>" +
 				"<Item type=\"GarteTo.Tests.Node\" id=\"5\" Name=\"B\" Color=\"Red\"><Image type=\"System.Drawing.Bitmap\" id=\"6\">" + png + "</Image></Item></Items>" +
 				"<Child type=\"GarteTo.Tests.Node\" id=\"7\" Link=\"1\" /></root>";
