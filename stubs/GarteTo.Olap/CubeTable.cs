@@ -407,13 +407,15 @@ namespace GarteTo.Olap
 		}
 	}
 
-	/// <summary>Lays the table out on pages, as the print settings ask, and shows them.</summary>
+	/// <summary>Lays the table out on pages, as the print settings ask, and shows them: the body rows
+	/// and the data columns are split into pages; the header rows repeat on each page with
+	/// FieldCaptionsOnEveryPage, the Y dimension columns with DimensionsOnEveryPage.</summary>
 	internal class CubePrinter
 	{
+		private const int TitleHeight = 24;
 		private CubeTable table;
 		private DataCubePrintSettings settings;
 		private string title;
-		private int nextRow;
 
 		public CubePrinter(CubeTable table, DataCubePrintSettings settings, string title)
 		{
@@ -425,66 +427,74 @@ namespace GarteTo.Olap
 		/// <summary>Shows the printed pages (A4 at 100 dpi) in a plain preview window.</summary>
 		public void Preview()
 		{
-			nextRow = table.HeaderRows;
-			FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
-			PrintPageEventArgs e;
-			do
+			Rectangle area = new Rectangle(60, 60, 707, 1049);
+			FlowLayoutPanel view = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+			bool firstRows = true;
+			for (int row = table.HeaderRows; firstRows || row < table.RowCount; firstRows = false)
 			{
-				Bitmap page = new Bitmap(827, 1169);
-				using (Graphics g = Graphics.FromImage(page))
+				List<int> rows = Band(row, table.RowCount, firstRows || settings.FieldCaptionsOnEveryPage ? table.HeaderRows : 0, area.Height - TitleHeight, r => CubeTable.RowHeight);
+				bool firstCols = true;
+				for (int col = table.HeaderCols; firstCols || col < table.ColCount; firstCols = false)
 				{
-					g.Clear(Color.White);
-					e = new PrintPageEventArgs(g, new Rectangle(60, 60, 707, 1049), new Rectangle(0, 0, 827, 1169), null);
-					PrintPage(this, e);
+					List<int> cols = Band(col, table.ColCount, firstCols || settings.DimensionsOnEveryPage ? table.HeaderCols : 0, area.Width, c => table.ColWidths[c]);
+					Bitmap page = new Bitmap(827, 1169);
+					using (Graphics g = Graphics.FromImage(page))
+					{
+						g.Clear(Color.White);
+						DrawPage(g, area, rows, cols, firstRows && firstCols);
+					}
+					view.Controls.Add(new PictureBox { Image = page, Size = page.Size, Margin = new Padding(10) });
+					col = Math.Max(col + 1, cols[cols.Count - 1] + 1);
 				}
-				pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, Margin = new Padding(10) });
+				row = Math.Max(row + 1, rows[rows.Count - 1] + 1);
 			}
-			while (e.HasMorePages);
 			using (Form form = new Form { Text = title, Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
 			{
-				form.Controls.Add(pages);
+				form.Controls.Add(view);
 				form.ShowDialog();
 			}
 		}
 
-		private void PrintPage(object sender, PrintPageEventArgs e)
+		/// <summary>The header lines (0..header-1), then as many lines from start on as fit (at least one).</summary>
+		private static List<int> Band(int start, int count, int header, int room, Func<int, int> size)
 		{
-			Rectangle area = e.MarginBounds;
-			Graphics g = e.Graphics;
-			bool first = nextRow == table.HeaderRows;
-			float y = area.Top;
+			List<int> band = new List<int>();
+			for (int i = 0; i < header; i++)
+			{
+				band.Add(i);
+				room -= size(i);
+			}
+			for (int i = start; i < count && (i == start || size(i) <= room); i++)
+			{
+				band.Add(i);
+				room -= size(i);
+			}
+			return band;
+		}
+
+		private void DrawPage(Graphics g, Rectangle area, List<int> rows, List<int> cols, bool first)
+		{
 			if (first || settings.TitleOnEveryPage)
 			{
-				g.DrawString(title, new Font("Arial", 12, FontStyle.Bold), Brushes.Black, area.Left, y);
-				y += 24;
+				using (Font font = new Font("Arial", 12, FontStyle.Bold))
+				{
+					g.DrawString(title, font, Brushes.Black, area.Left, area.Top);
+				}
 			}
-			float scale = Math.Min(1f, (float)area.Width / table.Size.Width);
-			// Table rows on this page, mapped to their place: the header rows first (on later pages
-			// only when field captions repeat), then as many body rows as fit.
-			Dictionary<int, int> place = new Dictionary<int, int>();
-			int slot = 0;
-			for (int r = 0; r < table.HeaderRows && (first || settings.FieldCaptionsOnEveryPage); r++) place[r] = slot++;
-			int firstBody = nextRow;
-			while (nextRow < table.RowCount && y + (slot + 1) * CubeTable.RowHeight * scale <= area.Bottom) place[nextRow++] = slot++;
-			g.TranslateTransform(area.Left, y);
-			g.ScaleTransform(scale, scale);
 			foreach (TableCell cell in table.Cells)
 			{
-				int row = cell.Row, span = cell.RowSpan;
-				// A Y dimension label begun on an earlier page is repeated on this one when asked.
-				if (!place.ContainsKey(row) && settings.DimensionsOnEveryPage && row < firstBody && row + span > firstBody && row >= table.HeaderRows)
+				List<int> r = rows.FindAll(i => i >= cell.Row && i < cell.Row + cell.RowSpan);
+				List<int> c = cols.FindAll(i => i >= cell.Col && i < cell.Col + cell.ColSpan);
+				if (r.Count == 0 || c.Count == 0)
 				{
-					span -= firstBody - row;
-					row = firstBody;
+					continue;
 				}
-				if (!place.ContainsKey(row)) continue;
-				int rows = 0;
-				while (rows < span && place.ContainsKey(row + rows)) rows++;
-				Rectangle r = table.Bounds(cell);
-				r = new Rectangle(r.X, place[row] * CubeTable.RowHeight, r.Width, rows * CubeTable.RowHeight);
-				table.Draw(g, cell, r, table.StyleOf(cell), null, settings.IgnoreColors);
+				int x = area.Left, width = 0;
+				foreach (int i in cols.GetRange(0, cols.IndexOf(c[0]))) x += table.ColWidths[i];
+				foreach (int i in c) width += table.ColWidths[i];
+				Rectangle bounds = new Rectangle(x, area.Top + TitleHeight + rows.IndexOf(r[0]) * CubeTable.RowHeight, width, r.Count * CubeTable.RowHeight);
+				table.Draw(g, cell, bounds, table.StyleOf(cell), null, settings.IgnoreColors);
 			}
-			e.HasMorePages = nextRow < table.RowCount;
 		}
 	}
 }

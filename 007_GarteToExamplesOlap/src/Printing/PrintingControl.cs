@@ -316,6 +316,18 @@ namespace GarteTo.Examples.Olap.Printing
 			printSettings.TitleOnEveryPage = true;
 		}
 
+		/// <summary>
+		/// Opens the written file with its program. Mono's shell execute refuses a document, so
+		/// xdg-open opens it there.
+		/// </summary>
+		private static void OpenFile(string fileName)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				System.Diagnostics.Process.Start("xdg-open", "\"" + fileName + "\"");
+			else
+				System.Diagnostics.Process.Start(fileName);
+		}
+
 		private void printButton_Click(object sender, System.EventArgs e)
 		{
 			using (PrintSettingsDialog form = new PrintSettingsDialog())
@@ -339,7 +351,7 @@ namespace GarteTo.Examples.Olap.Printing
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				purchasesDataCube.ExportToExcel(saveFileDialog.FileName);
-				System.Diagnostics.Process.Start(saveFileDialog.FileName);
+				OpenFile(saveFileDialog.FileName);
 			}
 		}
 
@@ -350,7 +362,7 @@ namespace GarteTo.Examples.Olap.Printing
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				purchasesDataCube.ExportToHtml(saveFileDialog.FileName);
-				System.Diagnostics.Process.Start(saveFileDialog.FileName);
+				OpenFile(saveFileDialog.FileName);
 			}			
 		}
 
@@ -365,7 +377,7 @@ namespace GarteTo.Examples.Olap.Printing
 				if ((dlg.ShowDialog() == DialogResult.OK) && (saveFileDialog.ShowDialog() == DialogResult.OK))
 				{
 					purchasesDataCube.ExportToPdf(saveFileDialog.FileName, dlg.ExportSettings);
-					System.Diagnostics.Process.Start(saveFileDialog.FileName);
+					OpenFile(saveFileDialog.FileName);
 				}
 			}
 		}
