@@ -236,6 +236,57 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExpressionsGroupByYearAndTotalTheDiscountedSales()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.Expressions.ExpressionsControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Assert.Equal(2489.0, (double)grid.Source.GetValueByCell(Cell(grid, 1996, "Chang", "Total").Info), 6);
+			Assert.Equal(new object[] { 1996, 1997, 1998 }, grid.Source.XRoot.Children.Select(i => i.Value));
+		}
+
+		[Fact]
+		public void TimeSpanGroupsOrderDatesByYearQuarterAndMonth()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.TimeSpan.TimeSpanControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Assert.Equal(214.0, grid.Source.GetValueByCell(Cell(grid, "Mexico", 1997, "Quantity").Info));
+			FieldItem year = grid.Source.YRoot.Children[1];
+			Assert.All(year.Children, q => Assert.All(q.Children, m => Assert.Equal((int)q.Value, ((int)m.Value - 1) / 3 + 1)));
+		}
+
+		[Fact]
+		public void GroupingViaExpressionsGroupsProductsByFirstLetter()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.GroupingViaExpressions.GroupingViaExpressionsControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			FieldItem group = grid.Source.YRoot.Children.Single(i => (string)i.Value == "C");
+			Assert.Equal(new[] { "Carnarvon Tigers", "Chang", "Chef Anton's Cajun Seasoning" }, group.Children.Select(i => i.Value));
+			Assert.Equal(432.0, grid.Source.GetSum(grid.Source.XRoot, group, 0));
+		}
+
+		[Fact]
+		public void CustomFunctionConvertsPricesToOtherCurrencies()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CustomFunction.CustomFunctionControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Assert.Equal(114.0, grid.Source.GetValueByCell(Cell(grid, null, "Chang", "USD").Info));
+			Assert.Equal(114 * 0.92, (double)grid.Source.GetValueByCell(Cell(grid, null, "Chang", "EUR").Info), 6);
+			Assert.Equal(114 * 151.6, (double)grid.Source.GetValueByCell(Cell(grid, null, "Chang", "JPY").Info), 6);
+		}
+
+		[Fact]
+		public void CustomAggregationCountsTheValuesOverTheLimit()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CustomAggregation.CustomAggregationControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Assert.Equal(21.0, grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 1));
+			Assert.Equal(7.0, grid.Source.GetValueByCell(Cell(grid, 1997, null, "Lines over").Info));
+			((NumericUpDown)Get(c, "limitNumericUpDown")).Value = 40;
+			Assert.Equal(8.0, grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 1));
+			Assert.Equal(1130.0, grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 0));
+		}
+
+		[Fact]
 		public void BrowserCreatesEachSampleOnceAndGroupsKeepTheShownOne()
 		{
 			Form1 form = new Form1();

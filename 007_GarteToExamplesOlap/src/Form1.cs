@@ -312,7 +312,6 @@ namespace GarteTo.Examples.Olap
             groupNode = AddNode("Expressions use", null, null, 
                 "This group of examples demonstrates expressions use capabilities.");
 
-            /* Left out until its sample class comes in (issue 9).
             AddNode("Expressions",  
                 typeof(Expressions.ExpressionsControl), groupNode,
                 "Special expression language used in OLAP ModelKit performs an unmatched " + 
@@ -321,26 +320,20 @@ namespace GarteTo.Examples.Olap
                 "expressions. The field indicated in the facts table represents the total sum " + 
                 "taking into account the amount of purchased goods, its price and discount." 
                 );
-            */
 
-            /* Left out until its sample class comes in (issue 9).
             AddNode("Time span", typeof(TimeSpan.TimeSpanControl), groupNode,
                 "This example shows how to use functions of date in expressions. Purchase and " + 
                 "sale dates are grouped here in different periods of time with help of an expression. " + 
                 "Please pay attention to the fields expressions for Y dimension." 
                 ); 
-            */
 
-            /* Left out until its sample class comes in (issue 9).
             AddNode("Grouping via expresions",
                 typeof(GroupingViaExpressions.GroupingViaExpressionsControl), groupNode,
                 "This example demonstrates grouping of product units values. The grouping is carried " + 
                 "out by the first letters of the value. SubString() string function is used for " + 
                 "grouping in Product Group field."
                 );
-            */
             
-            /* Left out until its sample class comes in (issue 9).
             AddNode("Custom function", typeof(CustomFunction.CustomFunctionControl), groupNode, 
                 "Expression language in OLAP ModelKit allows a user to define and " + 
                 "use custom functions. This ability is shown in this example. ConvertCurency() " + 
@@ -348,7 +341,6 @@ namespace GarteTo.Examples.Olap
                 "from one currency into another. As a result, product price is given in four " +
                 "different currencies in the table."
                 );
-            */
 
             groupNode = AddNode("Other features", null, null,
                 "Other OLAP ModelKit features.");
@@ -379,7 +371,6 @@ namespace GarteTo.Examples.Olap
                 );
             */
 
-            /* Left out until its sample class comes in (issue 9).
             AddNode("CustomAggregation", 
                 typeof(CustomAggregation.CustomAggregationControl), groupNode, 
                 "OLAP ModelKit features abundance of imbedded aggregate functions. In addition, the " +
@@ -387,7 +378,6 @@ namespace GarteTo.Examples.Olap
                 "create Custom aggregate function which returns the number of elements having value " +
                 "that is greater than specified one."
                 );
-            */
             
             groupNode = AddNode("Using with charts", null, null,
                 "Using OLAP ModelKit features with charts.");

@@ -162,7 +162,9 @@ namespace GarteTo.Olap
 			cell.Info.YFieldItem = y.Node;
 			cell.Info.FactIndex = fact;
 			cell.BodyRow = row - HeaderRows;
-			int tx = x.Total ? (x.Node.Parent == null ? 2 : 1) : 0, ty = y.Total ? (y.Node.Parent == null ? 2 : 1) : 0;
+			// With no dimension on an axis, its one entry is no total.
+			int tx = x.Total && x.Node.Children.Count > 0 ? (x.Node.Parent == null ? 2 : 1) : 0;
+			int ty = y.Total && y.Node.Children.Count > 0 ? (y.Node.Parent == null ? 2 : 1) : 0;
 			cell.TotalLevel = tx == 2 && ty == 2 ? 3 : Math.Max(tx, ty);
 			object all = cube.GetSum(cube.XRoot, cube.YRoot, fact);
 			if (value != null && all != null && (double)all != 0 && (field.ShowPercent || field.ShowProgress))

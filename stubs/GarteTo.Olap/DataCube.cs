@@ -175,6 +175,12 @@ namespace GarteTo.Olap
 			get { return settings.DataCubeLayout; }
 		}
 
+		/// <summary>The fact fields of the layout.</summary>
+		public FieldsCollection Facts
+		{
+			get { return CubeLayout.Facts; }
+		}
+
 		internal FieldItem XRoot
 		{
 			get { EnsureCalculated(); return xRoot; }
@@ -243,11 +249,10 @@ namespace GarteTo.Olap
 			{
 				List<FieldItem> xPath = AddRow(xRoot, CubeLayout.XDimensions, rows[r], r);
 				List<FieldItem> yPath = AddRow(yRoot, CubeLayout.YDimensions, rows[r], r);
-				double[] values = new double[facts.Count];
+				object[] values = new object[facts.Count];
 				for (int f = 0; f < facts.Count; f++)
 				{
-					object value = facts[f].Evaluate(rows[r]);
-					values[f] = value == null || value is DBNull ? 0 : Convert.ToDouble(value);
+					values[f] = facts[f].Evaluate(rows[r]);
 				}
 				foreach (FieldItem x in xPath)
 				{
@@ -261,7 +266,9 @@ namespace GarteTo.Olap
 						}
 						for (int f = 0; f < values.Length; f++)
 						{
-							cell[f] += values[f];
+							IAggregateFunction aggregate = facts[f].AggregateFunction;
+							cell[f] = aggregate != null ? aggregate.Aggregate(cell[f], values[f])
+								: values[f] == null || values[f] is DBNull ? cell[f] : cell[f] + Convert.ToDouble(values[f]);
 						}
 					}
 				}

@@ -14,6 +14,12 @@ namespace GarteTo.Olap
 		FactOnly
 	}
 
+	/// <summary>Folds each value of a fact into its cell's value; a fact with none sums them.</summary>
+	public interface IAggregateFunction
+	{
+		double Aggregate(double total, object value);
+	}
+
 	public class Field
 	{
 		private string expression = "";
@@ -26,6 +32,7 @@ namespace GarteTo.Olap
 		public bool ShowPercent { get; set; }
 		public bool ShowProgress { get; set; }
 		public int Width { get; set; }
+		public IAggregateFunction AggregateFunction { get; set; }
 
 		public string Expression
 		{
