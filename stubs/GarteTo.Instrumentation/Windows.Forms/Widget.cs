@@ -182,8 +182,9 @@ namespace GarteTo.Instrumentation.Windows.Forms
          get { return slider != null ? slider.Value : value; }
          set
          {
+            Scale scale = slider == null ? null : slider.GetScale();
             if (slider != null)
-               slider.Value = slider.Snap(value);
+               slider.Value = scale == null ? value : scale.Normalize(value);
             else if (this.value != value)
             {
                this.value = value;

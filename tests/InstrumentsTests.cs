@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarteTo.Framework.Drawing;
+using GarteTo.Instrumentation.Model;
+using GarteTo.Instrumentation.Model.Specialized;
+using GarteTo.Instrumentation.Windows.Forms;
+using GarteTo.Instrumentation.Windows.Forms.Design;
+using SamplesCenter;
+using Xunit;
+using Label = System.Windows.Forms.Label;
+
+namespace Tests
+{
+	/// <summary>The Instrumentation samples (006) as the browser creates them.</summary>
+	public class InstrumentsTests
+	{
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
+
+		static void Call(object o, string method, params object[] args)
+		{
+			o.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(o, args);
+		}
+
+		/// <summary>Creates the sample through its tree node's tag, as MainForm does, and shows it (its Load runs).</summary>
+		static UserControl Open(Type type)
+		{
+			UserControl control = new NodeTag(type, "").GetControl();
+			Form form = new Form { Width = 900, Height = 700 };
+			form.Controls.Add(control);
+			form.Show();
+			Application.DoEvents();
+			return control;
+		}
+
+		static void Mouse(Control c, string what, Point p)
+		{
+			Call(c, what, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+		}
+
+		static Point Pixel(Vector v) { return new Point((int)Math.Round(v.X / 3.125), (int)Math.Round(v.Y / 3.125)); }
+
+		/// <summary>The values of every bound property in the instrument.</summary>
+		static List<string> Bound(Element e)
+		{
+			var list = e.Expressions.Cast<ExpressionBinding>().Select(b => e.Name + "." + b.PropertyName + "=" + e.GetType().GetProperty(b.PropertyName).GetValue(e, null)).ToList();
+			Composite c = e as Composite;
+			if (c != null)
+				foreach (Element child in c.Elements)
+					list.AddRange(Bound(child));
+			return list;
+		}
+
+		/// <summary>Drags the slider's knob to the point of another value, as a user does with the mouse.</summary>
+		static void Drag(Widget w, Slider slider, double to)
+		{
+			int d = Enumerable.Range(5, 700).First(x => w.GetElementAt(Pixel(slider.GetPosition(x * 3.125)).X, Pixel(slider.GetPosition(x * 3.125)).Y).Find<Slider>() == slider);
+			Mouse(w, "OnMouseDown", Pixel(slider.GetPosition(d * 3.125)));
+			Assert.True(slider.Pressed);
+			Mouse(w, "OnMouseMove", Pixel(slider.GetPosition(to, d * 3.125)));
+			Mouse(w, "OnMouseUp", Pixel(slider.GetPosition(to, d * 3.125)));
+		}
+
+		[Fact]
+		public void BrowserShowsTheSelectedSampleWithItsDescription()
+		{
+			MainForm main = new MainForm();
+			main.Show();
+			Application.DoEvents();
+			TreeView tree = Get<TreeView>(main, "elementsTreeView");
+			Panel host = Get<Panel>(main, "hostPanel");
+			Label description = Get<Label>(main, "descriptionLabel");
+			Assert.IsType<SamplesCenter.Instruments.SliderControl>(host.Controls[0]);
+			TreeNode clock = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Clock");
+			tree.SelectedNode = clock;
+			Assert.IsType<SamplesCenter.Instruments.ClockControl>(host.Controls.Cast<Control>().Single());
+			Assert.Equal(((NodeTag)clock.Tag).Description, description.Text);
+			tree.SelectedNode = tree.Nodes[1];
+			Assert.IsType<SamplesCenter.Instruments.ClockControl>(host.Controls.Cast<Control>().Single());
+			tree.SelectedNode = tree.Nodes[0].Nodes[0];
+			tree.SelectedNode = clock;
+			Assert.Same(((NodeTag)clock.Tag).GetControl(), host.Controls[0]);
+			main.Close();
+		}
+
+		[Theory]
+		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget7")]
+		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget9")]
+		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget14")]
+		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "widget5")]
+		[InlineData(typeof(SamplesCenter.Instruments.NonStandartControl), "widget5")]
+		[InlineData(typeof(SamplesCenter.Functionality.ExpressionsSampleControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Functionality.GetHitTestControl), "widget11")]
+		public void DraggingASliderMovesItsValueAndTheBoundElements(Type sample, string widget)
+		{
+			Widget w = Get<Widget>(Open(sample), widget);
+			Slider slider = w is IndicatorWidget && ((IndicatorWidget)w).SliderName != null
+				? (Slider)w.Instrument.GetByName(((IndicatorWidget)w).SliderName) : w.Instrument.GetByName("Slider1") as Slider ?? (Slider)w.Instrument.GetByName("Slider");
+			Scale scale = slider.GetScale();
+			double to = scale.Minimum + (scale.Maximum - scale.Minimum) * (scale.ValueToPercent(slider.Value) > 0.5 ? 0.2 : 0.8);
+			List<string> before = Bound(w.Instrument);
+			Drag(w, slider, to);
+			Assert.InRange(slider.Value, to - (scale.Maximum - scale.Minimum) / 40, to + (scale.Maximum - scale.Minimum) / 40);
+			Assert.False(slider.Pressed);
+			Assert.NotEqual(before, Bound(w.Instrument));
+			if (w is IndicatorWidget && ((IndicatorWidget)w).SliderName != null)
+				Assert.Equal(slider.Value, ((IndicatorWidget)w).Value);
+		}
+
+		[Theory]
+		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget3")]
+		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "widget17")]
+		[InlineData(typeof(SamplesCenter.Elements.LinearNotchesControl), "indicatorWidget2")]
+		public void ArrowKeysStepTheValueByIncrementWithinTheScale(Type sample, string widget)
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(sample), widget);
+			double start = w.Value;
+			Keys key = start + w.Increment <= w.Maximum ? Keys.Up : Keys.Down;
+			Call(w, "OnKeyDown", new KeyEventArgs(key));
+			Assert.Equal(start + (key == Keys.Up ? w.Increment : -w.Increment), w.Value, 6);
+			for (int i = 0; i < 1000 && w.Value < w.Maximum; i++)
+				Call(w, "OnKeyDown", new KeyEventArgs(Keys.Right));
+			Call(w, "OnKeyDown", new KeyEventArgs(Keys.Right));
+			Assert.Equal(w.Maximum, w.Value);
+		}
+
+		[Theory]
+		[InlineData(typeof(SamplesCenter.Elements.ArcControl))]
+		[InlineData(typeof(SamplesCenter.Elements.CircleControl))]
+		[InlineData(typeof(SamplesCenter.Elements.EllipseControl))]
+		[InlineData(typeof(SamplesCenter.Elements.FrameControl))]
+		[InlineData(typeof(SamplesCenter.Elements.HighlightControl))]
+		[InlineData(typeof(SamplesCenter.Elements.LabelControl))]
+		[InlineData(typeof(SamplesCenter.Elements.LineControl))]
+		[InlineData(typeof(SamplesCenter.Elements.NeedleControl))]
+		[InlineData(typeof(SamplesCenter.Elements.PictureControl))]
+		[InlineData(typeof(SamplesCenter.Elements.PictureSetControl))]
+		[InlineData(typeof(SamplesCenter.Elements.PieControl))]
+		[InlineData(typeof(SamplesCenter.Elements.RectangleControl))]
+		[InlineData(typeof(SamplesCenter.Elements.RingSectorControl))]
+		[InlineData(typeof(SamplesCenter.Elements.RoundedRectangleControl))]
+		[InlineData(typeof(SamplesCenter.Elements.SpringControl))]
+		[InlineData(typeof(SamplesCenter.Elements.LinearNotchesControl))]
+		[InlineData(typeof(SamplesCenter.Elements.DigitsControl))]
+		[InlineData(typeof(SamplesCenter.Elements.GearControl))]
+		[InlineData(typeof(SamplesCenter.Elements.OdometerControl))]
+		[InlineData(typeof(SamplesCenter.Elements.LinearLevelControl))]
+		[InlineData(typeof(SamplesCenter.Elements.RangedLevelControl))]
+		[InlineData(typeof(SamplesCenter.Elements.ScaleLabelsControl))]
+		[InlineData(typeof(SamplesCenter.Elements.ScaleMarksControl))]
+		[InlineData(typeof(SamplesCenter.Elements.TankControl))]
+		[InlineData(typeof(SamplesCenter.Elements.TicksControl))]
+		[InlineData(typeof(SamplesCenter.Elements.ScaleTitleControl))]
+		[InlineData(typeof(SamplesCenter.Elements.SliderControl))]
+		[InlineData(typeof(SamplesCenter.Elements.ScaleControl))]
+		[InlineData(typeof(SamplesCenter.Elements.JointControl))]
+		[InlineData(typeof(SamplesCenter.Elements.GuideControl))]
+		public void ElementPageShowsItsElementAndAGridEditRepaintsIt(Type page)
+		{
+			UserControl c = Open(page);
+			PropertyGrid grid = Get<PropertyGrid>(c, "propertyGrid1");
+			IndicatorWidget left = Get<IndicatorWidget>(c, "indicatorWidget1");
+			Element element = (Element)grid.SelectedObject;
+			string kind = page.Name.Replace("Control", "");
+			Assert.Equal(kind + "1", element.Name);
+			Assert.Equal(kind, element.GetType().Name);
+			Assert.Same(element, left.Instrument.GetByName(element.Name));
+			PropertyDescriptor property = TypeDescriptor.GetProperties(element).Cast<PropertyDescriptor>()
+				.First(p => !p.IsReadOnly && (p.PropertyType == typeof(double) || p.PropertyType == typeof(Vector)));
+			bool repainted = false;
+			left.Invalidated += delegate { repainted = true; };
+			object changed = property.PropertyType == typeof(double) ? (object)((double)property.GetValue(element) + 10)
+				: (Vector)property.GetValue(element) + new Vector(10, 10);
+			property.SetValue(element, changed);
+			Assert.True(repainted);
+			Assert.Equal(changed, property.GetValue(element));
+		}
+
+		[Fact]
+		public void ClocksShowTheTimeAndFollowTheTimer()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Instruments.ClockControl));
+			Widget w1 = Get<Widget>(c, "widget1"), w2 = Get<Widget>(c, "widget2");
+			Slider second = (Slider)w2.Instrument.GetByName("Slider3");
+			second.Value = 59.5;
+			Call(c, "timer1_Tick", c, EventArgs.Empty);
+			DateTime now = DateTime.Now;
+			Assert.Equal(now.Hour % 12 + now.Minute / 60.0, ((Slider)w1.Instrument.GetByName("Hour-hand")).Value, 1);
+			Assert.Equal(now.Minute, ((Slider)w1.Instrument.GetByName("Minute-hand")).Value, 0);
+			Assert.Equal(now.Minute, ((Slider)w2.Instrument.GetByName("Slider2")).Value, 0);
+			Assert.Equal(now.Second, second.Value, 0);
+			Assert.True(Get<Timer>(c, "timer1").Enabled);
+		}
+
+		[Fact]
+		public void DigitsClockAndNumericDisplaysShowTheirText()
+		{
+			UserControl digits = Open(typeof(SamplesCenter.Elements.DigitsControl));
+			Call(digits, "timer1_Tick", digits, EventArgs.Empty);
+			Digits d = (Digits)Get<IndicatorWidget>(digits, "indicatorWidget2").Instrument.GetByName("Digits1");
+			Assert.Equal(DateTime.Now.Hour + ":" + DateTime.Now.Minute.ToString("00"), d.Text);
+			UserControl numeric = Open(typeof(SamplesCenter.Instruments.NumericControl));
+			string[] texts = new[] { "widget1", "widget2", "widget7" }.SelectMany(f => Get<Widget>(numeric, f).Instrument.Elements.Cast<Element>())
+				.OfType<Digits>().Select(x => x.Text).ToArray();
+			Assert.Contains("357347", texts);
+			Assert.Contains("7834", texts);
+		}
+
+		[Theory]
+		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "runDesignerLinkLabel2", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "linkLabel13", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "linkLabel6", false)]
+		[InlineData(typeof(SamplesCenter.Instruments.ClockControl), "linkLabel2", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.NumericControl), "linkLabel1", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.NonStandartControl), "linkLabel4", true)]
+		[InlineData(typeof(SamplesCenter.Functionality.ExpressionsSampleControl), "linkLabel1", true)]
+		public void RunDesignerEditsACopyAndOkPutsItBack(Type sample, string link, bool ok)
+		{
+			UserControl c = Open(sample);
+			LinkLabel label = Get<LinkLabel>(c, link);
+			Widget w = (Widget)label.Tag ?? Get<Widget>(c, "widget1");
+			Instrument before = w.Instrument;
+			Instrument edited = null;
+			Timer close = new Timer { Interval = 50 };
+			close.Tick += delegate
+			{
+				DesignerForm form = Application.OpenForms.OfType<DesignerForm>().FirstOrDefault();
+				if (form == null)
+					return;
+				close.Stop();
+				edited = form.Instrument;
+				edited.Name = "Edited";
+				form.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
+			};
+			close.Start();
+			Call(c, "runDesignerLinkLabel_LinkClicked", label, null);
+			close.Dispose();
+			Assert.NotNull(edited);
+			Assert.NotSame(before, edited);
+			Assert.Same(ok ? edited : before, w.Instrument);
+			Assert.Equal(ok ? "Edited" : "Instrument", w.Instrument.Name);
+		}
+
+		[Fact]
+		public void DataBindingMovesTheGaugeToTheSelectedRow()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Functionality.DataBindingControl));
+			IndicatorWidget w = Get<IndicatorWidget>(c, "indicatorWidget1");
+			DataTable table = Get<DataTable>(c, "sampleDataTable");
+			BindingManagerBase manager = c.BindingContext[table];
+			Assert.Equal(table.Rows[0]["Points"], w.Value);
+			manager.Position = 4;
+			Assert.Equal(91.0, w.Value);
+			Assert.Equal(91.0, ((Slider)w.Instrument.GetByName("Slider1")).Value);
+		}
+
+		[Fact]
+		public void InteractiveSampleNamesTheElementUnderTheMouseAndEditsIt()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Functionality.GetHitTestControl));
+			IndicatorWidget w = Get<IndicatorWidget>(c, "widget11");
+			Label info = Get<Label>(c, "infoLabel");
+			Slider slider = (Slider)w.Instrument.GetByName("Slider1");
+			Point p = Enumerable.Range(0, 100).Select(d => Pixel(slider.GetPosition(d * 3.125))).First(x => w.GetElementAt(x.X, x.Y) != w.Instrument);
+			Element element = w.GetElementAt(p.X, p.Y);
+			Mouse(w, "OnMouseMove", p);
+			Assert.Contains("Element type = '" + element.GetType().Name + "'", info.Text);
+			Assert.Contains("Element name = '" + element.Name + "'", info.Text);
+			Mouse(w, "OnMouseMove", new Point(1, 1));
+			Assert.Contains("Element type = 'Instrument'", info.Text);
+			Mouse(w, "OnMouseDown", p);
+			Mouse(w, "OnMouseUp", p);
+			Assert.Same(element, Get<PropertyGrid>(c, "propertyGrid1").SelectedObject);
+			Call(w, "OnMouseLeave", EventArgs.Empty);
+			Assert.Equal("", info.Text);
+		}
+
+		[Fact]
+		public void ExpressionsCompassReactsToHoverAndRegisteredFunctionsReachTheirBindings()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Functionality.ExpressionsSampleControl)), "widget1");
+			Slider slider = (Slider)w.Instrument.GetByName("Slider");
+			Element gear = w.Instrument.GetByName("Gear");
+			Assert.Equal("ExGearNormal", gear.Style);
+			Point p = Enumerable.Range(-40, 140).Select(d => Pixel(slider.GetPosition(d * 3.125))).First(x => w.GetElementAt(x.X, x.Y).Find<Slider>() == slider);
+			Mouse(w, "OnMouseMove", p);
+			Assert.True(slider.Hot);
+			Assert.Equal("ExGearHot", gear.Style);
+			Call(w, "OnMouseLeave", EventArgs.Empty);
+			Assert.Equal("ExGearNormal", gear.Style);
+
+			IndicatorWidget needle = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.NeedleControl)), "indicatorWidget2");
+			Assert.IsType<MultiGradientFill>(((Needle)needle.Instrument.GetByName("Needle1")).Fill);
+			IndicatorWidget rectangle = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.RectangleControl)), "indicatorWidget2");
+			Assert.NotEqual(Color.Red, ((SolidFill)((GarteTo.Instrumentation.Model.Rectangle)rectangle.Instrument.GetByName("Rectangle1")).Fill).Color);
+		}
+
+		[Fact]
+		public void WebFormsSampleOpensTheDemoAddress()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Integration.WebFormsSampleControl));
+			Assert.Equal("http://localhost/GarteToIMKWebDemo/MainPage.aspx", Get<AxSHDocVw.AxWebBrowser>(c, "axWebBrowser1").LocationURL);
+		}
+	}
+}
