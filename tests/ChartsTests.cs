@@ -333,5 +333,45 @@ namespace Tests
 			Assert.Equal("Edited", viewer.Chart.Name);
 			Assert.Equal(6, Bound(sample, "Series1")[0].Length);
 		}
+		[Fact]
+		public void SamplesOfDataSetsNestedListsAreasAndProcessesBindTheirData()
+		{
+			SeriesValue[] years = Bound(Open<GarteTo.Examples.Charts.GettingStarted.GettingStartedControl>(), "Series1")[0];
+			Assert.Equal(new double[] { 125, 190, 430, 510 }, years.Select(p => p.Value).ToArray());
+			var thermometers = Open<GarteTo.Examples.Charts.ChartTypes.Thermometers>();
+			Assert.Equal(33, Bound(thermometers, "Series3")[0].Max(p => p.Value));
+			var areas = Open<GarteTo.Examples.Charts.ChartsElementsUsing.MultiArea>();
+			Assert.Equal(2, Viewer(areas).Chart.Elements.OfType<ChartArea>().Count());
+			Assert.Equal(6, Bound(areas, "Series2")[0].Length);
+			SeriesValue[] works = Bound(Open<GarteTo.Examples.Charts.DataSources.NestedDataSource>(), "Series1")[0];
+			Assert.Equal(new object[] { "Design", "Coding", "Testing" }, works.Select(p => p.Argument).ToArray());
+			Assert.Equal(new double[] { 20, 54, 26 }, works.Select(p => p.Value).ToArray());
+			Assert.NotEmpty(Bound(Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>(), "Series1")[0]);
+		}
+
+		[Fact]
+		public void TwoDataSetsRebindOnEdits()
+		{
+			var sample = Open<GarteTo.Examples.Charts.DataSources.MultiDataSorcesExample>();
+			F<DataTable>(sample, "dataTable2").Rows[0]["Value"] = 11.0;
+			Assert.Equal(11, Bound(sample, "Series2")[0][0].Value);
+			Assert.Equal(4, Bound(sample, "Series1")[0][0].Value);
+		}
+
+		[Fact]
+		public void CheckBoxesHideElementsAndTheGridEditsCustomLabels()
+		{
+			var all = Open<GarteTo.Examples.Charts.ChartsElementsUsing.AllElementsUsing>();
+			F<CheckBox>(all, "legendCheckBox").Checked = false;
+			F<CheckBox>(all, "axisYCheckBox").Checked = false;
+			Assert.False(Get<GarteTo.Charts.Legend>(all, "Legend1").Visible);
+			Assert.False(Get<Axis>(all, "AxisY").Visible);
+			Assert.True(Get<Title>(all, "Title1").Visible);
+
+			var custom = Open<GarteTo.Examples.Charts.ChartsElementsUsing.CustomLabelsExample>();
+			F<DataTable>(custom, "labelsTable").Rows[1]["Text"] = "Spring!";
+			TextItemCollection labels = Get<CustomLabels>(custom, "CustomLabels1").Labels;
+			Assert.Equal(new[] { "Winter", "Spring!", "Summer", "Autumn" }, labels.Select(l => l.Text).ToArray());
+		}
 	}
 }

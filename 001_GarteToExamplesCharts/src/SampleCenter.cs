@@ -286,8 +286,8 @@ namespace GarteTo.Examples.Charts
 		{
 			// Must stay the first root node, because the end of this method selects Nodes[0] to
 			// show a sample at startup.
-//			AddNode("Getting Started", typeof(GarteTo.Examples.Charts.GettingStarted.GettingStartedControl), null,
-//				"A simple example of Chart ModelKit utilization. DataSet is used as data source. Data is grouped by years.");
+			AddNode("Getting Started", typeof(GarteTo.Examples.Charts.GettingStarted.GettingStartedControl), null,
+				"A simple example of Chart ModelKit utilization. DataSet is used as data source. Data is grouped by years.");
 
 			//	<< Examples of different chart types. >>
 			TreeNode chartEx = AddNode("Chart types", null, null, "These exaples demonstrate different chart types.");
@@ -333,15 +333,15 @@ namespace GarteTo.Examples.Charts
 				"This example demonstrates Level chart.");
 			AddNode("Thermometer", typeof(GarteTo.Examples.Charts.ChartTypes.Thermometer), chartEx, 
 				"This example demonstrates Thermometer chart.");
-//			AddNode("Thermometers", typeof(GarteTo.Examples.Charts.ChartTypes.Thermometers), chartEx, 
-//				"This example demonstrates Thermometer chart.");
+			AddNode("Thermometers", typeof(GarteTo.Examples.Charts.ChartTypes.Thermometers), chartEx, 
+				"This example demonstrates Thermometer chart.");
 
 			//	<< Examples of most Chart Elements utilization. >>
             TreeNode elemEx = AddNode("Chart Elements using", null, null, 
                 "These examples demonstrate the ability to use various elements for charts creation.");
 
-//			AddNode("All elements using", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.AllElementsUsing), elemEx,
-//				"This example demonstrates the ability to manage visibility of various chart elements.");
+			AddNode("All elements using", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.AllElementsUsing), elemEx,
+				"This example demonstrates the ability to manage visibility of various chart elements.");
 
 			// Axis
 			TreeNode axisEx = AddNode("Axis", null, elemEx, 
@@ -363,8 +363,8 @@ namespace GarteTo.Examples.Charts
 				"This example demonstrates simultaneous use of multiple ValueLabels in a single series.");
 			AddNode("ScaleLabels", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.ScaleLabelsExample), labelsEx,
 				"This example demonstrates ScaleLabels features. You can customize various parameters influencing ValueLabels position as well as data displayed in it.");
-//			AddNode("CustomLabels", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.CustomLabelsExample), labelsEx,
-//				"This example demonstrates CustomLabels features. It is possible to display arbitrary strings on the axes.");
+			AddNode("CustomLabels", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.CustomLabelsExample), labelsEx,
+				"This example demonstrates CustomLabels features. It is possible to display arbitrary strings on the axes.");
 
 			// GridLines
 			TreeNode gridLinesEx = AddNode("GridLines", null, elemEx, 
@@ -391,8 +391,8 @@ namespace GarteTo.Examples.Charts
             AddNode("MultiTitle", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.MultiTitle), titleEx,
                 "This example demonstrates the use of multiple titles in a single shart.");
 
-//			AddNode("MultiArea", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.MultiArea), elemEx, 
-//				"This example demonstrates the use of multiple ChartArea elements in a single chart.");
+			AddNode("MultiArea", typeof(GarteTo.Examples.Charts.ChartsElementsUsing.MultiArea), elemEx, 
+				"This example demonstrates the use of multiple ChartArea elements in a single chart.");
 
             // << Examples of DataSources utilization >>
             TreeNode dsEx = AddNode("Data sources", null, null, "These examples demonstrate work with data sources.");
@@ -401,8 +401,10 @@ namespace GarteTo.Examples.Charts
 //                "This example demonstrates work with ADO.NET data source. Data is transferred to DataSet which is a data source for the chart.");
             AddNode("Custom business object", typeof(GarteTo.Examples.Charts.DataSources.CustomBusinessObject), dstypes,
                 "This example demonstrates the use of a set of business-objects as a data source.");
-//            AddNode("Multi DataSource", typeof(GarteTo.Examples.Charts.DataSources.MultiDataSorcesExample), dstypes, 
-//                "This example demonstrates the use of two unconnected DataSets as data sources for two different series.");
+            AddNode("System business object", typeof(GarteTo.Examples.Charts.DataSources.SystemBusinessObject), dstypes,
+                "This example demonstrates the use of system objects, the running processes, as a data source. The chart is refreshed every two seconds.");
+            AddNode("Multi DataSource", typeof(GarteTo.Examples.Charts.DataSources.MultiDataSorcesExample), dstypes, 
+                "This example demonstrates the use of two unconnected DataSets as data sources for two different series.");
 
             TreeNode dsbinding = AddNode("Data sources binding", null, dsEx, "These examples demonstrate the use of DataSource.");
             AddNode("Linear Binding", typeof(GarteTo.Examples.Charts.DataSources.LinearDataSource), dsbinding,
@@ -413,8 +415,8 @@ namespace GarteTo.Examples.Charts
                 "This example demonstrates the ability to divide data from a data source into multiple series. Division is performed by the Splitter field value.");
             AddNode("Sorting", typeof(GarteTo.Examples.Charts.DataSources.SortingExample), dsbinding, 
                 "This example demostrates the ability to sort data inside every series and the ability to sort series.");
-//            AddNode("Nested data source", typeof(GarteTo.Examples.Charts.DataSources.NestedDataSource), dsbinding,
-//                "This example demonstrates work with nested datasource.");
+            AddNode("Nested data source", typeof(GarteTo.Examples.Charts.DataSources.NestedDataSource), dsbinding,
+                "This example demonstrates work with nested datasource.");
 
             // << Examples of new features demonstration >>
             TreeNode features = AddNode("Features", null, null, "These examples demonstrate additional features of Chart ModelKit.");

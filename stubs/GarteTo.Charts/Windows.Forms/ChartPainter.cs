@@ -158,6 +158,9 @@ namespace GarteTo.Charts.Windows.Forms
 			ArrayList series = new ArrayList(), axes = new ArrayList(), titles = new ArrayList(), legends = new ArrayList();
 			foreach (Element element in Chart.ChildrenOf(area))
 			{
+				// Hidden axes still give their series a scale; other hidden elements are left out.
+				if (!element.Visible && !(element is Axis))
+					continue;
 				if (element is Series) series.Add(element);
 				else if (element is Axis) axes.Add(element);
 				else if (element is Title) titles.Add(element);
@@ -592,14 +595,14 @@ namespace GarteTo.Charts.Windows.Forms
 			// Grid lines under the series.
 			foreach (Axis axis in axes)
 				foreach (Element element in Chart.ChildrenOf(axis))
-					if (element is GridLines)
+					if (element is GridLines && element.Visible)
 						PaintGridLines((GridLines)element, (Scale)scales[axis], plot);
 
 			GraphicsState state = g.Save();
 			g.SetClip(RectangleF.Inflate(plot, 30, 30));
 			int colorIndex = 0, barIndex = 0, barCount = 0;
 			foreach (Series s in series)
-				if (s.View is BarSeriesView)
+				if (s.View is BarSeriesView || s.View is LevelSeriesView || s.View is TankSeriesView)
 					barCount += s.Bound.Count;
 			Hashtable stackBase = new Hashtable();
 			foreach (Series s in series)
@@ -615,7 +618,8 @@ namespace GarteTo.Charts.Windows.Forms
 			g.Restore(state);
 
 			foreach (Axis axis in axes)
-				PaintAxis(axis, (Scale)scales[axis], scales, axes, plot);
+				if (axis.Visible)
+					PaintAxis(axis, (Scale)scales[axis], scales, axes, plot);
 		}
 
 		/// <summary>The pixel point of an argument and a value, whichever way the axes run.</summary>
@@ -743,16 +747,18 @@ namespace GarteTo.Charts.Windows.Forms
 				else if (view is LevelSeriesView || view is TankSeriesView)
 				{
 					double areaWidth = view is TankSeriesView ? ((TankSeriesView)view).AreaWidth : ((LevelSeriesView)view).AreaWidth;
-					float half = (float)(band * Math.Max(0.1, Math.Min(1, areaWidth)) / 2);
+					float half = (float)(band * Math.Max(0.1, Math.Min(1, areaWidth)) / 2 / Math.Max(1, barCount));
 					foreach (SeriesValue point in points)
 					{
-						double a = argument.ValueOf(point.Argument);
+						// Side by side with the other bar and level series, as bars are.
+						double a = argument.ValueOf(point.Argument) + ((barIndex + 0.5) / Math.Max(1, barCount) - 0.5) * 0.7 * (argument.Discrete ? 1 : band / Math.Max(1, argument.Band));
 						RectangleF whole = Bar(argument, a, half, value, value.Min, value.Max);
-						RectangleF filled = Bar(argument, a, half, value, baseline, point.Value);
+						RectangleF filled = Bar(argument, a, half, value, value.Min, point.Value);
 						PaintLevel(view, whole, filled, argument.Horizontal);
 						AddHit(whole, s);
 						labelPoints.Add(new object[] { point, argument.Horizontal ? new PointF(filled.X + filled.Width / 2, filled.Top) : new PointF(filled.Right, filled.Y + filled.Height / 2), filled });
 					}
+					barIndex++;
 				}
 				else
 				{
@@ -825,6 +831,8 @@ namespace GarteTo.Charts.Windows.Forms
 
 			foreach (Element element in Chart.ChildrenOf(s))
 			{
+				if (!element.Visible)
+					continue;
 				if (element is ValueLabels)
 					PaintValueLabels((ValueLabels)element, labelPoints, argument.Horizontal);
 				else if (element is ValueMarkers)
@@ -1092,6 +1100,8 @@ namespace GarteTo.Charts.Windows.Forms
 			int outward = 1;
 			foreach (Element element in Chart.ChildrenOf(axis))
 			{
+				if (!element.Visible)
+					continue;
 				if (element is Ticks)
 					PaintTicks((Ticks)element, scale, cross, outward);
 				else if (element is ScaleLabels)
@@ -1271,7 +1281,7 @@ namespace GarteTo.Charts.Windows.Forms
 				angle += sweep;
 			}
 			foreach (Element element in Chart.ChildrenOf(s))
-				if (element is ValueLabels)
+				if (element is ValueLabels && element.Visible)
 					PaintValueLabels((ValueLabels)element, labelPoints, true);
 		}
 	}
