@@ -302,6 +302,7 @@ namespace Tests
 		public void OscilloscopeAddsPointsWhileShown()
 		{
 			var sample = Open<GarteTo.Examples.Charts.Features.Oscilloscope>();
+			Call(sample, "timer1_Tick", sample, EventArgs.Empty);
 			SeriesValue[] before = Bound(sample, "Series1")[0];
 			Call(sample, "timer1_Tick", sample, EventArgs.Empty);
 			SeriesValue[] after = Bound(sample, "Series1")[0];
