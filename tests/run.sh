@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the solution and runs every test under Mono and Xvfb; closes with "N passed, N failed".
-set -eu
+set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build GarteTo.slnx -nologo -v:q
