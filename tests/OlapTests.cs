@@ -287,6 +287,59 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CustomGroupingPutsCountriesIntoPartsOfTheWorld()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CustomGrouping.CustomGroupingControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			FieldItem europe = grid.Source.YRoot.Children.Single(i => (string)i.Value == "Europe");
+			Assert.Equal(new[] { "America", "Europe" }, grid.Source.YRoot.Children.Select(i => i.Value));
+			Assert.Equal(new[] { "France", "Germany", "UK" }, europe.Children.Select(i => i.Value));
+			Assert.Equal(537.0, grid.Source.GetSum(grid.Source.XRoot, europe, 0));
+			GroupSettingsDialog dialog = new GroupSettingsDialog { Groups = europe.Field.Groups };
+			Assert.Equal("France; Germany; UK", dialog.Groups.Single(g => g.Name == "Europe").Values);
+		}
+
+		[Fact]
+		public void CustomCellDrawingDrawsPercentsAsPiesAndMarksTotals()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CustomCellDrawing.CustomCellDrawingControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			TableCell chang = Cell(grid, 1996, "Chang", "Share"), all = Cell(grid, null, null, "Share");
+			Assert.Equal(100.0 * (double)grid.Source.GetValueByCell(chang.Info) / (double)grid.Source.GetValueByCell(all.Info), chang.Info.Percent, 6);
+			CubeTable table = (CubeTable)Get(grid, "table");
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(table.Size.Width, table.Size.Height))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				Call(grid, "OnSurfacePaint", null, new PaintEventArgs(g, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size)));
+				System.Drawing.Rectangle r = table.Bounds(all);
+				Assert.Equal(System.Drawing.Color.OrangeRed.ToArgb(), bitmap.GetPixel(r.X + r.Height / 2, r.Y + r.Height / 2).ToArgb());
+				foreach (TableCell cell in new[] { table.Cells.First(x => x.Info.Kind == CellKind.YTotal), Cell(grid, null, "Chang", "ProductName") })
+				{
+					DrawCellEventArgs e = new DrawCellEventArgs(cell.Info, new CellStyle(), g, table.Bounds(cell));
+					Call(c, "dataCubeGrid1_DrawCell", grid, e);
+					Assert.Equal(cell.Info.IsTotal, e.Handled);
+				}
+			}
+		}
+
+		[Fact]
+		public void DataCubeViewListsTheSliceOfTheSelectedCell()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.DataCubeView.DataCubeViewControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			DataGrid list = (DataGrid)Get(c, "dataGrid1");
+			TableCell cell = Cell(grid, "Australia", 1996, "Sales");
+			Click(grid, cell);
+			DataView rows = (DataView)((System.ComponentModel.IListSource)list.DataSource).GetList();
+			Assert.Equal(grid.Source.GetValueByCell(cell.Info), rows[0]["Sales"]);
+			Assert.Equal("Australia", rows[0]["Country"]);
+			((RadioButton)Get(c, "ySliceRadioButton")).Checked = true;
+			rows = (DataView)((System.ComponentModel.IListSource)list.DataSource).GetList();
+			Assert.Equal(new object[] { 1996, 1997, 1998 }, rows.Cast<DataRowView>().Select(r => r["OrderYear"]));
+			Assert.Equal(grid.Source.GetValueByCell(cell.Info), rows[0]["Sales"]);
+		}
+
+		[Fact]
 		public void BrowserCreatesEachSampleOnceAndGroupsKeepTheShownOne()
 		{
 			Form1 form = new Form1();

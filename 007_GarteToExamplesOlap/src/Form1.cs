@@ -258,14 +258,12 @@ namespace GarteTo.Examples.Olap
                 "if cell content starts with assigned substring." 
                 );
 
-            /* Left out until its sample class comes in (issue 9).
             AddNode("Custom cell drawing",  
                 typeof(CustomCellDrawing.CustomCellDrawingControl), groupNode,
                 "This example demonstrates how to specify custom drawing for some table cells. " +
                 "If fact value represents percentage, pie chart is drawn in the cell. Icon is " + 
                 "drawn for dimension cells which correspond to the total." 
                 );
-            */
           
             groupNode = AddNode("Data sources", null, null, "This group of examples demonstrates how to use " + 
                 "different data sources for OLAP Cube.");
@@ -302,12 +300,10 @@ namespace GarteTo.Examples.Olap
                 "effect when pivot table recalculation occurs. "
                 ); 
             
-            /* Left out until its sample class comes in (issue 9).
             AddNode("DataCubeView use",
                 typeof(DataCubeView.DataCubeViewControl), groupNode,
                 "This example shows how to get data cube slice by any dimension."
                 );
-            */
 
             groupNode = AddNode("Expressions use", null, null, 
                 "This group of examples demonstrates expressions use capabilities.");
@@ -360,7 +356,6 @@ namespace GarteTo.Examples.Olap
                 "ModelKit package."
                 );
 
-            /* Left out until its sample class comes in (issue 9).
             AddNode("CustomGrouping",  
                 typeof(CustomGrouping.CustomGroupingControl), groupNode,
                 "This example demonstrates how to design pivot table groups. Purchasing countries " + 
@@ -369,7 +364,6 @@ namespace GarteTo.Examples.Olap
                 "is necessary to select Group settings option after the right click on the Part of " + 
                 "world field title."
                 );
-            */
 
             AddNode("CustomAggregation", 
                 typeof(CustomAggregation.CustomAggregationControl), groupNode, 

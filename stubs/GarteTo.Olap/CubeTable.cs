@@ -139,6 +139,7 @@ namespace GarteTo.Olap
 					CellKind kind = x ? (total ? CellKind.XTotal : CellKind.XItem) : (total ? CellKind.YTotal : CellKind.YItem);
 					TableCell cell = x ? Add(1 + level, HeaderCols + start * width, 1, (i - start) * width, kind, text, node.Field)
 						: Add(HeaderRows + start, level, i - start, 1, kind, text, node.Field);
+					cell.Info.IsTotal = total;
 					if (x)
 					{
 						cell.Info.XFieldItem = node;
@@ -166,10 +167,12 @@ namespace GarteTo.Olap
 			int tx = x.Total && x.Node.Children.Count > 0 ? (x.Node.Parent == null ? 2 : 1) : 0;
 			int ty = y.Total && y.Node.Children.Count > 0 ? (y.Node.Parent == null ? 2 : 1) : 0;
 			cell.TotalLevel = tx == 2 && ty == 2 ? 3 : Math.Max(tx, ty);
+			cell.Info.IsTotal = cell.TotalLevel > 0;
 			object all = cube.GetSum(cube.XRoot, cube.YRoot, fact);
 			if (value != null && all != null && (double)all != 0 && (field.ShowPercent || field.ShowProgress))
 			{
 				cell.Fraction = field.ShowProgress ? (double)value / (double)all : -1;
+				cell.Info.Percent = (double)value / (double)all * 100;
 				if (field.ShowPercent)
 				{
 					cell.Text += " (" + ((double)value / (double)all).ToString("0.0%") + ")";

@@ -76,6 +76,10 @@ namespace GarteTo.Olap
 		public FieldItem XFieldItem { get; internal set; }
 		public FieldItem YFieldItem { get; internal set; }
 		public Field Field { get; internal set; }
+		/// <summary>The cell is a total: a total's label or a fact summed over a group.</summary>
+		public bool IsTotal { get; internal set; }
+		/// <summary>For a fact that shows percents, its share of the fact's grand total, in percent.</summary>
+		public double Percent { get; internal set; }
 	}
 
 	public class CellEventArgs : EventArgs
@@ -96,14 +100,21 @@ namespace GarteTo.Olap
 	public delegate void CellEventHandler(object sender, CellEventArgs e);
 
 	/// <summary>Lets a handler choose another style for a cell as it is drawn.</summary>
+	/// <summary>Lets a handler choose another style for a cell as it is drawn, or draw it itself
+	/// (Handled) on Graphics within Bounds.</summary>
 	public class DrawCellEventArgs : CellEventArgs
 	{
-		public DrawCellEventArgs(CellInfo cellInfo, CellStyle cellStyle) : base(cellInfo)
+		public DrawCellEventArgs(CellInfo cellInfo, CellStyle cellStyle, System.Drawing.Graphics graphics, System.Drawing.Rectangle bounds) : base(cellInfo)
 		{
 			CellStyle = cellStyle;
+			Graphics = graphics;
+			Bounds = bounds;
 		}
 
 		public CellStyle CellStyle { get; set; }
+		public System.Drawing.Graphics Graphics { get; private set; }
+		public System.Drawing.Rectangle Bounds { get; private set; }
+		public bool Handled { get; set; }
 	}
 
 	public delegate void DrawCellEventHandler(object sender, DrawCellEventArgs e);
@@ -316,7 +327,7 @@ namespace GarteTo.Olap
 			path.Add(node);
 			foreach (Field field in dimensions)
 			{
-				object value = field.Evaluate(row) ?? DBNull.Value;
+				object value = field.GroupOf(field.Evaluate(row)) ?? DBNull.Value;
 				FieldItem child;
 				if (!node.ChildIndex.TryGetValue(value, out child))
 				{

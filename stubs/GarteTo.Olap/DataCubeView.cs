@@ -1,15 +1,17 @@
 // Stand-in for the OLAP library's cube view: the cube's slice along its primary dimension, as a list
 // usable as a chart data source. Each item holds the values of its dimension fields by caption, each
 // fact (by caption) at the cell selected in the grid (the grand total when none is), and "Child", the
-// items of the next level. ListChanged is raised whenever the cube or the selection changes.
+// items of the next level. ListChanged is raised whenever the cube or the selection changes. Bound to
+// a grid (IListSource), it shows the first level's items as a table.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 
 namespace GarteTo.Olap
 {
-	public class DataCubeView : Component, IEnumerable
+	public class DataCubeView : Component, IEnumerable, IListSource
 	{
 		private DataCube dataCube;
 		private ViewDimension primaryDimension;
@@ -65,6 +67,32 @@ namespace GarteTo.Olap
 		public IEnumerator GetEnumerator()
 		{
 			return Items.GetEnumerator();
+		}
+
+		bool IListSource.ContainsListCollection
+		{
+			get { return false; }
+		}
+
+		/// <summary>The first level's items: the dimension's value and each fact, by caption.</summary>
+		IList IListSource.GetList()
+		{
+			DataTable table = new DataTable("DataCubeView");
+			if (dataCube != null)
+			{
+				FieldsCollection dimensions = primaryDimension == ViewDimension.XDimension ? dataCube.CubeLayout.XDimensions : dataCube.CubeLayout.YDimensions;
+				List<Field> fields = new List<Field>(dimensions.GetRange(0, Math.Min(1, dimensions.Count)));
+				fields.AddRange(dataCube.CubeLayout.Facts);
+				foreach (Field field in fields)
+				{
+					table.Columns.Add(field.Caption, typeof(object));
+				}
+				foreach (Hashtable item in Items)
+				{
+					table.Rows.Add(fields.ConvertAll(f => item[f.Caption]).ToArray());
+				}
+			}
+			return table.DefaultView;
 		}
 
 		private void OnChanged(object sender, EventArgs e)

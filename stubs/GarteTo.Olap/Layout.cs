@@ -33,6 +33,8 @@ namespace GarteTo.Olap
 		public bool ShowProgress { get; set; }
 		public int Width { get; set; }
 		public IAggregateFunction AggregateFunction { get; set; }
+		/// <summary>Custom groups: a dimension value listed in a group is grouped under the group's name.</summary>
+		public FieldGroupCollection Groups { get; set; } = new FieldGroupCollection();
 
 		public string Expression
 		{
@@ -50,6 +52,18 @@ namespace GarteTo.Olap
 			return parsed.Evaluate(row);
 		}
 
+		internal object GroupOf(object value)
+		{
+			foreach (FieldGroup group in Groups)
+			{
+				if (Array.Exists(group.Values.Split(';'), v => v.Trim() == Convert.ToString(value)))
+				{
+					return group.Name;
+				}
+			}
+			return value;
+		}
+
 		internal string FormatValue(object value)
 		{
 			if (value is IFormattable && !string.IsNullOrEmpty(Format))
@@ -58,6 +72,17 @@ namespace GarteTo.Olap
 			}
 			return Convert.ToString(value);
 		}
+	}
+
+	/// <summary>A custom group of a dimension: its name and the values it holds, separated by ';'.</summary>
+	public class FieldGroup
+	{
+		public string Name { get; set; }
+		public string Values { get; set; } = "";
+	}
+
+	public class FieldGroupCollection : List<FieldGroup>
+	{
 	}
 
 	public class FieldsCollection : List<Field>

@@ -177,12 +177,20 @@ namespace GarteTo.Olap.Windows.Forms
 		/// <summary>The style a cell is drawn in: the sheet's, the active cell's, or a DrawCell handler's.</summary>
 		internal CellStyle StyleOf(TableCell cell)
 		{
+			bool handled;
+			return StyleOf(cell, null, Rectangle.Empty, out handled);
+		}
+
+		private CellStyle StyleOf(TableCell cell, Graphics graphics, Rectangle bounds, out bool handled)
+		{
 			CellStyle style = cell == active ? source.StyleSheet.ActiveCellStyle ?? table.StyleOf(cell) : table.StyleOf(cell);
+			handled = false;
 			if (DrawCell != null)
 			{
-				DrawCellEventArgs e = new DrawCellEventArgs(Info(cell), style);
+				DrawCellEventArgs e = new DrawCellEventArgs(Info(cell), style, graphics, bounds);
 				DrawCell(this, e);
 				style = e.CellStyle ?? style;
+				handled = e.Handled;
 			}
 			return style;
 		}
@@ -197,6 +205,20 @@ namespace GarteTo.Olap.Windows.Forms
 			return cell.Info;
 		}
 
+		/// <summary>The field's custom groups in a dialog; OK regroups the cube.</summary>
+		internal void EditGroups(Field field)
+		{
+			using (GroupSettingsDialog dialog = new GroupSettingsDialog())
+			{
+				dialog.Groups = field.Groups;
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					field.Groups = dialog.Groups;
+					source.Recalculate();
+				}
+			}
+		}
+
 		private void OnSurfacePaint(object sender, PaintEventArgs e)
 		{
 			if (table == null)
@@ -206,7 +228,13 @@ namespace GarteTo.Olap.Windows.Forms
 			e.Graphics.TranslateTransform(surface.AutoScrollPosition.X, surface.AutoScrollPosition.Y);
 			foreach (TableCell cell in table.Cells)
 			{
-				table.Draw(e.Graphics, cell, table.Bounds(cell), StyleOf(cell), painter, false);
+				bool handled;
+				Rectangle bounds = table.Bounds(cell);
+				CellStyle style = StyleOf(cell, e.Graphics, bounds, out handled);
+				if (!handled)
+				{
+					table.Draw(e.Graphics, cell, bounds, style, painter, false);
+				}
 			}
 		}
 
@@ -220,6 +248,14 @@ namespace GarteTo.Olap.Windows.Forms
 			TableCell hit = table.Cells.Find(c => table.Bounds(c).Contains(p));
 			if (hit == null)
 			{
+				return;
+			}
+			if (e.Button == MouseButtons.Right && hit.Info.Kind == CellKind.FieldCaption && hit.Info.Field != null && !source.Facts.Contains(hit.Info.Field))
+			{
+				Field field = hit.Info.Field;
+				ContextMenu menu = new ContextMenu();
+				menu.MenuItems.Add(CubeTable.Text("GroupSettings", "Group settings"), delegate { EditGroups(field); });
+				menu.Show(surface, new Point(e.X, e.Y));
 				return;
 			}
 			if (hit.Toggle != null && p.X < table.Bounds(hit).X + 24)

@@ -41,6 +41,37 @@ namespace GarteTo.Olap.Windows.Forms
 		}
 	}
 
+	/// <summary>A dimension's custom groups as text, a line per group: "name: value; value".</summary>
+	public class GroupSettingsDialog : PropertiesDialog
+	{
+		private TextBox text = new TextBox { Multiline = true, AcceptsReturn = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical };
+
+		public GroupSettingsDialog() : base("Group settings")
+		{
+			Controls.Remove(Grid);
+			Controls.Add(text);
+			text.BringToFront();
+		}
+
+		public FieldGroupCollection Groups
+		{
+			get
+			{
+				FieldGroupCollection groups = new FieldGroupCollection();
+				foreach (string line in text.Lines)
+				{
+					int colon = line.IndexOf(':');
+					if (colon > 0)
+					{
+						groups.Add(new FieldGroup { Name = line.Substring(0, colon).Trim(), Values = line.Substring(colon + 1).Trim() });
+					}
+				}
+				return groups;
+			}
+			set { text.Lines = value.ConvertAll(g => g.Name + ": " + g.Values).ToArray(); }
+		}
+	}
+
 	public class PrintSettingsDialog : PropertiesDialog
 	{
 		public PrintSettingsDialog() : base("Print settings")
