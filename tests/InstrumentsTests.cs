@@ -305,6 +305,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChartModelKitSlidersOnTheAxisDragTheBand()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Integration.ChartModelKitSampleControl));
+			GarteTo.Charts.Windows.Forms.ChartViewer viewer = Get<GarteTo.Charts.Windows.Forms.ChartViewer>(c, "chartViewer1");
+			viewer.Refresh();
+			Slider slider = (Slider)viewer.Chart.GetByName("Slider2");
+			Element band = viewer.Chart.GetByName("Rectangle1");
+			int d = Enumerable.Range(0, 60).First(x => viewer.GetElementAt(Pixel(slider.GetPosition(x * 3.125)).X, Pixel(slider.GetPosition(x * 3.125)).Y).Find<Slider>() == slider);
+			Mouse(viewer, "OnMouseDown", Pixel(slider.GetPosition(d * 3.125)));
+			Mouse(viewer, "OnMouseMove", Pixel(slider.GetPosition(9, d * 3.125)));
+			Mouse(viewer, "OnMouseUp", Pixel(slider.GetPosition(9, d * 3.125)));
+			viewer.Refresh();
+			Assert.InRange(slider.Value, 8.8, 9.2);
+			double top = ((Line)viewer.Chart.GetByName("Line2")).StartPoint.Y, bottom = ((Line)viewer.Chart.GetByName("Line1")).StartPoint.Y;
+			Assert.Equal(slider.GetPosition(0).Y, top, 3);
+			Assert.Equal((top + bottom) / 2, ((Vector)band.GetType().GetProperty("Center").GetValue(band, null)).Y, 3);
+		}
+
+		[Fact]
 		public void WebFormsSampleOpensTheDemoAddress()
 		{
 			UserControl c = Open(typeof(SamplesCenter.Integration.WebFormsSampleControl));

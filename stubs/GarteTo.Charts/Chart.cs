@@ -77,8 +77,27 @@ namespace GarteTo.Charts
 
 	public enum AxisDirection { X, Y }
 
-	public class Axis : Composite
+	/// <summary>An axis; it is also the trajectory and scale of the instrument sliders it holds (along
+	/// the line the viewer last drew it on, over the values drawn there).</summary>
+	public class Axis : Trajectory
 	{
+		private readonly Guide line = new Guide();
+		private readonly GarteTo.Instrumentation.Model.Scale range = new GarteTo.Instrumentation.Model.Scale();
+
+		internal void SetLine(Vector start, Vector end, double min, double max)
+		{
+			line.StartPoint = start;
+			line.EndPoint = end;
+			range.Minimum = min;
+			range.Maximum = max;
+		}
+
+		protected override GarteTo.Instrumentation.Model.Scale OwnScale { get { return range; } }
+		public override Vector Middle { get { return line.Middle; } }
+		public override Vector GetPoint(double portion, double distance) { return line.GetPoint(portion, distance); }
+		public override double GetAngle(double portion) { return line.GetAngle(portion); }
+		public override double GetPortion(Vector point) { return line.GetPortion(point); }
+
 		private SmartValue crossValue = new SmartValue(SmartValueKind.Percent, 0);
 		private bool reverse;
 		private AxisDirection direction;
@@ -86,7 +105,6 @@ namespace GarteTo.Charts
 
 		public string AxisIdent { get; set; }
 		public bool IsDiscrete { get; set; }
-		public Margins Margins { get; set; }
 		public bool StartFromZero { get; set; }
 		public Stroke Stroke { get; set; }
 		public AxisArrow Arrow { get; set; }

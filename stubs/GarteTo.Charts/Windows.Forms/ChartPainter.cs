@@ -57,6 +57,7 @@ namespace GarteTo.Charts.Windows.Forms
 			{
 				FillRect(chart.Fill, bounds);
 				AddHit(bounds, chart);
+				PaintInstrumentElements(chart);
 				ArrayList areas = new ArrayList();
 				foreach (Element element in Chart.ChildrenOf(chart))
 					if (element is ChartArea)
@@ -73,7 +74,30 @@ namespace GarteTo.Charts.Windows.Forms
 					}
 					PaintArea(area, r);
 				}
+				foreach (ChartArea area in areas)
+				{
+					PaintInstrumentElements(area);
+					foreach (Element element in Chart.ChildrenOf(area))
+						if (element is Axis)
+							PaintInstrumentElements(element);
+				}
 			}
+		}
+
+		/// <summary>Whether the chart painter draws the element itself (else it is an instrument element).</summary>
+		internal static bool IsChartElement(Element element)
+		{
+			return element is ChartArea || element is Axis || element is Series || element is Legend || element is Title || element is GridLines
+				|| element is ValueLabels || element is ValueMarkers || element is Ticks || element is ScaleLabels || element is CustomLabels || element is ScaleTitle;
+		}
+
+		/// <summary>The instrument elements (sliders, shapes, gauges) an element holds besides chart elements,
+		/// drawn by the Instrumentation painter at their coordinates.</summary>
+		private void PaintInstrumentElements(Element parent)
+		{
+			foreach (Element element in Chart.ChildrenOf(parent))
+				if (!IsChartElement(element))
+					new GarteTo.Instrumentation.Painter(g).Draw(element);
 		}
 
 		// ----- Fills, strokes, text -----
@@ -1084,6 +1108,8 @@ namespace GarteTo.Charts.Windows.Forms
 				PointF a = scale.Horizontal ? new PointF(start, cross) : new PointF(cross, start);
 				PointF b = scale.Horizontal ? new PointF(end + 8, cross) : new PointF(cross, end - 8);
 				g.DrawLine(pen, a, b);
+				PointF last = scale.Horizontal ? new PointF(end, cross) : new PointF(cross, end);
+				axis.SetLine(new Vector(a.X * Unit, a.Y * Unit), new Vector(last.X * Unit, last.Y * Unit), scale.Min, scale.Max);
 				if (axis.Arrow != null)
 				{
 					PointF[] head = scale.Horizontal

@@ -138,14 +138,68 @@ namespace GarteTo.Charts.Windows.Forms
 		/// <summary>The element drawn at the point (the chart itself where nothing else is).</summary>
 		public Element GetElementAt(int x, int y)
 		{
-			return painter.GetElementAt(x, y);
+			return InstrumentElementAt(chart, x, y) ?? painter.GetElementAt(x, y);
+		}
+
+		/// <summary>The instrument element (not a chart element) under a pixel, the last drawn first.</summary>
+		private static Element InstrumentElementAt(Element parent, int x, int y)
+		{
+			Composite composite = parent as Composite;
+			for (int i = composite == null ? -1 : composite.Elements.Count - 1; i >= 0; i--)
+			{
+				Element element = composite.Elements[i];
+				Element hit = element is ChartArea || element is Axis ? InstrumentElementAt(element, x, y)
+					: ChartPainter.IsChartElement(element) ? null : element.HitTest(new PointF(x * 3.125f, y * 3.125f));
+				if (hit != null)
+					return hit;
+			}
+			return null;
+		}
+
+		private Slider pressed;
+		private bool laidOut;
+
+		/// <summary>Pressing an instrument slider's element lets the mouse drag the slider along its axis or joint.</summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			Element hit = InstrumentElementAt(chart, e.X, e.Y);
+			pressed = hit == null ? null : hit.Find<Slider>();
+			if (pressed != null && pressed.Active)
+				pressed.Pressed = true;
+			else
+				pressed = null;
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			if (pressed != null)
+				pressed.MoveTo(new GarteTo.Framework.Drawing.Vector(e.X * 3.125, e.Y * 3.125));
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			if (pressed != null)
+				pressed.Pressed = false;
+			pressed = null;
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
 			if (chart != null)
+			{
+				// The instrument elements' bindings, over the axes as last drawn; the first picture lays the axes out.
+				chart.Recalculate();
 				painter.Paint(e.Graphics, ClientRectangle, chart);
+				if (!laidOut)
+				{
+					laidOut = true;
+					Invalidate();
+				}
+			}
 			e.Graphics.DrawString("Unregistered", Font, Brushes.Gray, 2, Height - Font.Height - 2);
 		}
 

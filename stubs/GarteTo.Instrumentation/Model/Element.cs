@@ -130,7 +130,7 @@ namespace GarteTo.Instrumentation.Model
       }
 
       /// <summary>The deepest element under the point (model units), or null.</summary>
-      protected internal virtual Element HitTest(PointF p)
+      public virtual Element HitTest(PointF p)
       {
          if (!Visible)
             return null;
@@ -179,7 +179,7 @@ namespace GarteTo.Instrumentation.Model
                e.Draw(p);
       }
 
-      protected internal override Element HitTest(PointF p)
+      public override Element HitTest(PointF p)
       {
          if (!Visible)
             return null;
