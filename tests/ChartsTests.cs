@@ -374,5 +374,29 @@ namespace Tests
 			TextItemCollection labels = Get<CustomLabels>(custom, "CustomLabels1").Labels;
 			Assert.Equal(new[] { "Winter", "Spring!", "Summer", "Autumn" }, labels.Select(l => l.Text).ToArray());
 		}
+
+		[Fact]
+		public void AdoSampleFillsItsDataSetFromNorthWind()
+		{
+			var sample = Open<GarteTo.Examples.Charts.DataSources.AdoDataSource>();
+			DataTable table = (DataTable)F<DataGrid>(sample, "dataGrid1").DataSource;
+			Assert.True(table.Rows.Count > 0);
+			SeriesValue[][] parts = Bound(sample, "Series1");
+			Assert.Equal(table.Rows.Cast<DataRow>().Select(r => r["Splitter"]).Distinct().Count(), parts.Length);
+			Assert.Equal(table.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["Value"])), parts.Sum(p => p.Sum(v => v.Value)));
+		}
+
+		[Fact]
+		public void ChosenLanguageTranslatesTheChartTexts()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Features.LocalizationExample>();
+			ListBox list = F<ListBox>(sample, "listBox1");
+			Assert.Equal(new[] { "Default", "Deutsch" }, list.Items.Cast<object>().Select(i => i.ToString()));
+			list.SelectedIndex = 1;
+			Assert.Equal("Umsatz nach Jahren", Get<Title>(sample, "Title1").Text);
+			list.SelectedIndex = 0;
+			Assert.Equal("Sales by years", Get<Title>(sample, "Title1").Text);
+			Assert.Equal("Years", Get<ScaleTitle>(sample, "ScaleTitle1").Text);
+		}
 	}
 }

@@ -397,8 +397,8 @@ namespace GarteTo.Examples.Charts
             // << Examples of DataSources utilization >>
             TreeNode dsEx = AddNode("Data sources", null, null, "These examples demonstrate work with data sources.");
             TreeNode dstypes = AddNode("Data sources types", null, dsEx, "These examples demonstrate work with data sources of different types.");
-//            AddNode("ADO data source", typeof(GarteTo.Examples.Charts.DataSources.AdoDataSource), dstypes,
-//                "This example demonstrates work with ADO.NET data source. Data is transferred to DataSet which is a data source for the chart.");
+            AddNode("ADO data source", typeof(GarteTo.Examples.Charts.DataSources.AdoDataSource), dstypes,
+                "This example demonstrates work with ADO.NET data source. Data is transferred to DataSet which is a data source for the chart.");
             AddNode("Custom business object", typeof(GarteTo.Examples.Charts.DataSources.CustomBusinessObject), dstypes,
                 "This example demonstrates the use of a set of business-objects as a data source.");
             AddNode("System business object", typeof(GarteTo.Examples.Charts.DataSources.SystemBusinessObject), dstypes,
@@ -429,8 +429,8 @@ namespace GarteTo.Examples.Charts
             AddNode("Print and export", typeof(GarteTo.Examples.Charts.Features.PrintAndExport), features,
                 "This example demonstrates the ability to export charts to image and to print chart.");
             AddNode("Ocilloscope", typeof(GarteTo.Examples.Charts.Features.Oscilloscope), features, "This example demonstrates creation of an oscilloscope using of the Chart ModelKit");
-//            AddNode("Localization", typeof(GarteTo.Examples.Charts.Features.LocalizationExample), features,
-//                "This example demonstrates the ability to localize the product.");
+            AddNode("Localization", typeof(GarteTo.Examples.Charts.Features.LocalizationExample), features,
+                "This example demonstrates the ability to localize the product.");
 
             // << Use of Chart ModelKit in the DashboardViewer >>
             TreeNode dashboardUsing = AddNode("Using DashboardViewer control", null, null, "These examples demonstrate the use of DashboardViewer control");

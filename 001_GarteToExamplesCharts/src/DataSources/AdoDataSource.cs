@@ -6,9 +6,9 @@ using GarteTo.Examples.Charts;
 namespace GarteTo.Examples.Charts.DataSources
 {
 	/// <summary>
-	/// Summary description for DataSourceUserControl.
+	/// The chart and the grid show a DataSet filled from the NorthWind database through ADO.NET.
 	/// </summary>
-	public class DataSourceUserControl : BaseUserControl
+	public class AdoDataSource : BaseUserControl
 	{
 		private System.Windows.Forms.Panel topPanel;
 		private System.Windows.Forms.Panel leftPanel;
@@ -26,7 +26,7 @@ namespace GarteTo.Examples.Charts.DataSources
 		/// InitializeComponent builds and docks every child control; nothing is usable before it
 		/// returns.
 		/// </summary>
-		public DataSourceUserControl()
+		public AdoDataSource()
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -130,13 +130,13 @@ namespace GarteTo.Examples.Charts.DataSources
 			this.chartViewer1.Size = new System.Drawing.Size(349, 528);
 			this.chartViewer1.TabIndex = 3;
 			// 
-			// DataSourceUserControl
+			// AdoDataSource
 			// 
 			this.Controls.Add(this.chartViewer1);
 			this.Controls.Add(this.splitter1);
 			this.Controls.Add(this.leftPanel);
 			this.Controls.Add(this.topPanel);
-			this.Name = "DataSourceUserControl";
+			this.Name = "AdoDataSource";
 			this.Size = new System.Drawing.Size(592, 568);
 			this.leftPanel.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.dataGrid1)).EndInit();
@@ -152,6 +152,31 @@ namespace GarteTo.Examples.Charts.DataSources
 		public override void RunDesigner()
 		{
 		    chartViewer1.RunDesigner();
+		}
+
+		/// <summary>
+		/// Fills the DataSet through ADO.NET from the NorthWind database (Utilites names it), shows its
+		/// table in the grid and hands it to the chart as "Table", the series' DataSource: the quantities
+		/// sold per country (summed by the series), one series per product category.
+		/// </summary>
+		protected override void OnLoad(System.EventArgs e)
+		{
+			base.OnLoad(e);
+			System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection();
+			connection.ConnectionString = Utilites.GetNorthWindConnectionString();
+			System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
+			command.Connection = connection;
+			command.CommandText = "SELECT Customers.Country AS Argument, [Order Details].Quantity AS [Value], Categories.CategoryName AS Splitter " +
+				"FROM [Order Details], Orders, Customers, Products, Categories " +
+				"WHERE [Order Details].OrderID = Orders.OrderID AND Orders.CustomerID = Customers.CustomerID " +
+				"AND [Order Details].ProductID = Products.ProductID AND Products.CategoryID = Categories.CategoryID";
+			System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter();
+			adapter.SelectCommand = command;
+			System.Data.DataSet dataSet = new System.Data.DataSet();
+			adapter.Fill(dataSet, "Table");
+			dataGrid1.DataSource = dataSet.Tables["Table"];
+			chartViewer1.DataSources.Add(new GarteTo.Charts.Windows.Forms.ChartDataSource(dataSet.Tables["Table"], "Table"));
+			chartViewer1.Reload();
 		}
 	}
 }
