@@ -398,5 +398,18 @@ namespace Tests
 			Assert.Equal("Sales by years", Get<Title>(sample, "Title1").Text);
 			Assert.Equal("Years", Get<ScaleTitle>(sample, "ScaleTitle1").Text);
 		}
+
+		[Fact]
+		public void CubeSlicesFeedTheChart()
+		{
+			var sample = Open<GarteTo.Examples.Charts.UsingWithOLAP.DataCubeViewControl>();
+			SeriesValue[] countries = Bound(sample, "Series1")[0];
+			Assert.Equal(new object[] { "France", "Germany", "UK", "USA" }, countries.Select(p => p.Argument).ToArray());
+			Assert.Equal(new double[] { 440, 620, 330, 840 }, countries.Select(p => p.Value).ToArray());
+			Call(sample, "SetSlice", false);
+			SeriesValue[] years = Bound(sample, "Series1")[0];
+			Assert.Equal(new object[] { 2004, 2005, 2006 }, years.Select(p => p.Argument).ToArray());
+			Assert.Equal(new double[] { 670, 740, 820 }, years.Select(p => p.Value).ToArray());
+		}
 	}
 }

@@ -448,8 +448,8 @@ namespace GarteTo.Examples.Charts
 
 			// << Visualization over OLAP>>
 			TreeNode usingOlap = AddNode("Using with OLAP", null, null, "These example demonsrate the use of Chart ModelKit in OLAP ModelKit");
-//			AddNode("Using with OLAP DataCubeView", typeof(GarteTo.Examples.Charts.UsingWithOLAP.DataCubeViewControl), usingOlap, 
-//				"Тhis example demonstrates the use of data calculated in Olap cube as a data source for charts. Charts display data by every dimension.");
+			AddNode("Using with OLAP DataCubeView", typeof(GarteTo.Examples.Charts.UsingWithOLAP.DataCubeViewControl), usingOlap, 
+				"Тhis example demonstrates the use of data calculated in Olap cube as a data source for charts. Charts display data by every dimension.");
 
 			// Expanding first makes every sample visible without the user opening groups.
 			treeView1.ExpandAll();
