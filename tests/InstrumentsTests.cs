@@ -61,7 +61,7 @@ namespace Tests
 		/// <summary>Drags the slider's knob to the point of another value, as a user does with the mouse.</summary>
 		static void Drag(Widget w, Slider slider, double to)
 		{
-			int d = Enumerable.Range(5, 700).First(x => w.GetElementAt(Pixel(slider.GetPosition(x * 3.125)).X, Pixel(slider.GetPosition(x * 3.125)).Y).Find<Slider>() == slider);
+			int d = Enumerable.Range(5, 700).Concat(Enumerable.Range(-60, 60)).First(x => w.GetElementAt(Pixel(slider.GetPosition(x * 3.125)).X, Pixel(slider.GetPosition(x * 3.125)).Y).Find<Slider>() == slider);
 			Mouse(w, "OnMouseDown", Pixel(slider.GetPosition(d * 3.125)));
 			Assert.True(slider.Pressed);
 			Mouse(w, "OnMouseMove", Pixel(slider.GetPosition(to, d * 3.125)));
@@ -99,6 +99,12 @@ namespace Tests
 		[InlineData(typeof(SamplesCenter.Instruments.NonStandartControl), "widget5")]
 		[InlineData(typeof(SamplesCenter.Functionality.ExpressionsSampleControl), "widget1")]
 		[InlineData(typeof(SamplesCenter.Functionality.GetHitTestControl), "widget11")]
+		[InlineData(typeof(SamplesCenter.Instruments.LevelControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Instruments.LevelControl), "widget4")]
+		[InlineData(typeof(SamplesCenter.Instruments.GaugeControl), "widget2")]
+		[InlineData(typeof(SamplesCenter.Instruments.TankControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Instruments.ThermometerControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Instruments.CompassControl), "widget2")]
 		public void DraggingASliderMovesItsValueAndTheBoundElements(Type sample, string widget)
 		{
 			Widget w = Get<Widget>(Open(sample), widget);
@@ -120,6 +126,8 @@ namespace Tests
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget1")]
 		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "widget17")]
 		[InlineData(typeof(SamplesCenter.Elements.LinearNotchesControl), "indicatorWidget2")]
+		[InlineData(typeof(SamplesCenter.Instruments.SwitchControl), "widget1")]
+		[InlineData(typeof(SamplesCenter.Instruments.GaugeControl), "widget1")]
 		public void ArrowKeysStepTheValueByIncrementWithinTheScale(Type sample, string widget)
 		{
 			IndicatorWidget w = Get<IndicatorWidget>(Open(sample), widget);
@@ -164,6 +172,10 @@ namespace Tests
 		[InlineData(typeof(SamplesCenter.Elements.ScaleControl))]
 		[InlineData(typeof(SamplesCenter.Elements.JointControl))]
 		[InlineData(typeof(SamplesCenter.Elements.GuideControl))]
+		[InlineData(typeof(SamplesCenter.Elements.CustomLabelsControl))]
+		[InlineData(typeof(SamplesCenter.Elements.PolygonControl))]
+		[InlineData(typeof(SamplesCenter.Elements.StarControl))]
+		[InlineData(typeof(SamplesCenter.Elements.CircularNotchesControl))]
 		public void ElementPageShowsItsElementAndAGridEditRepaintsIt(Type page)
 		{
 			UserControl c = Open(page);
@@ -223,6 +235,12 @@ namespace Tests
 		[InlineData(typeof(SamplesCenter.Instruments.NumericControl), "linkLabel1", true)]
 		[InlineData(typeof(SamplesCenter.Instruments.NonStandartControl), "linkLabel4", true)]
 		[InlineData(typeof(SamplesCenter.Functionality.ExpressionsSampleControl), "linkLabel1", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.LevelControl), "linkLabel3", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.GaugeControl), "linkLabel2", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.TankControl), "linkLabel2", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.ThermometerControl), "linkLabel1", true)]
+		[InlineData(typeof(SamplesCenter.Instruments.SwitchControl), "linkLabel2", false)]
+		[InlineData(typeof(SamplesCenter.Instruments.CompassControl), "linkLabel1", true)]
 		public void RunDesignerEditsACopyAndOkPutsItBack(Type sample, string link, bool ok)
 		{
 			UserControl c = Open(sample);
@@ -321,6 +339,44 @@ namespace Tests
 			double top = ((Line)viewer.Chart.GetByName("Line2")).StartPoint.Y, bottom = ((Line)viewer.Chart.GetByName("Line1")).StartPoint.Y;
 			Assert.Equal(slider.GetPosition(0).Y, top, 3);
 			Assert.Equal((top + bottom) / 2, ((Vector)band.GetType().GetProperty("Center").GetValue(band, null)).Y, 3);
+		}
+
+		[Fact]
+		public void WindowsFormsControlsAndTheGaugeDriveEachOther()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Integration.WindowsFormsSampleControl));
+			IndicatorWidget w = Get<IndicatorWidget>(c, "indicatorWidget1");
+			TrackBar bar = Get<TrackBar>(c, "trackBar1");
+			NumericUpDown number = Get<NumericUpDown>(c, "numericUpDown1");
+			bar.Value = 70;
+			Assert.Equal(70, w.Value);
+			Assert.Equal(70m, number.Value);
+			number.Value = 12.6m;
+			Assert.Equal(12.6, w.Value);
+			Assert.Equal(13, bar.Value);
+			Drag(w, (Slider)w.Instrument.GetByName("Slider1"), 90);
+			Assert.Equal((int)Math.Round(w.Value), bar.Value);
+			Assert.Equal((decimal)Math.Round(w.Value, 1), number.Value);
+			Assert.InRange(bar.Value, 88, 92);
+		}
+
+		[Fact]
+		public void SwitchesShowOnAndOffAndTwoDimensionalGaugeMovesOnlyTheInnerSlider()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Instruments.SwitchControl)), "widget1");
+			Element knob = w.Instrument.GetByName("RoundedRectangle1");
+			Assert.Equal("off", knob.Style);
+			Call(w, "OnKeyDown", new KeyEventArgs(Keys.Up));
+			Assert.Equal("on", knob.Style);
+			Assert.Equal("ON", ((GarteTo.Instrumentation.Model.Label)w.Instrument.GetByName("Label2")).Text);
+
+			IndicatorWidget gauge = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Instruments.GaugeControl)), "widget2");
+			Slider x = (Slider)gauge.Instrument.GetByName("Slider1"), y = (Slider)gauge.Instrument.GetByName("Slider2");
+			double before = x.Value;
+			Drag(gauge, y, 20);
+			Assert.InRange(y.Value, 17.5, 22.5);
+			Assert.Equal(before, x.Value);
+			Assert.Equal("(" + before.ToString("0") + "; " + y.Value.ToString("0") + ")", ((GarteTo.Instrumentation.Model.Label)gauge.Instrument.GetByName("Label1")).Text);
 		}
 
 		[Fact]

@@ -274,13 +274,13 @@ namespace SamplesCenter
             // control.
             sliderNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.SliderControl), "This example demonstrates how to design Slider instruments with the help of Instrumentation ModelKit. The product allows creating simple sliders as well as more complex ones. Run instrument designer to see instrument’s constituents and to edit them.");
 
-            // TreeNode levelNode = new TreeNode();
-            // levelNode.Text = "Level";
-            // levelNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.LevelControl), "This example demonstrates how to design Level instruments with the help of Instrumentation ModelKit. It is possible to design levels for both guide and joint trajectories. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode levelNode = new TreeNode();
+            levelNode.Text = "Level";
+            levelNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.LevelControl), "This example demonstrates how to design Level instruments with the help of Instrumentation ModelKit. It is possible to design levels for both guide and joint trajectories. To see and edit instrument constituents you should run the instrument designer.");
 
-            // TreeNode gaugeNode = new TreeNode();
-            // gaugeNode.Text = "Gauge";
-            // gaugeNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.GaugeControl), "This example demonstrates how to create Gauge instruments with the help of Instrumentation ModelKit. It is possible to design one- and two-dimensional gauges. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode gaugeNode = new TreeNode();
+            gaugeNode.Text = "Gauge";
+            gaugeNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.GaugeControl), "This example demonstrates how to create Gauge instruments with the help of Instrumentation ModelKit. It is possible to design one- and two-dimensional gauges. To see and edit instrument constituents you should run the instrument designer.");
 
             TreeNode dialNode = new TreeNode();
             dialNode.Text = "Dial";
@@ -290,25 +290,25 @@ namespace SamplesCenter
             meterNode.Text = "Meter";
             meterNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.MeterControl), "This example demonstrates how to create Meter instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
-            // TreeNode tankNode = new TreeNode();
-            // tankNode.Text = "Tank";
-            // tankNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.TankControl), "This example demonstrates how to create Tank instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode tankNode = new TreeNode();
+            tankNode.Text = "Tank";
+            tankNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.TankControl), "This example demonstrates how to create Tank instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
-            // TreeNode thermometerNode = new TreeNode();
-            // thermometerNode.Text = "Thermometer";
-            // thermometerNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.ThermometerControl), "This example demonstrates how to create Thermometer instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode thermometerNode = new TreeNode();
+            thermometerNode.Text = "Thermometer";
+            thermometerNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.ThermometerControl), "This example demonstrates how to create Thermometer instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
-            // TreeNode switchNode = new TreeNode();
-            // switchNode.Text = "Switch";
-            // switchNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.SwitchControl), "This example demonstrates how to create Switch instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode switchNode = new TreeNode();
+            switchNode.Text = "Switch";
+            switchNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.SwitchControl), "This example demonstrates how to create Switch instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
             TreeNode clockNode = new TreeNode();
             clockNode.Text = "Clock";
             clockNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.ClockControl), "This example demonstrates how to create Clock instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
-            // TreeNode compassNode = new TreeNode();
-            // compassNode.Text = "Compass";
-            // compassNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.CompassControl), "This example demonstrates how to create Compass instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode compassNode = new TreeNode();
+            compassNode.Text = "Compass";
+            compassNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.CompassControl), "This example demonstrates how to create Compass instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
             TreeNode numericControl = new TreeNode();
             numericControl.Text = "Numeric control";
@@ -320,11 +320,11 @@ namespace SamplesCenter
 
             // Array order is display order under the group.
             applicationNode.Nodes.AddRange(
-                new TreeNode[] { sliderNode, /* levelNode, */ 
-                                  /* gaugeNode, */ dialNode, 
-                                  meterNode, /* tankNode, */ 
-                                  /* thermometerNode, */ /* switchNode, */
-                                  clockNode, /* compassNode, */ numericControl , nonstandartInstrument });
+                new TreeNode[] { sliderNode, levelNode, 
+                                  gaugeNode, dialNode, 
+                                  meterNode, tankNode, 
+                                  thermometerNode, switchNode,
+                                  clockNode, compassNode, numericControl , nonstandartInstrument });
             // Expand is called on each group so the whole tree starts fully open.
             applicationNode.Expand();
 
@@ -361,9 +361,9 @@ namespace SamplesCenter
             circleNode.Text = "Circle";
             circleNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.CircleControl), "The Circle element can be used as a primitive element for instruments appearance setting as well as an indicator of the slider value.");
 
-            // TreeNode customLabelsNode = new TreeNode();
-            // customLabelsNode.Text = "CustomLabels";
-            // customLabelsNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.CustomLabelsControl), "The CustomLabels element is used to display labels on a scale. This element should be added to the Scale element.");
+            TreeNode customLabelsNode = new TreeNode();
+            customLabelsNode.Text = "CustomLabels";
+            customLabelsNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.CustomLabelsControl), "The CustomLabels element is used to display labels on a scale. This element should be added to the Scale element.");
 
             TreeNode digitsNode = new TreeNode();
             digitsNode.Text = "Digits";
@@ -417,9 +417,9 @@ namespace SamplesCenter
             pieNode.Text = "Pie";
             pieNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.PieControl), "The Pie element can be used as a primitive element for instrument appearance setting. It can also be used as an indicator of the slider value.");
 
-            // TreeNode polygonNode = new TreeNode();
-            // polygonNode.Text = "Polygon";
-            // polygonNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.PolygonControl), "The Polygon element can be used as a primitive element for instrument appearance setting. It can also be used as an indicator of the slider value.");
+            TreeNode polygonNode = new TreeNode();
+            polygonNode.Text = "Polygon";
+            polygonNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.PolygonControl), "The Polygon element can be used as a primitive element for instrument appearance setting. It can also be used as an indicator of the slider value.");
 
             TreeNode rangedLevelNode = new TreeNode();
             rangedLevelNode.Text = "RangedLevel";
@@ -449,9 +449,9 @@ namespace SamplesCenter
             springNode.Text = "Spring";
             springNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.SpringControl), "The Spring element can be used as a primitive element for instrument appearance setting. It can also be used as an indicator of the slider value.");
 
-            // TreeNode starNode = new TreeNode();
-            // starNode.Text = "Star";
-            // starNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.StarControl), "The Star element can be used as a primitive element for instrument appearance setting. It can also be used as an indicator of the slider value.");
+            TreeNode starNode = new TreeNode();
+            starNode.Text = "Star";
+            starNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.StarControl), "The Star element can be used as a primitive element for instrument appearance setting. It can also be used as an indicator of the slider value.");
 
             // Elements.TankControl is a different type from Instruments.TankControl under the
             // Instruments group. The "1" suffix keeps the two local names apart even though both
@@ -464,9 +464,9 @@ namespace SamplesCenter
             ticksNode.Text = "Ticks";
             ticksNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.TicksControl), "The Ticks element is intended for scale marking.");
 
-            // TreeNode circularNotchesNode = new TreeNode();
-            // circularNotchesNode.Text = "CircularNotches";
-            // circularNotchesNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.CircularNotchesControl), "The CircularNotches element is intended to produce the impression of notches spaced on a circle.");
+            TreeNode circularNotchesNode = new TreeNode();
+            circularNotchesNode.Text = "CircularNotches";
+            circularNotchesNode.Tag = new NodeTag(typeof(SamplesCenter.Elements.CircularNotchesControl), "The CircularNotches element is intended to produce the impression of notches spaced on a circle.");
 
             TreeNode linearNotchesNode = new TreeNode();
             linearNotchesNode.Text = "LinearNotches";
@@ -501,16 +501,16 @@ namespace SamplesCenter
                     arcNode, circleNode, ellipseNode, 
                     frameNode, highlightNode, labelNode,
                     lineNode, needleNode,
-                    pictureNode, pictureSetNode, pieNode, /* polygonNode, */ rectangleNode, 
+                    pictureNode, pictureSetNode, pieNode, polygonNode, rectangleNode, 
                     ringSectorNode, roundedRectangleNode,
-                    springNode, /* starNode, */ 
-                    /* circularNotchesNode, */ linearNotchesNode
+                    springNode, starNode, 
+                    circularNotchesNode, linearNotchesNode
                 });
             simpleVisualElementsNode.Expand();
 
             scaleElementsNode.Nodes.AddRange(new TreeNode[] 
                 { 
-                    /* customLabelsNode, */ linearLevelNode, rangedLevelNode, scaleLabelsNode, scaleMarks,
+                    customLabelsNode, linearLevelNode, rangedLevelNode, scaleLabelsNode, scaleMarks,
                     tankNode1, ticksNode, scaleTitle
                 });
             scaleElementsNode.Expand();
@@ -550,9 +550,9 @@ namespace SamplesCenter
             integrationNode.Text = "Integration";
             integrationNode.Tag = new NodeTag(null, "");
 
-            // TreeNode winformsNode = new TreeNode();
-            // winformsNode.Text = "Windows Forms";
-            // winformsNode.Tag = new NodeTag(typeof(SamplesCenter.Integration.WindowsFormsSampleControl), "This example demonstrates how to use the Widget control for Windows Forms applications creation.");
+            TreeNode winformsNode = new TreeNode();
+            winformsNode.Text = "Windows Forms";
+            winformsNode.Tag = new NodeTag(typeof(SamplesCenter.Integration.WindowsFormsSampleControl), "This example demonstrates how to use the Widget control for Windows Forms applications creation.");
 
             TreeNode webformsNode = new TreeNode();
             webformsNode.Text = "Web Forms";
@@ -568,7 +568,7 @@ namespace SamplesCenter
 
             // The integration samples use types from SamplesCenter.Integration, so all four types
             // must be compiled into this program for the tree to build.
-            integrationNode.Nodes.AddRange(new TreeNode[] { /* winformsNode, */ webformsNode, /* reportSharpShooterNode, */ chartModelKitNode });
+            integrationNode.Nodes.AddRange(new TreeNode[] { winformsNode, webformsNode, /* reportSharpShooterNode, */ chartModelKitNode });
             integrationNode.Expand();
 
             // Root tree

@@ -485,3 +485,29 @@ namespace GarteTo.Instrumentation.Model
       }
    }
 }
+
+namespace GarteTo.Instrumentation.Model
+{
+   /// <summary>A star of Points rays around Center: Radius out, InternalRadius (a portion of it) in.</summary>
+   public class Star : Element
+   {
+      public double Angle { get { return Get(0.0); } set { Set(value); } }
+      public Vector Center { get { return Get<Vector>(); } set { Set(value); } }
+      public double Radius { get { return Get(100.0); } set { Set(value); } }
+      public double InternalRadius { get { return Get(0.5); } set { Set(value); } }
+      public int Points { get { return Get(5); } set { Set(value); } }
+      public Fill Fill { get { return Get<Fill>(); } set { Set(value); } }
+      public Stroke Stroke { get { return Get<Stroke>(); } set { Set(value); } }
+
+      protected override Fill PaintFill { get { return Either(base.PaintFill, Fill) ?? new SolidFill(Color.Gold); } }
+      protected override Stroke PaintStroke { get { return Either(base.PaintStroke, Stroke); } }
+
+      protected internal override GraphicsPath GetPath()
+      {
+         var shape = new StarShape { Points = Points, InternalRadius = InternalRadius, StartAngle = -90 };
+         var path = new GraphicsPath();
+         path.AddPolygon(shape.GetPoints(new PointF((float)Center.X, (float)Center.Y), new SizeF((float)(2 * Radius), (float)(2 * Radius)), Angle));
+         return path;
+      }
+   }
+}
