@@ -411,5 +411,16 @@ namespace Tests
 			Assert.Equal(new object[] { 2004, 2005, 2006 }, years.Select(p => p.Argument).ToArray());
 			Assert.Equal(new double[] { 670, 740, 820 }, years.Select(p => p.Value).ToArray());
 		}
+
+		[Fact]
+		public void DashboardGaugeShowsTheChosenMonth()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Dashboard.DashboardUsing>();
+			Assert.Equal(180, Get<Slider>(sample, "Slider1").Value);
+			F<ComboBox>(sample, "monthComboBox").SelectedIndex = 2;
+			Assert.Equal(90, Get<Slider>(sample, "Slider1").Value);
+			Assert.Equal("Month 3: 90", Get<GarteTo.Instrumentation.Model.Label>(sample, "Label1").Text);
+			Assert.Equal(6, Bound(sample, "Series1")[0].Length);
+		}
 	}
 }

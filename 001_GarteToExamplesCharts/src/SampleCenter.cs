@@ -434,8 +434,8 @@ namespace GarteTo.Examples.Charts
 
             // << Use of Chart ModelKit in the DashboardViewer >>
             TreeNode dashboardUsing = AddNode("Using DashboardViewer control", null, null, "These examples demonstrate the use of DashboardViewer control");
-//			AddNode("Using DashboardViewer", typeof(GarteTo.Examples.Charts.Dashboard.DashboardUsing), dashboardUsing, 
-//                "These example demonstrate the use Chart ModelKit with Instrumnetation ModelKit. A chart and different indicators are used on the same instrument.");
+			AddNode("Using DashboardViewer", typeof(GarteTo.Examples.Charts.Dashboard.DashboardUsing), dashboardUsing, 
+                "These example demonstrate the use Chart ModelKit with Instrumnetation ModelKit. A chart and different indicators are used on the same instrument.");
 
 			// << Use of Charts in Report Sharp-Shooter >>
 			TreeNode usingRSS = AddNode("Using in Report Shart-Shooter", null, null, "These examples demonstrate the use of Chart ModelKit in Report Sharp-Shooter");

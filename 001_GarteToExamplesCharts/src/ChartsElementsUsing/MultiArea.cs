@@ -49,9 +49,9 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
 			// chartViewer1
 			// 
 			this.chartViewer1.ChartStream = @"<?xml version=""1.0"" encoding=""utf-16"" standalone=""yes""?>"
-				+ @"<root type=""GarteTo.Charts.Chart"" id=""1"" version=""2"" MeasureUnit=""Pixel"" Size=""1850;1112.5"" GridStep=""50"" Name=""Chart"">"
+				+ @"<root type=""GarteTo.Charts.Chart"" id=""1"" version=""2"" MeasureUnit=""Pixel"" Size=""2500;1500"" GridStep=""50"" Name=""Chart"">"
 				+ @"<Elements type=""GarteTo.Instrumentation.Model.ElementCollection"" id=""2"">"
-				+ @"<Item type=""GarteTo.Charts.ChartArea"" id=""3"" Dock=""None"" Name=""ChartArea1"" Center=""925;278.125"" Size=""1850;556.25"">"
+				+ @"<Item type=""GarteTo.Charts.ChartArea"" id=""3"" Dock=""None"" Name=""ChartArea1"" Center=""1250;375"" Size=""2500;750"">"
 				+ @"<Elements type=""GarteTo.Instrumentation.Model.ElementCollection"" id=""4"">"
 				+ @"<Item type=""GarteTo.Charts.Axis"" id=""5"" Name=""AxisX"" IsDiscrete=""true"">"
 				+ @"<Elements type=""GarteTo.Instrumentation.Model.ElementCollection"" id=""6"">"
@@ -97,7 +97,7 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
 				+ @"</Elements>"
 				+ @"<Palette type=""GarteTo.Charts.PaletteRainbow"" id=""35"" />"
 				+ @"</Item>"
-				+ @"<Item type=""GarteTo.Charts.ChartArea"" id=""36"" Dock=""None"" Name=""ChartArea2"" Center=""925;834.375"" Size=""1850;556.25"">"
+				+ @"<Item type=""GarteTo.Charts.ChartArea"" id=""36"" Dock=""None"" Name=""ChartArea2"" Center=""1250;1125"" Size=""2500;750"">"
 				+ @"<Elements type=""GarteTo.Instrumentation.Model.ElementCollection"" id=""37"">"
 				+ @"<Item type=""GarteTo.Charts.Axis"" id=""38"" Name=""AxisX"" IsDiscrete=""true"">"
 				+ @"<Elements type=""GarteTo.Instrumentation.Model.ElementCollection"" id=""39"">"

@@ -66,12 +66,11 @@ namespace GarteTo.Charts.Windows.Forms
 				{
 					ChartArea area = (ChartArea)areas[i];
 					RectangleF r = bounds;
-					if (areas.Count > 1 && area.Dock != AreaDock.Client && area.Size.Width > 0 && chart.Size.Width > 0)
-					{
-						double kx = bounds.Width / chart.Size.Width, ky = bounds.Height / chart.Size.Height;
-						r = new RectangleF((float)(bounds.X + (area.Center.X - area.Size.Width / 2) * kx), (float)(bounds.Y + (area.Center.Y - area.Size.Height / 2) * ky),
-							(float)(area.Size.Width * kx), (float)(area.Size.Height * ky));
-					}
+					// An area that does not fill the chart stands at its place in the stream's units, as the
+					// instrument elements beside it do.
+					if (area.Dock != AreaDock.Client && area.Size.Width > 0)
+						r = new RectangleF(bounds.X + (float)(area.Center.X - area.Size.Width / 2) / Unit, bounds.Y + (float)(area.Center.Y - area.Size.Height / 2) / Unit,
+							(float)area.Size.Width / Unit, (float)area.Size.Height / Unit);
 					PaintArea(area, r);
 				}
 				foreach (ChartArea area in areas)
