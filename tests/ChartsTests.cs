@@ -422,5 +422,46 @@ namespace Tests
 			Assert.Equal("Month 3: 90", Get<GarteTo.Instrumentation.Model.Label>(sample, "Label1").Text);
 			Assert.Equal(6, Bound(sample, "Series1")[0].Length);
 		}
+
+		static ChartViewer[] Pages(Control sample)
+		{
+			return F<Panel>(sample, "reportPanel").Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<ChartViewer>()).ToArray();
+		}
+
+		[Fact]
+		public void ReportsShowChartPagesAndOpenTheirTemplate()
+		{
+			var byType = Open<GarteTo.Examples.Charts.UsingInRSS.ChartInRSS>();
+			DataTable sales = F<DataSet>(byType, "dataSet1").Tables["Sales"];
+			Assert.Equal(sales.Rows.Cast<DataRow>().Select(r => r["Category"]).Distinct().Count(), Pages(byType).Length);
+			Assert.Equal(sales.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["Quantity"])),
+				Pages(byType).Sum(v => ((Series)v.Chart.GetByName("Series1")).Bound.Cast<BoundSeries>().Sum(p => Series.PointsOf(p).Cast<SeriesValue>().Sum(x => x.Value))));
+
+			var types = Open<GarteTo.Examples.Charts.UsingInRSS.ChartsTypesInRSS>();
+			Assert.Equal(new[] { "BarSeriesView", "LineSeriesView", "AreaSeriesView", "PieSeriesView" },
+				Pages(types).Select(v => ((Series)v.Chart.GetByName("Series1")).View.GetType().Name).ToArray());
+
+			var olap = Open<GarteTo.Examples.Charts.UsingInRSS.ChartAndOlapInRSS>();
+			ChartViewer chart = Pages(olap).Single();
+			SeriesValue[] countries = Series.PointsOf((BoundSeries)((Series)chart.Chart.GetByName("Series1")).Bound[0]).Cast<SeriesValue>().ToArray();
+			DataTable rows = F<DataSet>(olap, "dataSet1").Tables["Sales"];
+			Assert.Equal(rows.Rows.Cast<DataRow>().Where(r => (string)r["Country"] == "Germany").Sum(r => Convert.ToDouble(r["Quantity"])),
+				countries.Single(p => (string)p.Argument == "Germany").Value);
+
+			string template = null;
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += delegate
+			{
+				var designer = Application.OpenForms.OfType<GarteTo.Reporting.Designer.DesignerForm>().FirstOrDefault();
+				if (designer == null)
+					return;
+				timer.Stop();
+				template = designer.Designer.Document.Name + ":" + string.Join(",", designer.Designer.Document.DataSources.Select(d => d.Name));
+				designer.Close();
+			};
+			timer.Start();
+			F<Button>(olap, "designButton").PerformClick();
+			Assert.Equal("Sales cube:Sales", template);
+		}
 	}
 }

@@ -439,12 +439,12 @@ namespace GarteTo.Examples.Charts
 
 			// << Use of Charts in Report Sharp-Shooter >>
 			TreeNode usingRSS = AddNode("Using in Report Shart-Shooter", null, null, "These examples demonstrate the use of Chart ModelKit in Report Sharp-Shooter");
-//			AddNode("Using in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartInRSS), usingRSS, 
-//				"Тhis example demonstrates the ude of charts in Report Sharp-Shooter. The report desplays charts for sales of every product type.");
-//			AddNode("Charts types in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartsTypesInRSS), usingRSS,
-//				"Тhis example demonstrates the use of various chart series in Report Sharp-Shooter.");
-//			AddNode("Chart and OLAP in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartAndOlapInRSS), usingRSS,
-//				"Тhis example demonstrates combined use of Charts and OLAP for creating reports in Report Sharp-Shooter.");
+			AddNode("Using in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartInRSS), usingRSS, 
+				"Тhis example demonstrates the ude of charts in Report Sharp-Shooter. The report desplays charts for sales of every product type.");
+			AddNode("Charts types in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartsTypesInRSS), usingRSS,
+				"Тhis example demonstrates the use of various chart series in Report Sharp-Shooter.");
+			AddNode("Chart and OLAP in Report Shart-Shooter", typeof(GarteTo.Examples.Charts.UsingInRSS.ChartAndOlapInRSS), usingRSS,
+				"Тhis example demonstrates combined use of Charts and OLAP for creating reports in Report Sharp-Shooter.");
 
 			// << Visualization over OLAP>>
 			TreeNode usingOlap = AddNode("Using with OLAP", null, null, "These example demonsrate the use of Chart ModelKit in OLAP ModelKit");
