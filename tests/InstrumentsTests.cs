@@ -380,6 +380,37 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ReportTemplateHoldsTheInstrumentAndTheReportDesignerEditsIt()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Integration.ReportSharpShooterSampleControl));
+			IndicatorWidget w = Get<IndicatorWidget>(c, "indicatorWidget1");
+			Assert.Same(w.Instrument, Get<GarteTo.Reporting.DOM.Document>(c, "document").Items.Single());
+			Timer close = new Timer { Interval = 50 };
+			close.Tick += delegate
+			{
+				Form form = Application.OpenForms.OfType<GarteTo.Reporting.Designer.DesignerForm>().FirstOrDefault();
+				if (form == null)
+					return;
+				close.Stop();
+				TreeView tree = Controls(form).OfType<TreeView>().Single();
+				Instrument item = (Instrument)tree.Nodes[0].Nodes[0].Tag;
+				Assert.NotSame(w.Instrument, item);
+				((Slider)item.GetByName("Slider1")).Value = 40;
+				Controls(form).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+			};
+			close.Start();
+			Call(c, "linkLabel1_LinkClicked", null, null);
+			close.Dispose();
+			Assert.Equal(40, w.Value);
+			Assert.Contains("Value=\"40\"", System.IO.File.ReadAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "InstrumentReport.rst")));
+		}
+
+		static IEnumerable<Control> Controls(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+		}
+
+		[Fact]
 		public void WebFormsSampleOpensTheDemoAddress()
 		{
 			UserControl c = Open(typeof(SamplesCenter.Integration.WebFormsSampleControl));

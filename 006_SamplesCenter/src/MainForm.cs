@@ -558,9 +558,9 @@ namespace SamplesCenter
             webformsNode.Text = "Web Forms";
             webformsNode.Tag = new NodeTag(typeof(SamplesCenter.Integration.WebFormsSampleControl), "This example demonstrates how to use Instrumentation ModelKit for Web Forms applications creation.");
 
-            // TreeNode reportSharpShooterNode = new TreeNode();
-            // reportSharpShooterNode.Text = "Report Sharp-Shooter";
-            // reportSharpShooterNode.Tag = new NodeTag(typeof(SamplesCenter.Integration.ReportSharpShooterSampleControl), "This example demonstrates how to use Instrumentation ModelKit in Report Sharp-Shooter documents.");
+            TreeNode reportSharpShooterNode = new TreeNode();
+            reportSharpShooterNode.Text = "Report Sharp-Shooter";
+            reportSharpShooterNode.Tag = new NodeTag(typeof(SamplesCenter.Integration.ReportSharpShooterSampleControl), "This example demonstrates how to use Instrumentation ModelKit in Report Sharp-Shooter documents.");
 
             TreeNode chartModelKitNode = new TreeNode();
             chartModelKitNode.Text = "Chart ModelKit";
@@ -568,7 +568,7 @@ namespace SamplesCenter
 
             // The integration samples use types from SamplesCenter.Integration, so all four types
             // must be compiled into this program for the tree to build.
-            integrationNode.Nodes.AddRange(new TreeNode[] { winformsNode, webformsNode, /* reportSharpShooterNode, */ chartModelKitNode });
+            integrationNode.Nodes.AddRange(new TreeNode[] { winformsNode, webformsNode, reportSharpShooterNode, chartModelKitNode });
             integrationNode.Expand();
 
             // Root tree

@@ -49,7 +49,7 @@ namespace GarteTo.Reporting.Designer
 			Controls.AddRange(new Control[] { grid, tree });
 			tree.AfterSelect += delegate(object sender, TreeViewEventArgs e)
 			{
-				grid.SelectedObject = e.Node.Parent == null ? e.Node.Tag
+				grid.SelectedObject = e.Node.Tag != null || e.Node.Parent == null ? e.Node.Tag
 					: subReportsResolver.GetSubReportTemplate(e.Node.Text) ?? (object)"(not found)";
 			};
 			FillTree();
@@ -92,7 +92,13 @@ namespace GarteTo.Reporting.Designer
 		{
 			tree.Nodes.Clear();
 			if (copy != null)
-				tree.Nodes.Add(new TreeNode(copy.Name ?? "Document") { Tag = copy });
+			{
+				TreeNode document = tree.Nodes.Add(copy.Name ?? "Document");
+				document.Tag = copy;
+				foreach (object item in copy.Items)
+					document.Nodes.Add(new TreeNode(item.GetType().Name) { Tag = item });
+				document.Expand();
+			}
 			if (subReportsResolver != null)
 			{
 				TreeNode subReports = tree.Nodes.Add("Sub-reports");

@@ -1,6 +1,6 @@
 // Stand-in for the GarteTo Reporting template model (GarteTo.Reporting.DOM): a report template
-// (.rst) as plain data, read and written by the Framework serializer. It holds the template's name
-// and its data sources: the tables and the relations between them.
+// (.rst) as plain data, read and written by the Framework serializer. It holds the template's name,
+// its data sources (the tables and the relations between them) and the items placed on its page.
 using System.Collections.Generic;
 
 namespace GarteTo.Reporting.DOM
@@ -9,6 +9,7 @@ namespace GarteTo.Reporting.DOM
 	{
 		readonly List<DataSource> dataSources = new List<DataSource>();
 		readonly List<Relation> relations = new List<Relation>();
+		readonly List<object> items = new List<object>();
 
 		public string Name { get; set; }
 
@@ -20,6 +21,12 @@ namespace GarteTo.Reporting.DOM
 		public List<Relation> Relations
 		{
 			get { return relations; }
+		}
+
+		/// <summary>The report items placed on the template's page, in page order (an instrument, for one).</summary>
+		public List<object> Items
+		{
+			get { return items; }
 		}
 	}
 
