@@ -15,8 +15,17 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>The chart samples browser (001): each sample as the browser creates it, acted on through its controls.</summary>
-	public class ChartsTests
+	public class ChartsTests : IDisposable
 	{
+		/// <summary>The forms a test opened, closed after it (their samples' timers stop with them).</summary>
+		readonly System.Collections.Generic.List<Form> forms = new System.Collections.Generic.List<Form>();
+
+		public void Dispose()
+		{
+			foreach (Form form in forms)
+				form.Dispose();
+		}
+
 		static T F<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -28,9 +37,10 @@ namespace Tests
 		}
 
 		/// <summary>Creates the sample as the browser does and shows it, so that its OnLoad runs.</summary>
-		static Control Open(Type type)
+		Control Open(Type type)
 		{
 			Form form = new Form();
+			forms.Add(form);
 			Control sample = (Control)Activator.CreateInstance(type);
 			sample.Dock = DockStyle.Fill;
 			form.Controls.Add(sample);
@@ -39,7 +49,7 @@ namespace Tests
 			return sample;
 		}
 
-		static T Open<T>() where T : Control { return (T)Open(typeof(T)); }
+		T Open<T>() where T : Control { return (T)Open(typeof(T)); }
 
 		static ChartViewer Viewer(Control sample) { return F<ChartViewer>(sample, "chartViewer1"); }
 
@@ -55,6 +65,7 @@ namespace Tests
 		public void BrowserShowsTheSelectedSampleAndEnablesRunDesignerForBaseUserControls()
 		{
 			SampleCenter center = new SampleCenter();
+			forms.Add(center);
 			center.Show();
 			Application.DoEvents();
 			TreeView tree = F<TreeView>(center, "treeView1");
@@ -68,7 +79,6 @@ namespace Tests
 			tree.SelectedNode = nodes.First(n => n.Text == "Ocilloscope");
 			Assert.IsType<GarteTo.Examples.Charts.Features.Oscilloscope>(host.Controls[0]);
 			Assert.False(designer.Enabled);
-			center.Close();
 		}
 
 		[Fact]
