@@ -466,12 +466,13 @@ namespace Tests
 				if (designer == null)
 					return;
 				timer.Stop();
-				template = designer.Designer.Document.Name + ":" + string.Join(",", designer.Designer.Document.DataSources.Select(d => d.Name));
+				template = designer.Designer.Document.Name + ":" + string.Join(",", designer.Designer.Document.DataSources.Select(d => d.Name))
+					+ ":" + string.Join(",", designer.Designer.Document.Items.Select(i => i.GetType().Name));
 				designer.Close();
 			};
 			timer.Start();
 			F<Button>(olap, "designButton").PerformClick();
-			Assert.Equal("Sales cube:Sales", template);
+			Assert.Equal("Sales cube:Sales:Chart", template);
 		}
 	}
 }

@@ -259,7 +259,8 @@ namespace GarteTo.Examples.Charts.UsingInRSS
 		}
 
 		/// <summary>
-		/// Opens the report's template (its data source and the tables' relation) in the designer.
+		/// Opens the report's template in the designer: its data source and, as its items, the charts
+		/// of its pages; OK shows the edited charts.
 		/// </summary>
 		private void designButton_Click(object sender, System.EventArgs e)
 		{
@@ -271,10 +272,20 @@ namespace GarteTo.Examples.Charts.UsingInRSS
 				source.Name = table.TableName;
 				document.DataSources.Add(source);
 			}
+			System.Collections.ArrayList viewers = new System.Collections.ArrayList();
+			foreach (Control page in reportPanel.Controls)
+				foreach (Control control in page.Controls)
+					if (control is ChartViewer)
+					{
+						viewers.Add(control);
+						document.Items.Add(((ChartViewer)control).Chart);
+					}
 			using (DesignerForm form = new DesignerForm())
 			{
 				form.Designer.AttachDocument(Path.Combine(Path.GetTempPath(), "ChartAndOlapInRSS.rst"), document);
-				form.ShowDialog(this);
+				if (form.ShowDialog(this) == DialogResult.OK)
+					for (int i = 0; i < viewers.Count; i++)
+						((ChartViewer)viewers[i]).Chart = (GarteTo.Charts.Chart)form.Designer.Document.Items[i];
 			}
 		}
 	}
