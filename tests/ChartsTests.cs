@@ -468,7 +468,7 @@ namespace Tests
 				timer.Stop();
 				template = designer.Designer.Document.Name + ":" + string.Join(",", designer.Designer.Document.DataSources.Select(d => d.Name))
 					+ ":" + string.Join(",", designer.Designer.Document.Items.Select(i => i.GetType().Name));
-				designer.Close();
+				designer.DialogResult = DialogResult.Cancel;
 			};
 			timer.Start();
 			F<Button>(olap, "designButton").PerformClick();
