@@ -40,6 +40,8 @@ namespace Tests
 		static readonly string dir = Path.Combine(Path.GetTempPath(), "reporting tests " + Guid.NewGuid().ToString("N"));
 
 		/// <summary>Runs the program; a timer on its thread lets the steps act in turn on the open (modal) forms.</summary>
+		static int pendingClicks;
+
 		static void Run(Action program, params Func<Form, bool>[] steps)
 		{
 			Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
@@ -51,8 +53,12 @@ namespace Tests
 					if (DateTime.Now > deadline)
 						foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
 							form.Close();
-					foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-						if (queue.Count > 0 && form.Visible && queue.Peek()(form)) { queue.Dequeue(); break; }
+					// Only the newest visible form is acted on, and a form that is not modal only once
+					// every click has returned: closing the main form while a modal loop is still
+					// unwinding ends that loop instead of the program.
+					Form top = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Visible);
+					if (queue.Count > 0 && top != null && (top.Modal || pendingClicks == 0) && queue.Peek()(top))
+						queue.Dequeue();
 				};
 				program();
 			}
@@ -79,7 +85,8 @@ namespace Tests
 		static bool Click(Form form, string button)
 		{
 			Button found = Find<Button>(form, b => b.Text == button);
-			form.BeginInvoke((Action)found.PerformClick);
+			pendingClicks++;
+			form.BeginInvoke((Action)delegate { try { found.PerformClick(); } finally { pendingClicks--; } });
 			return true;
 		}
 
