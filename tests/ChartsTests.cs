@@ -357,7 +357,11 @@ namespace Tests
 			SeriesValue[] works = Bound(Open<GarteTo.Examples.Charts.DataSources.NestedDataSource>(), "Series1")[0];
 			Assert.Equal(new object[] { "Design", "Coding", "Testing" }, works.Select(p => p.Argument).ToArray());
 			Assert.Equal(new double[] { 20, 54, 26 }, works.Select(p => p.Value).ToArray());
-			Assert.NotEmpty(Bound(Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>(), "Series1")[0]);
+			// The processes are read again as the sample's timer does: one that ended while the first
+			// list was bound (other programs start and end meanwhile) fails that binding.
+			var processes = Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>();
+			Call(processes, "UpdateData");
+			Assert.NotEmpty(Bound(processes, "Series1")[0]);
 		}
 
 		[Fact]
