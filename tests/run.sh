@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds the solution and runs every test under Mono and Xvfb; closes with "N passed, N failed".
+# Builds the solution and runs every test under Mono and Xvfb; closes with "N passed, N failed, N skipped".
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
