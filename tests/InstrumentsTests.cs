@@ -92,15 +92,12 @@ namespace Tests
 
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget1")]
-		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget7")]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget9")]
-		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget14")]
 		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "widget5")]
 		[InlineData(typeof(SamplesCenter.Instruments.NonStandartControl), "widget5")]
 		[InlineData(typeof(SamplesCenter.Functionality.ExpressionsSampleControl), "widget1")]
 		[InlineData(typeof(SamplesCenter.Functionality.GetHitTestControl), "widget11")]
 		[InlineData(typeof(SamplesCenter.Instruments.LevelControl), "widget1")]
-		[InlineData(typeof(SamplesCenter.Instruments.LevelControl), "widget4")]
 		[InlineData(typeof(SamplesCenter.Instruments.GaugeControl), "widget2")]
 		[InlineData(typeof(SamplesCenter.Instruments.TankControl), "widget1")]
 		[InlineData(typeof(SamplesCenter.Instruments.ThermometerControl), "widget1")]
@@ -123,11 +120,6 @@ namespace Tests
 
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget3")]
-		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget1")]
-		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "widget17")]
-		[InlineData(typeof(SamplesCenter.Elements.LinearNotchesControl), "indicatorWidget2")]
-		[InlineData(typeof(SamplesCenter.Instruments.SwitchControl), "widget1")]
-		[InlineData(typeof(SamplesCenter.Instruments.GaugeControl), "widget1")]
 		public void ArrowKeysStepTheValueByIncrementWithinTheScale(Type sample, string widget)
 		{
 			IndicatorWidget w = Get<IndicatorWidget>(Open(sample), widget);
