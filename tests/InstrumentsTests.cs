@@ -189,6 +189,15 @@ namespace Tests
 			Assert.Equal(changed, property.GetValue(element));
 		}
 
+		/// <summary>Waits out the last two seconds of a minute, so that the time a sample reads next and
+		/// the time the test reads after it fall within one minute.</summary>
+		static DateTime WithinAMinute()
+		{
+			while (DateTime.Now.Second >= 58)
+				System.Threading.Thread.Sleep(100);
+			return DateTime.Now;
+		}
+
 		[Fact]
 		public void ClocksShowTheTimeAndFollowTheTimer()
 		{
@@ -196,12 +205,13 @@ namespace Tests
 			Widget w1 = Get<Widget>(c, "widget1"), w2 = Get<Widget>(c, "widget2");
 			Slider second = (Slider)w2.Instrument.GetByName("Slider3");
 			second.Value = 59.5;
+			DateTime before = WithinAMinute();
 			Call(c, "timer1_Tick", c, EventArgs.Empty);
 			DateTime now = DateTime.Now;
 			Assert.Equal(now.Hour % 12 + now.Minute / 60.0, ((Slider)w1.Instrument.GetByName("Hour-hand")).Value, 1);
 			Assert.Equal(now.Minute, ((Slider)w1.Instrument.GetByName("Minute-hand")).Value, 0);
 			Assert.Equal(now.Minute, ((Slider)w2.Instrument.GetByName("Slider2")).Value, 0);
-			Assert.Equal(now.Second, second.Value, 0);
+			Assert.InRange(second.Value, before.Second, now.Second);
 			Assert.True(Get<Timer>(c, "timer1").Enabled);
 		}
 
@@ -209,6 +219,7 @@ namespace Tests
 		public void DigitsClockAndNumericDisplaysShowTheirText()
 		{
 			UserControl digits = Open(typeof(SamplesCenter.Elements.DigitsControl));
+			WithinAMinute();
 			Call(digits, "timer1_Tick", digits, EventArgs.Empty);
 			Digits d = (Digits)Get<IndicatorWidget>(digits, "indicatorWidget2").Instrument.GetByName("Digits1");
 			Assert.Equal(DateTime.Now.Hour + ":" + DateTime.Now.Minute.ToString("00"), d.Text);

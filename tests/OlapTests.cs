@@ -191,6 +191,10 @@ namespace Tests
 			byte[] il = type.GetMethod("FillLocalizationList", BindingFlags.NonPublic | BindingFlags.Instance).GetMethodBody().GetILAsByteArray();
 			string path = Enumerable.Range(0, il.Length - 4).Where(i => il[i] == 0x72 && il[i + 4] == 0x70)
 				.Select(i => type.Module.ResolveString(BitConverter.ToInt32(il, i + 1))).First(s => s.StartsWith("Software"));
+			// The first key of the path that is not there yet: the test removes it with what it holds.
+			string[] keys = path.TrimEnd('\\').Split('\\');
+			string created = Enumerable.Range(1, keys.Length).Select(n => string.Join("\\", keys, 0, n))
+				.FirstOrDefault(k => { using (RegistryKey key = Registry.CurrentUser.OpenSubKey(k)) return key == null; });
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(path))
 			{
 				key.SetValue("LocalizationFolder", data);
@@ -208,10 +212,13 @@ namespace Tests
 			}
 			finally
 			{
-				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(path, true))
-				{
-					key.DeleteValue("LocalizationFolder");
-				}
+				if (created != null)
+					Registry.CurrentUser.DeleteSubKeyTree(created);
+				else
+					using (RegistryKey key = Registry.CurrentUser.OpenSubKey(path, true))
+					{
+						key.DeleteValue("LocalizationFolder");
+					}
 			}
 		}
 
