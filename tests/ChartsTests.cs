@@ -362,6 +362,8 @@ namespace Tests
 			var processes = Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>();
 			Call(processes, "UpdateData");
 			Assert.NotEmpty(Bound(processes, "Series1")[0]);
+			// The process names stand on the vertical axis, which the series names by a forward id reference.
+			Assert.Same(Get<Axis>(processes, "AxisY"), Get<Series>(processes, "Series1").ArgumentAxis);
 		}
 
 		[Fact]

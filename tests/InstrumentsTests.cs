@@ -178,6 +178,7 @@ namespace Tests
 			Assert.Equal(kind + "1", element.Name);
 			Assert.Equal(kind, element.GetType().Name);
 			Assert.Same(element, left.Instrument.GetByName(element.Name));
+			Assert.All(TypeDescriptor.GetProperties(element).Cast<PropertyDescriptor>().Where(p => p.PropertyType == typeof(System.Drawing.Image)), p => Assert.NotNull(p.GetValue(element)));
 			PropertyDescriptor property = TypeDescriptor.GetProperties(element).Cast<PropertyDescriptor>()
 				.First(p => !p.IsReadOnly && (p.PropertyType == typeof(double) || p.PropertyType == typeof(Vector)));
 			bool repainted = false;
