@@ -418,7 +418,7 @@ namespace Tests
 		public void WebFormsSampleOpensTheDemoAddress()
 		{
 			UserControl c = Open(typeof(SamplesCenter.Integration.WebFormsSampleControl));
-			Assert.Equal("http://localhost/GarteToIMKWebDemo/MainPage.aspx", Get<AxSHDocVw.AxWebBrowser>(c, "axWebBrowser1").LocationURL);
+			Assert.Equal("Address: http://localhost/GarteToIMKWebDemo/MainPage.aspx", Get<AxSHDocVw.AxWebBrowser>(c, "axWebBrowser1").Text);
 		}
 	}
 }

@@ -10,8 +10,6 @@ namespace AxSHDocVw
 {
    public class AxWebBrowser : Control, ISupportInitialize
    {
-      private string locationURL = "";
-
       public AxWebBrowser()
       {
          SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
@@ -24,12 +22,9 @@ namespace AxSHDocVw
       [Browsable(false)]
       public AxHost.State OcxState { get; set; }
 
-      /// <summary>The address last asked for.</summary>
-      public string LocationURL { get { return locationURL; } }
-
       public void Navigate(string url, ref object flags, ref object targetFrameName, ref object postData, ref object headers)
       {
-         locationURL = url ?? "";
+         Text = "Address: " + url;
          Invalidate();
       }
 
@@ -39,7 +34,7 @@ namespace AxSHDocVw
       protected override void OnPaint(PaintEventArgs e)
       {
          base.OnPaint(e);
-         TextRenderer.DrawText(e.Graphics, "Address: " + locationURL + Environment.NewLine
+         TextRenderer.DrawText(e.Graphics, Text + Environment.NewLine
             + "(browser stand-in: the page is not loaded, Internet Explorer's control is not available here)",
             Font, new Rectangle(8, 8, Width - 16, Height - 16), ForeColor, TextFormatFlags.WordBreak);
       }
