@@ -416,5 +416,39 @@ namespace Tests
 			UserControl c = Open(typeof(SamplesCenter.Integration.WebFormsSampleControl));
 			Assert.Equal("http://localhost/GarteToIMKWebDemo/MainPage.aspx", Get<AxSHDocVw.AxWebBrowser>(c, "axWebBrowser1").LocationURL);
 		}
+
+		[Fact]
+		public void OnAStraightTrackCenterIsTheSlidersPoint()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.SliderControl)), "widget8");
+			Slider low = (Slider)w.Instrument.GetByName("Slider2"), high = (Slider)w.Instrument.GetByName("Slider1");
+			Drag(w, low, 40);
+			Assert.Equal(low.GetPosition(0), ((Needle)w.Instrument.GetByName("Needle1")).StartPoint);
+			Assert.Equal(high.GetPosition(0), ((Needle)w.Instrument.GetByName("InactiveZone")).StartPoint);
+		}
+
+		[Fact]
+		public void AttitudeDialShowsTheAngleTowardsTheCentreWithinAWholeTurn()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.NonStandartControl)), "widget5");
+			var label = (GarteTo.Instrumentation.Model.Label)w.Instrument.GetByName("Label1");
+			Slider slider = (Slider)w.Instrument.GetByName("Slider1");
+			Assert.Equal("21°", label.Text);
+			Drag(w, slider, 300);
+			double a = (slider.Value + 90 + 180) % 360;
+			Assert.Equal(a, ((Pie)w.Instrument.GetByName("Pie1")).StartAngle, 6);
+			Assert.Equal("-" + (360 - a).ToString("0") + "°", label.Text);
+		}
+
+		[Fact]
+		public void RobotArmJointsStayAtTheTipsOfTheArmsAroundThem()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.SliderControl)), "indicatorWidget2");
+			Slider shoulder = (Slider)w.Instrument.GetByName("Slider1"), elbow = (Slider)w.Instrument.GetByName("Slider2");
+			Drag(w, shoulder, 60);
+			Mouse(w, "OnMouseMove", new Point(1, 1));
+			Assert.Equal(shoulder.GetPosition(300), ((Joint)w.Instrument.GetByName("Joint2")).Center);
+			Assert.Equal(elbow.GetPosition(200), ((Joint)w.Instrument.GetByName("Joint3")).Center);
+		}
 	}
 }

@@ -1,8 +1,9 @@
 // Stand-in for the GarteTo Instrumentation expression bindings: each binding's expression is
 // evaluated (with the Framework's evaluator) against its element and the result is set on the
 // named property. Names resolve case-insensitively: the slider's Value, Hot and Pressed, the
-// scale's Minimum and Maximum, the trajectory's Center, Instrument, element names, then the
-// element's own properties; r() and a() give the point and angle on the trajectory.
+// scale's Minimum and Maximum, Center (the slider's point on a Guide, a Joint's centre), Instrument,
+// element names, then the element's own properties; r() and a() give the point and angle on the
+// trajectory. The trajectory of a trajectory's own bindings is the one around it.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -21,7 +22,7 @@ namespace GarteTo.Instrumentation.Model
       {
          Slider slider = element.Find<Slider>();
          Scale scale = element.GetScale();
-         Trajectory trajectory = element.Find<Trajectory>();
+         Trajectory trajectory = Trajectory;
          value = null;
          switch (name.ToLowerInvariant())
          {
@@ -51,7 +52,7 @@ namespace GarteTo.Instrumentation.Model
                return true;
             case "center":
                if (trajectory == null) break;
-               value = trajectory.Middle;
+               value = trajectory is Guide && slider != null ? Evaluate("r") : trajectory.Middle;
                return true;
             case "instrument":
                value = element.Instrument;
@@ -86,19 +87,22 @@ namespace GarteTo.Instrumentation.Model
          return null;
       }
 
+      private Trajectory Trajectory { get { return (element is Trajectory ? element.Parent : element).Find<Trajectory>(); } }
+
       /// <summary>r(distance) / r(value, distance): the point on the trajectory at the slider's value
-      /// (or the given one), at the distance beside it; a(): the trajectory's angle there.</summary>
+      /// (or the given one), at the distance beside it; a(): the trajectory's angle there (on a Joint
+      /// the direction towards its centre, 0..360).</summary>
       public object Evaluate(string name, params object[] prms)
       {
          Slider slider = element.Find<Slider>();
-         Trajectory trajectory = element.Find<Trajectory>();
+         Trajectory trajectory = Trajectory;
          Scale scale = element.GetScale();
          double value = slider != null ? slider.Value : scale != null ? scale.Minimum : 0;
          double portion = scale == null ? 0 : scale.ValueToPercent(prms.Length > 1 ? Number(prms[0]) : value);
          if (trajectory == null)
             throw new ExpressionException(name + "() needs a trajectory around " + element);
          if (name.ToLowerInvariant() == "a")
-            return trajectory.GetAngle(portion);
+            return trajectory is Joint ? ((trajectory.GetAngle(portion) + 180) % 360 + 360) % 360 : trajectory.GetAngle(portion);
          return trajectory.GetPoint(portion, prms.Length == 0 ? 0 : Number(prms[prms.Length - 1]));
       }
 
