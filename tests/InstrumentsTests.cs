@@ -450,5 +450,23 @@ namespace Tests
 			Assert.Equal(shoulder.GetPosition(300), ((Joint)w.Instrument.GetByName("Joint2")).Center);
 			Assert.Equal(elbow.GetPosition(200), ((Joint)w.Instrument.GetByName("Joint3")).Center);
 		}
+
+		[Fact]
+		public void DraggingTheSquareMovesBothAxesAndAnAxisPointerOnlyItsOwn()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.RectangleControl)), "indicatorWidget2");
+			Slider x = (Slider)w.Instrument.GetByName("Slider1"), y = (Slider)w.Instrument.GetByName("Slider2");
+			Point square = Pixel(((GarteTo.Instrumentation.Model.Rectangle)w.Instrument.GetByName("Rectangle1")).Center);
+			Mouse(w, "OnMouseMove", square);
+			Mouse(w, "OnMouseDown", square);
+			Point to = Pixel(new Vector(x.GetPosition(30, 0).X, y.GetPosition(60, 0).Y));
+			Mouse(w, "OnMouseMove", to);
+			Mouse(w, "OnMouseUp", to);
+			Assert.InRange(x.Value, 29, 31);
+			Assert.InRange(y.Value, 59, 61);
+			Drag(w, y, 20);
+			Assert.InRange(y.Value, 19, 21);
+			Assert.InRange(x.Value, 29, 31);
+		}
 	}
 }

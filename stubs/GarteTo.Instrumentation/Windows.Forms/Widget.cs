@@ -1,8 +1,10 @@
 // Stand-in for the GarteTo Instrumentation widgets: Widget shows the instrument of its stream and
 // lets the mouse drag its sliders; IndicatorWidget also mirrors one named slider as Value (bindable,
 // changed by the arrow keys). Bindings are re-evaluated after every change; the drawing is plain.
+// A drag moves the slider under the mouse and those around it, up to one that breaks the bubbling.
 // Licence keys are stored only: no key is accepted, and the widget notes that it is unregistered.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -16,7 +18,8 @@ namespace GarteTo.Instrumentation.Windows.Forms
    public class Widget : Control
    {
       private Instrument instrument;
-      private Slider hot, pressed;
+      private Slider hot;
+      private readonly List<Slider> pressed = new List<Slider>();
 
       public Widget()
       {
@@ -50,7 +53,8 @@ namespace GarteTo.Instrumentation.Windows.Forms
             if (instrument != null)
                instrument.Changed -= OnInstrumentChanged;
             instrument = value;
-            hot = pressed = null;
+            hot = null;
+            pressed.Clear();
             if (instrument != null)
             {
                instrument.Changed += OnInstrumentChanged;
@@ -101,18 +105,23 @@ namespace GarteTo.Instrumentation.Windows.Forms
          Focus();
          if (e.Button != MouseButtons.Left)
             return;
-         pressed = SliderAt(e.X, e.Y);
-         if (pressed != null)
-            pressed.Pressed = true;
+         pressed.Clear();
+         SetHot(SliderAt(e.X, e.Y));
+         for (Slider s = hot; s != null; s = s.BreakEventsBubbling ? null : s.Parent.Find<Slider>())
+            if (s.Active)
+               pressed.Add(s);
+         foreach (Slider s in pressed)
+            s.Pressed = true;
       }
 
       protected override void OnMouseMove(MouseEventArgs e)
       {
          base.OnMouseMove(e);
-         if (pressed != null)
+         if (pressed.Count > 0)
          {
             PointF p = ToModel(e.X, e.Y);
-            pressed.MoveTo(new Vector(p.X, p.Y));
+            foreach (Slider s in pressed)
+               s.MoveTo(new Vector(p.X, p.Y));
             return;
          }
          SetHot(SliderAt(e.X, e.Y));
@@ -121,9 +130,9 @@ namespace GarteTo.Instrumentation.Windows.Forms
       protected override void OnMouseUp(MouseEventArgs e)
       {
          base.OnMouseUp(e);
-         if (pressed != null)
-            pressed.Pressed = false;
-         pressed = null;
+         foreach (Slider s in pressed)
+            s.Pressed = false;
+         pressed.Clear();
       }
 
       protected override void OnMouseLeave(EventArgs e)
