@@ -417,6 +417,26 @@ namespace Tests
 			Assert.Equal("http://localhost/GarteToIMKWebDemo/MainPage.aspx", Get<AxSHDocVw.AxWebBrowser>(c, "axWebBrowser1").LocationURL);
 		}
 
+		/// <summary>The widget as painted, pixel for pixel, with only the given element of the instrument shown.</summary>
+		static string ShotOf(Widget w, Element only)
+		{
+			foreach (Element e in Leaves(w.Instrument))
+				e.Visible = e == only;
+			using (Bitmap b = new Bitmap(w.Width, w.Height))
+			{
+				w.DrawToBitmap(b, w.ClientRectangle);
+				System.IO.MemoryStream png = new System.IO.MemoryStream();
+				b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+				return Convert.ToBase64String(png.ToArray());
+			}
+		}
+
+		static IEnumerable<Element> Leaves(Element e)
+		{
+			Composite c = e as Composite;
+			return c == null ? new[] { e } : c.Elements.Cast<Element>().SelectMany(Leaves);
+		}
+
 		[Fact]
 		public void OnAStraightTrackCenterIsTheSlidersPoint()
 		{
@@ -467,6 +487,46 @@ namespace Tests
 			Drag(w, y, 20);
 			Assert.InRange(y.Value, 19, 21);
 			Assert.InRange(x.Value, 29, 31);
+		}
+
+		[Fact]
+		public void LevelsWithoutAValueCoverTheirWholeRange()
+		{
+			UserControl page = Open(typeof(SamplesCenter.Elements.LinearLevelControl));
+			IndicatorWidget left = Get<IndicatorWidget>(page, "indicatorWidget1");
+			LinearLevel level = (LinearLevel)left.Instrument.GetByName("LinearLevel1");
+			Point p = Pixel(level.At(level.GetScale().Maximum * 0.9, level.Distance));
+			Assert.Same(level, left.GetElementAt(p.X, p.Y));
+			IndicatorWidget speedometer = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.RangedLevelControl)), "indicatorWidget2");
+			foreach (var zone in new[] { Tuple.Create("RangedLevel1", 180.0), Tuple.Create("RangedLevel2", 60.0) })
+			{
+				RangedLevel ranged = (RangedLevel)speedometer.Instrument.GetByName(zone.Item1);
+				p = Pixel(ranged.At(zone.Item2, ranged.Distance - 10));
+				Assert.Same(ranged, speedometer.GetElementAt(p.X, p.Y));
+			}
+		}
+
+		[Fact]
+		public void ScaleLabelsWithLimitsShowTheScaleDivisionsBetweenThem()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.ScaleLabelsControl)), "indicatorWidget2");
+			Element labels = w.Instrument.GetByName("ScaleLabels2");
+			string at30 = ShotOf(w, labels);
+			w.Value = 33;
+			Assert.Equal(at30, ShotOf(w, labels));
+			w.Value = 36;
+			Assert.NotEqual(at30, ShotOf(w, labels));
+		}
+
+		[Fact]
+		public void CustomLabelsWithoutValuesStandEvenlyFromMinimumToMaximum()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.SliderControl)), "widget3");
+			CustomLabels labels = (CustomLabels)w.Instrument.GetByName("CustomLabels1");
+			string shown = ShotOf(w, labels);
+			for (int i = 0; i < labels.Labels.Count; i++)
+				labels.Labels[i].Value = new SmartValue(SmartValueKind.Percent, 100.0 * i / (labels.Labels.Count - 1));
+			Assert.Equal(shown, ShotOf(w, labels));
 		}
 	}
 }

@@ -37,17 +37,27 @@ namespace GarteTo.Instrumentation.Model
          return t == null ? new Vector() : t.GetPoint(s == null ? 0 : s.ValueToPercent(value), distance);
       }
 
-      /// <summary>Divisions + 1 values evenly from the lower to the upper limit of the scale.</summary>
+      /// <summary>The scale's divisions (Divisions + 1 values evenly from its minimum to its maximum)
+      /// that lie between the limits.</summary>
       protected IList<double> Values(int divisions, SmartValue minLimit, SmartValue maxLimit)
       {
          Scale s = GetScale();
          double min = s == null ? 0 : s.Minimum, max = s == null ? 100 : s.Maximum;
-         double lo = minLimit.GetValue(min, max, min), hi = maxLimit.GetValue(min, max, max);
          var list = new List<double>();
          int n = Math.Max(1, divisions);
          for (int i = 0; i <= n; i++)
-            list.Add(lo + (hi - lo) * i / n);
+            if (Within(min + (max - min) * i / n, minLimit, maxLimit))
+               list.Add(min + (max - min) * i / n);
          return list;
+      }
+
+      /// <summary>Whether a value lies between the limits (Auto: the scale's ends).</summary>
+      protected bool Within(double value, SmartValue minLimit, SmartValue maxLimit)
+      {
+         Scale s = GetScale();
+         double min = s == null ? 0 : s.Minimum, max = s == null ? 100 : s.Maximum, e = Math.Abs(max - min) * 1e-9;
+         double lo = minLimit.GetValue(min, max, min), hi = maxLimit.GetValue(min, max, max);
+         return value >= Math.Min(lo, hi) - e && value <= Math.Max(lo, hi) + e;
       }
 
       protected Color ColorAt(Colorizer colorizer, double value, Color otherwise)
@@ -89,17 +99,19 @@ namespace GarteTo.Instrumentation.Model
          SimpleStroke stroke = Either(PaintStroke, Stroke) as SimpleStroke;
          Color color = stroke != null ? stroke.Color : Color.Black;
          double width = stroke != null ? stroke.Width * 3.125 : 3.125;
-         IList<double> values = Values(Divisions, MinLimit, MaxLimit);
+         IList<double> values = Values(Divisions, new SmartValue(), new SmartValue());
          for (int i = 0; i < values.Count; i++)
          {
             double v = values[i], from = Inner(Dock, Distance, Length);
-            p.Line(At(v, from), At(v, from + Length), ColorAt(Colorizer, v, color), width);
+            if (Within(v, MinLimit, MaxLimit))
+               p.Line(At(v, from), At(v, from + Length), ColorAt(Colorizer, v, color), width);
             if (i + 1 < values.Count)
                for (int j = 1; j < SubDivisions; j++)
                {
                   double sv = v + (values[i + 1] - v) * j / SubDivisions;
                   double sf = SubTicksPosition == Placement.Far ? from + Length - SubLength : SubTicksPosition == Placement.Center ? from + (Length - SubLength) / 2 : from;
-                  p.Line(At(sv, sf), At(sv, sf + SubLength), ColorAt(Colorizer, sv, color), width);
+                  if (Within(sv, MinLimit, MaxLimit))
+                     p.Line(At(sv, sf), At(sv, sf + SubLength), ColorAt(Colorizer, sv, color), width);
                }
          }
       }
@@ -179,7 +191,8 @@ namespace GarteTo.Instrumentation.Model
       }
    }
 
-   /// <summary>Texts of its own, each at the scale value it names.</summary>
+   /// <summary>Texts of its own, each at the scale value it names; items without one stand evenly
+   /// from the scale's minimum to its maximum, as TextLabels do.</summary>
    public class CustomLabels : ScaleElement
    {
       private TextItemCollection labels = new TextItemCollection();
@@ -203,7 +216,7 @@ namespace GarteTo.Instrumentation.Model
          double min = s == null ? 0 : s.Minimum, max = s == null ? 100 : s.Maximum;
          for (int i = 0; i < labels.Count; i++)
          {
-            double v = labels[i].Value.GetValue(min, max, min);
+            double v = labels[i].Value.GetValue(min, max, min + (max - min) * i / Math.Max(1, labels.Count - 1));
             p.Text(labels[i].Text, Font, ColorAt(Colorizer, v, Color.Black), At(v, Distance + (i % 2 == 1 ? OddLabelsDistance : 0)), 0);
          }
       }
@@ -274,12 +287,13 @@ namespace GarteTo.Instrumentation.Model
       }
    }
 
-   /// <summary>A band along the trajectory from the scale's start up to Value.</summary>
+   /// <summary>A band along the trajectory from the scale's start up to Value (unset: the scale's
+   /// maximum, a band over the whole scale).</summary>
    public class LinearLevel : ScaleElement
    {
       private ColorSectionCollection colors = new ColorSectionCollection();
 
-      public double Value { get { return Get(0.0); } set { Set(value); } }
+      public double Value { get { Scale s = GetScale(); return Get(s == null ? 100.0 : s.Maximum); } set { Set(value); } }
       public double Distance { get { return Get(0.0); } set { Set(value); } }
       public ScaleDocking Dock { get { return Get<ScaleDocking>(); } set { Set(value); } }
       public double Width { get { return Get(31.25); } set { Set(value); } }
