@@ -528,5 +528,22 @@ namespace Tests
 				labels.Labels[i].Value = new SmartValue(SmartValueKind.Percent, 100.0 * i / (labels.Labels.Count - 1));
 			Assert.Equal(shown, ShotOf(w, labels));
 		}
+
+		[Fact]
+		public void EditingTheStrokeOrFillOfAnElementRepaintsIt()
+		{
+			foreach (var edit in new[] { Tuple.Create(typeof(SamplesCenter.Elements.ArcControl), "Stroke"), Tuple.Create(typeof(SamplesCenter.Elements.CircleControl), "Fill"), Tuple.Create(typeof(SamplesCenter.Elements.LabelControl), "Font") })
+			{
+				UserControl c = Open(edit.Item1);
+				IndicatorWidget left = Get<IndicatorWidget>(c, "indicatorWidget1");
+				object element = Get<PropertyGrid>(c, "propertyGrid1").SelectedObject;
+				object part = element.GetType().GetProperty(edit.Item2).GetValue(element, null);
+				PropertyDescriptor value = TypeDescriptor.GetProperties(part).Cast<PropertyDescriptor>().First(p => p.PropertyType == typeof(double));
+				bool repainted = false;
+				left.Invalidated += delegate { repainted = true; };
+				value.SetValue(part, (double)value.GetValue(part) + 1);
+				Assert.True(repainted, edit.Item2);
+			}
+		}
 	}
 }

@@ -1,16 +1,44 @@
 // Stand-in for the GarteTo Framework's fills, strokes and fonts (plain data with the members the
 // serialized streams and the samples name); each makes the plain GDI+ brush, pen or font that
-// the stand-in controls paint with.
+// the stand-in controls paint with. Each tells of a change of its values (PropertyChanged), so that
+// the element holding it repaints.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
 
 namespace GarteTo.Framework.Drawing
 {
+   /// <summary>The values of a fill, stroke or font, kept per property name; setting one to a new
+   /// value raises PropertyChanged.</summary>
+   public abstract class DrawingValues : INotifyPropertyChanged
+   {
+      private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+      public event PropertyChangedEventHandler PropertyChanged;
+
+      protected T Get<T>([CallerMemberName] string name = null)
+      {
+         object v;
+         return values.TryGetValue(name, out v) ? (T)v : default(T);
+      }
+
+      protected void Set<T>(T value, [CallerMemberName] string name = null)
+      {
+         object old;
+         if (values.TryGetValue(name, out old) && object.Equals(old, value))
+            return;
+         values[name] = value;
+         if (PropertyChanged != null)
+            PropertyChanged(this, new PropertyChangedEventArgs(name));
+      }
+   }
+
    [TypeConverter(typeof(ExpandableObjectConverter))]
-   public abstract class Fill
+   public abstract class Fill : DrawingValues
    {
       /// <summary>A brush for the given area, or null where nothing is painted.</summary>
       public abstract Brush CreateBrush(RectangleF bounds);
@@ -35,7 +63,7 @@ namespace GarteTo.Framework.Drawing
       public SolidFill() { Color = Color.Black; }
       public SolidFill(Color color) { Color = color; }
 
-      public Color Color { get; set; }
+      public Color Color { get { return Get<Color>(); } set { Set(value); } }
 
       public override Brush CreateBrush(RectangleF bounds) { return new SolidBrush(Color); }
    }
@@ -44,9 +72,9 @@ namespace GarteTo.Framework.Drawing
    {
       public LinearGradientFill() { StartColor = Color.Black; EndColor = Color.White; }
 
-      public double Angle { get; set; }
-      public Color StartColor { get; set; }
-      public Color EndColor { get; set; }
+      public double Angle { get { return Get<double>(); } set { Set(value); } }
+      public Color StartColor { get { return Get<Color>(); } set { Set(value); } }
+      public Color EndColor { get { return Get<Color>(); } set { Set(value); } }
 
       public override Brush CreateBrush(RectangleF r) { return Gradient(r, StartColor, EndColor, Angle); }
    }
@@ -56,10 +84,10 @@ namespace GarteTo.Framework.Drawing
    {
       public SphericalFill() { StartColor = Color.Black; EndColor = Color.White; Delta = 0.5; }
 
-      public double Angle { get; set; }
-      public double Delta { get; set; }
-      public Color StartColor { get; set; }
-      public Color EndColor { get; set; }
+      public double Angle { get { return Get<double>(); } set { Set(value); } }
+      public double Delta { get { return Get<double>(); } set { Set(value); } }
+      public Color StartColor { get { return Get<Color>(); } set { Set(value); } }
+      public Color EndColor { get { return Get<Color>(); } set { Set(value); } }
 
       public override Brush CreateBrush(RectangleF r) { return Gradient(r, EndColor, StartColor, Angle); }
    }
@@ -71,11 +99,11 @@ namespace GarteTo.Framework.Drawing
 
       public ConicalFill() { CenterColor = Color.White; TotalAngle = 360; }
 
-      public double Angle { get; set; }
-      public Color CenterColor { get; set; }
-      public double Delta { get; set; }
-      public double StartAngle { get; set; }
-      public double TotalAngle { get; set; }
+      public double Angle { get { return Get<double>(); } set { Set(value); } }
+      public Color CenterColor { get { return Get<Color>(); } set { Set(value); } }
+      public double Delta { get { return Get<double>(); } set { Set(value); } }
+      public double StartAngle { get { return Get<double>(); } set { Set(value); } }
+      public double TotalAngle { get { return Get<double>(); } set { Set(value); } }
       public GradientColorCollection Colors { get { return colors; } set { colors = value; } }
 
       public override Brush CreateBrush(RectangleF r) { return colors.CreateBrush(r, Angle, CenterColor); }
@@ -88,7 +116,7 @@ namespace GarteTo.Framework.Drawing
       public MultiGradientFill() { }
       public MultiGradientFill(double angle) { Angle = angle; }
 
-      public double Angle { get; set; }
+      public double Angle { get { return Get<double>(); } set { Set(value); } }
       public GradientColorCollection Colors { get { return colors; } set { colors = value; } }
 
       public override Brush CreateBrush(RectangleF r) { return colors.CreateBrush(r, Angle, Color.Black); }
@@ -98,9 +126,9 @@ namespace GarteTo.Framework.Drawing
    {
       public HatchFill() { ForeColor = Color.Black; BackColor = Color.White; }
 
-      public HatchStyle Style { get; set; }
-      public Color ForeColor { get; set; }
-      public Color BackColor { get; set; }
+      public HatchStyle Style { get { return Get<HatchStyle>(); } set { Set(value); } }
+      public Color ForeColor { get { return Get<Color>(); } set { Set(value); } }
+      public Color BackColor { get { return Get<Color>(); } set { Set(value); } }
 
       public override Brush CreateBrush(RectangleF r) { return new HatchBrush(Style, ForeColor, BackColor); }
    }
@@ -144,7 +172,7 @@ namespace GarteTo.Framework.Drawing
    }
 
    [TypeConverter(typeof(ExpandableObjectConverter))]
-   public abstract class Stroke
+   public abstract class Stroke : DrawingValues
    {
       /// <summary>A pen of the given scale (pixels per unit), or null where nothing is drawn.</summary>
       public abstract Pen CreatePen(float scale);
@@ -161,9 +189,9 @@ namespace GarteTo.Framework.Drawing
    {
       public SimpleStroke() { Color = Color.Black; Width = 1; }
 
-      public Color Color { get; set; }
-      public DashStyle Style { get; set; }
-      public double Width { get; set; }
+      public Color Color { get { return Get<Color>(); } set { Set(value); } }
+      public DashStyle Style { get { return Get<DashStyle>(); } set { Set(value); } }
+      public double Width { get { return Get<double>(); } set { Set(value); } }
 
       public override Pen CreatePen(float scale)
       {
@@ -174,15 +202,15 @@ namespace GarteTo.Framework.Drawing
    public enum FontStyleState { Off, On }
 
    [TypeConverter(typeof(ExpandableObjectConverter))]
-   public class FontDescriptor
+   public class FontDescriptor : DrawingValues
    {
       public FontDescriptor() { FamilyName = "Microsoft Sans Serif"; Size = 8.25; }
 
-      public string FamilyName { get; set; }
-      public double Size { get; set; }
-      public FontStyleState Bold { get; set; }
-      public FontStyleState Italic { get; set; }
-      public FontStyleState Underline { get; set; }
+      public string FamilyName { get { return Get<string>(); } set { Set(value); } }
+      public double Size { get { return Get<double>(); } set { Set(value); } }
+      public FontStyleState Bold { get { return Get<FontStyleState>(); } set { Set(value); } }
+      public FontStyleState Italic { get { return Get<FontStyleState>(); } set { Set(value); } }
+      public FontStyleState Underline { get { return Get<FontStyleState>(); } set { Set(value); } }
 
       public Font CreateFont()
       {

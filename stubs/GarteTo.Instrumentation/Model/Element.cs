@@ -1,6 +1,7 @@
 // Stand-in for the GarteTo Instrumentation model's core: elements, their tree and lookup by name,
-// change notification, expression bindings and the instrument root. Real model logic; values are
-// kept per property name so that every property named by the streams is plain data.
+// change notification (also of the fills, strokes and fonts they hold), expression bindings and the
+// instrument root. Real model logic; values are kept per property name so that every property named
+// by the streams is plain data.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -29,9 +30,16 @@ namespace GarteTo.Instrumentation.Model
          object old;
          if (values.TryGetValue(name, out old) && object.Equals(old, value))
             return;
+         if (old is INotifyPropertyChanged)
+            ((INotifyPropertyChanged)old).PropertyChanged -= OnPartChanged;
          values[name] = value;
+         if (value is INotifyPropertyChanged)
+            ((INotifyPropertyChanged)value).PropertyChanged += OnPartChanged;
          OnChanged();
       }
+
+      /// <summary>A part (fill, stroke, font) changed one of its values.</summary>
+      private void OnPartChanged(object sender, PropertyChangedEventArgs e) { OnChanged(); }
 
       /// <summary>Tells the instrument (and so its widget) that this element changed.</summary>
       protected void OnChanged()
