@@ -42,9 +42,11 @@ namespace GarteTo.Framework.Drawing
          return x.ToString("R", CultureInfo.InvariantCulture) + ";" + y.ToString("R", CultureInfo.InvariantCulture);
       }
 
+      /// <summary>Reads "x;y", also "x:y": Mono's property grid cuts the tail of the ';' it shows, so
+      /// that a vector cell reads "x:y".</summary>
       public static Vector Parse(string text)
       {
-         string[] p = text.Split(';');
+         string[] p = text.Split(';', ':');
          return new Vector(double.Parse(p[0], CultureInfo.InvariantCulture), double.Parse(p[p.Length - 1], CultureInfo.InvariantCulture));
       }
    }
@@ -69,10 +71,11 @@ namespace GarteTo.Framework.Drawing
 
       private static string Str(double v) { return v.ToString("R", CultureInfo.InvariantCulture); }
 
-      /// <summary>Reads "l; t; r; b", or one number for all four sides.</summary>
+      /// <summary>Reads "l; t; r; b" (or with ':', as the property grid shows it), or one number for
+      /// all four sides.</summary>
       public static Margins Parse(string text)
       {
-         string[] p = text.Split(';');
+         string[] p = text.Split(';', ':');
          double[] v = new double[4];
          for (int i = 0; i < 4; i++)
             v[i] = double.Parse(p[p.Length == 4 ? i : 0], CultureInfo.InvariantCulture);
