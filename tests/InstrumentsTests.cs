@@ -420,5 +420,134 @@ namespace Tests
 			UserControl c = Open(typeof(SamplesCenter.Integration.WebFormsSampleControl));
 			Assert.Equal("Address: http://localhost/GarteToIMKWebDemo/MainPage.aspx", Get<AxSHDocVw.AxWebBrowser>(c, "axWebBrowser1").Text);
 		}
+
+		/// <summary>The widget as painted, pixel for pixel, with only the given element of the instrument shown.</summary>
+		static string ShotOf(Widget w, Element only)
+		{
+			foreach (Element e in Leaves(w.Instrument))
+				e.Visible = e == only;
+			using (Bitmap b = new Bitmap(w.Width, w.Height))
+			{
+				w.DrawToBitmap(b, w.ClientRectangle);
+				System.IO.MemoryStream png = new System.IO.MemoryStream();
+				b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+				return Convert.ToBase64String(png.ToArray());
+			}
+		}
+
+		static IEnumerable<Element> Leaves(Element e)
+		{
+			Composite c = e as Composite;
+			return c == null ? new[] { e } : c.Elements.Cast<Element>().SelectMany(Leaves);
+		}
+
+		[Fact]
+		public void OnAStraightTrackCenterIsTheSlidersPoint()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.SliderControl)), "widget8");
+			Slider low = (Slider)w.Instrument.GetByName("Slider2"), high = (Slider)w.Instrument.GetByName("Slider1");
+			Drag(w, low, 40);
+			Assert.Equal(low.GetPosition(0), ((Needle)w.Instrument.GetByName("Needle1")).StartPoint);
+			Assert.Equal(high.GetPosition(0), ((Needle)w.Instrument.GetByName("InactiveZone")).StartPoint);
+		}
+
+		[Fact]
+		public void AttitudeDialShowsTheAngleTowardsTheCentreWithinAWholeTurn()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.NonStandartControl)), "widget5");
+			var label = (GarteTo.Instrumentation.Model.Label)w.Instrument.GetByName("Label1");
+			Slider slider = (Slider)w.Instrument.GetByName("Slider1");
+			Assert.Equal("21°", label.Text);
+			Drag(w, slider, 300);
+			double a = (slider.Value + 90 + 180) % 360;
+			Assert.Equal(a, ((Pie)w.Instrument.GetByName("Pie1")).StartAngle, 6);
+			Assert.Equal("-" + (360 - a).ToString("0") + "°", label.Text);
+		}
+
+		[Fact]
+		public void RobotArmJointsStayAtTheTipsOfTheArmsAroundThem()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.SliderControl)), "indicatorWidget2");
+			Slider shoulder = (Slider)w.Instrument.GetByName("Slider1"), elbow = (Slider)w.Instrument.GetByName("Slider2");
+			Drag(w, shoulder, 60);
+			Mouse(w, "OnMouseMove", new Point(1, 1));
+			Assert.Equal(shoulder.GetPosition(300), ((Joint)w.Instrument.GetByName("Joint2")).Center);
+			Assert.Equal(elbow.GetPosition(200), ((Joint)w.Instrument.GetByName("Joint3")).Center);
+		}
+
+		[Fact]
+		public void DraggingTheSquareMovesBothAxesAndAnAxisPointerOnlyItsOwn()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.RectangleControl)), "indicatorWidget2");
+			Slider x = (Slider)w.Instrument.GetByName("Slider1"), y = (Slider)w.Instrument.GetByName("Slider2");
+			Point square = Pixel(((GarteTo.Instrumentation.Model.Rectangle)w.Instrument.GetByName("Rectangle1")).Center);
+			Mouse(w, "OnMouseMove", square);
+			Mouse(w, "OnMouseDown", square);
+			Point to = Pixel(new Vector(x.GetPosition(30, 0).X, y.GetPosition(60, 0).Y));
+			Mouse(w, "OnMouseMove", to);
+			Mouse(w, "OnMouseUp", to);
+			Assert.InRange(x.Value, 29, 31);
+			Assert.InRange(y.Value, 59, 61);
+			Drag(w, y, 20);
+			Assert.InRange(y.Value, 19, 21);
+			Assert.InRange(x.Value, 29, 31);
+		}
+
+		[Fact]
+		public void LevelsWithoutAValueCoverTheirWholeRange()
+		{
+			UserControl page = Open(typeof(SamplesCenter.Elements.LinearLevelControl));
+			IndicatorWidget left = Get<IndicatorWidget>(page, "indicatorWidget1");
+			LinearLevel level = (LinearLevel)left.Instrument.GetByName("LinearLevel1");
+			Point p = Pixel(level.At(level.GetScale().Maximum * 0.9, level.Distance));
+			Assert.Same(level, left.GetElementAt(p.X, p.Y));
+			IndicatorWidget speedometer = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.RangedLevelControl)), "indicatorWidget2");
+			foreach (var zone in new[] { Tuple.Create("RangedLevel1", 180.0), Tuple.Create("RangedLevel2", 60.0) })
+			{
+				RangedLevel ranged = (RangedLevel)speedometer.Instrument.GetByName(zone.Item1);
+				p = Pixel(ranged.At(zone.Item2, ranged.Distance - 10));
+				Assert.Same(ranged, speedometer.GetElementAt(p.X, p.Y));
+			}
+		}
+
+		[Fact]
+		public void ScaleLabelsWithLimitsShowTheScaleDivisionsBetweenThem()
+		{
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Elements.ScaleLabelsControl)), "indicatorWidget2");
+			Element labels = w.Instrument.GetByName("ScaleLabels2");
+			string at30 = ShotOf(w, labels);
+			w.Value = 33;
+			Assert.Equal(at30, ShotOf(w, labels));
+			w.Value = 36;
+			Assert.NotEqual(at30, ShotOf(w, labels));
+		}
+
+		[Fact]
+		public void CustomLabelsWithoutValuesStandEvenlyFromMinimumToMaximum()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.SliderControl)), "widget3");
+			CustomLabels labels = (CustomLabels)w.Instrument.GetByName("CustomLabels1");
+			string shown = ShotOf(w, labels);
+			for (int i = 0; i < labels.Labels.Count; i++)
+				labels.Labels[i].Value = new SmartValue(SmartValueKind.Percent, 100.0 * i / (labels.Labels.Count - 1));
+			Assert.Equal(shown, ShotOf(w, labels));
+		}
+
+		[Fact]
+		public void EditingTheStrokeOrFillOfAnElementRepaintsIt()
+		{
+			foreach (var edit in new[] { Tuple.Create(typeof(SamplesCenter.Elements.ArcControl), "Stroke"), Tuple.Create(typeof(SamplesCenter.Elements.CircleControl), "Fill"), Tuple.Create(typeof(SamplesCenter.Elements.LabelControl), "Font") })
+			{
+				UserControl c = Open(edit.Item1);
+				IndicatorWidget left = Get<IndicatorWidget>(c, "indicatorWidget1");
+				object element = Get<PropertyGrid>(c, "propertyGrid1").SelectedObject;
+				object part = element.GetType().GetProperty(edit.Item2).GetValue(element, null);
+				PropertyDescriptor value = TypeDescriptor.GetProperties(part).Cast<PropertyDescriptor>().First(p => p.PropertyType == typeof(double));
+				bool repainted = false;
+				left.Invalidated += delegate { repainted = true; };
+				value.SetValue(part, (double)value.GetValue(part) + 1);
+				Assert.True(repainted, edit.Item2);
+			}
+		}
 	}
 }
