@@ -207,7 +207,7 @@ namespace GarteTo.Instrumentation.Model
 
    public class NeedlePointCollection : System.Collections.ObjectModel.Collection<NeedlePoint> { }
 
-   /// <summary>A tapering needle from StartPoint (StartWidth wide) to EndPoint (EndWidth wide).</summary>
+   /// <summary>A tapering needle from StartPoint (StartWidth wide) to EndPoint (EndWidth wide); ShowLeft and ShowRigth draw only the half on one side of its line.</summary>
    public class Needle : Element
    {
       private NeedlePointCollection needlePoints = new NeedlePointCollection();
@@ -231,6 +231,8 @@ namespace GarteTo.Instrumentation.Model
          Vector n = new Vector(-d.Y / len, d.X / len);
          Vector a = StartPoint + n * (StartWidth / 2), b = EndPoint + n * (EndWidth / 2);
          Vector c = EndPoint - n * (EndWidth / 2), e = StartPoint - n * (StartWidth / 2);
+         if (ShowMode == NeedleShowMode.ShowLeft) { c = EndPoint; e = StartPoint; }
+         else if (ShowMode == NeedleShowMode.ShowRigth) { a = StartPoint; b = EndPoint; }
          var path = new GraphicsPath();
          path.AddPolygon(new PointF[] { P(a), P(b), P(c), P(e) });
          return path;
