@@ -55,10 +55,32 @@ namespace Tests
 
 		static T Get<T>(Control sample, string name) where T : class { return Viewer(sample).Chart.GetByName(name) as T; }
 
-		/// <summary>The bound points of each part of a series.</summary>
-		static SeriesValue[][] Bound(Control sample, string series)
+		/// <summary>The parts a series is drawn in (the whole series, or one per split value): what the viewer's
+		/// painter draws from (Series.Bound). No public member carries them: they are read here only.</summary>
+		static object[] Parts(Series series)
 		{
-			return Get<Series>(sample, series).Bound.Cast<BoundSeries>().Select(p => Series.PointsOf(p).Cast<SeriesValue>().ToArray()).ToArray();
+			return ((IEnumerable)typeof(Series).GetField("Bound", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(series)).Cast<object>().ToArray();
+		}
+
+		/// <summary>The names of a split series' parts.</summary>
+		static string[] PartNames(Series series)
+		{
+			return Parts(series).Select(p => (string)p.GetType().GetField("Name").GetValue(p)).ToArray();
+		}
+
+		/// <summary>The bound points of each part of a series.</summary>
+		static SeriesValue[][] Bound(Series series)
+		{
+			MethodInfo pointsOf = typeof(Series).GetMethod("PointsOf", BindingFlags.NonPublic | BindingFlags.Static);
+			return Parts(series).Select(p => ((IEnumerable)pointsOf.Invoke(null, new[] { p })).Cast<SeriesValue>().ToArray()).ToArray();
+		}
+
+		static SeriesValue[][] Bound(Control sample, string series) { return Bound(Get<Series>(sample, series)); }
+
+		/// <summary>All series of a chart, through its element tree.</summary>
+		static Series[] AllSeries(Composite parent)
+		{
+			return parent.Elements.Cast<Element>().SelectMany(e => (e is Series ? new[] { (Series)e } : new Series[0]).Concat(e is Composite ? AllSeries((Composite)e) : new Series[0])).ToArray();
 		}
 
 		[Fact]
@@ -92,10 +114,10 @@ namespace Tests
 			foreach (string name in names)
 			{
 				Control sample = Open(typeof(SampleCenter).Assembly.GetType("GarteTo.Examples.Charts." + name, true));
-				Chart chart = Viewer(sample).Chart;
-				Assert.True(chart.GetSeries().Count > 0, name);
-				foreach (Series series in chart.GetSeries())
-					Assert.True(Series.PointsOf((BoundSeries)series.Bound[0]).Count > 0, name + " " + series.Name);
+				Series[] all = AllSeries(Viewer(sample).Chart);
+				Assert.True(all.Length > 0, name);
+				foreach (Series series in all)
+					Assert.True(Bound(series)[0].Length > 0, name + " " + series.Name);
 			}
 			// Buble binds Radius to Y * 20; Custom business object sums the sales per year (getYear(Date)).
 			Assert.Equal(10 * 20.0, Bound(Open(typeof(GarteTo.Examples.Charts.ChartTypes.Buble)), "Series1")[0].Max(p => p.Radius));
@@ -241,7 +263,7 @@ namespace Tests
 			Assert.Equal(new double[] { 9, 14 }, Bound(aggregate, "Series1")[0].Select(p => p.Value).ToArray());
 
 			var grouping = Open<GarteTo.Examples.Charts.DataSources.GrouppingExample>();
-			Assert.Equal(new[] { "A", "B", "C" }, Get<Series>(grouping, "Series1").Bound.Cast<BoundSeries>().Select(p => p.Name).ToArray());
+			Assert.Equal(new[] { "A", "B", "C" }, PartNames(Get<Series>(grouping, "Series1")));
 			F<DataTable>(grouping, "dataTable1").Rows[0]["Splitter"] = "D";
 			Assert.Equal(4, Bound(grouping, "Series1").Length);
 		}
@@ -251,10 +273,10 @@ namespace Tests
 		{
 			var sample = Open<GarteTo.Examples.Charts.DataSources.SortingExample>();
 			Series series = Get<Series>(sample, "Series1");
-			Assert.Equal(new[] { "C", "B", "A" }, series.Bound.Cast<BoundSeries>().Select(p => p.Name).ToArray());
+			Assert.Equal(new[] { "C", "B", "A" }, PartNames(series));
 			F<ComboBox>(sample, "seriesSortComboBox").SelectedItem = SortingType.Ascending;
 			F<ComboBox>(sample, "valuesComboBox").SelectedItem = SortingType.Ascending;
-			Assert.Equal(new[] { "A", "B", "C" }, series.Bound.Cast<BoundSeries>().Select(p => p.Name).ToArray());
+			Assert.Equal(new[] { "A", "B", "C" }, PartNames(series));
 			F<DataTable>(sample, "dataTable1").Rows[1]["Value"] = 1.0;
 			Assert.Equal(new double[] { 1, 4 }, Bound(sample, "Series1")[0].Select(p => p.Value).ToArray());
 			foreach (SeriesValue[] part in Bound(sample, "Series1"))
@@ -295,7 +317,7 @@ namespace Tests
 			Assert.Equal(((Title)viewer.Chart.GetByName("Title1")).Text, ((Title)read.GetByName("Title1")).Text);
 			Assert.Equal("Data", ((Series)read.GetByName("Series1")).DataSource);
 
-			viewer.SaveAsImage(file + ".png");
+			Call(viewer, "SaveAsImage", file + ".png");
 			using (var image = System.Drawing.Image.FromFile(file + ".png"))
 				Assert.Equal(viewer.Width, image.Width);
 			// No printer here: the page is printed on a bitmap.
@@ -303,7 +325,7 @@ namespace Tests
 			using (var g = System.Drawing.Graphics.FromImage(page))
 			{
 				var bounds = new System.Drawing.Rectangle(0, 0, 400, 300);
-				Call(viewer.CreatePrintDocument(), "OnPrintPage", new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, null));
+				Call(viewer.GetType().GetMethod("CreatePrintDocument", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, null), "OnPrintPage", new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, null));
 				Assert.NotEqual(page.GetPixel(0, 0), page.GetPixel(200, 290));
 			}
 		}
@@ -451,7 +473,7 @@ namespace Tests
 			DataTable sales = F<DataSet>(byType, "dataSet1").Tables["Sales"];
 			Assert.Equal(sales.Rows.Cast<DataRow>().Select(r => r["Category"]).Distinct().Count(), Pages(byType).Length);
 			Assert.Equal(sales.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["Quantity"])),
-				Pages(byType).Sum(v => ((Series)v.Chart.GetByName("Series1")).Bound.Cast<BoundSeries>().Sum(p => Series.PointsOf(p).Cast<SeriesValue>().Sum(x => x.Value))));
+				Pages(byType).Sum(v => Bound((Series)v.Chart.GetByName("Series1")).Sum(p => p.Sum(x => x.Value))));
 
 			var types = Open<GarteTo.Examples.Charts.UsingInRSS.ChartsTypesInRSS>();
 			Assert.Equal(new[] { "BarSeriesView", "LineSeriesView", "AreaSeriesView", "PieSeriesView" },
@@ -459,7 +481,7 @@ namespace Tests
 
 			var olap = Open<GarteTo.Examples.Charts.UsingInRSS.ChartAndOlapInRSS>();
 			ChartViewer chart = Pages(olap).Single();
-			SeriesValue[] countries = Series.PointsOf((BoundSeries)((Series)chart.Chart.GetByName("Series1")).Bound[0]).Cast<SeriesValue>().ToArray();
+			SeriesValue[] countries = Bound((Series)chart.Chart.GetByName("Series1"))[0];
 			DataTable rows = F<DataSet>(olap, "dataSet1").Tables["Sales"];
 			Assert.Equal(rows.Rows.Cast<DataRow>().Where(r => (string)r["Country"] == "Germany").Sum(r => Convert.ToDouble(r["Quantity"])),
 				countries.Single(p => (string)p.Argument == "Germany").Value);

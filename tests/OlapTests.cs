@@ -38,11 +38,57 @@ namespace Tests
 			return control;
 		}
 
+		/// <summary>A cell as the grid draws it: what it stands for, the style it is drawn in and whether a
+		/// DrawCell handler drew it (the sample's handlers have run), its place on the grid.</summary>
+		class TableCell
+		{
+			public CellInfo Info;
+			public CellStyle Style;
+			public bool Handled;
+			public System.Drawing.Rectangle Bounds;
+			/// <summary>The value of the dimension item a header cell shows.</summary>
+			public object Item { get { return (Info.XFieldItem ?? Info.YFieldItem).Value; } }
+		}
+
+		/// <summary>The cells as the grid paints them (on g, else on a scratch bitmap), read from its DrawCell event.</summary>
+		static TableCell[] Cells(DataCubeGrid grid, System.Drawing.Graphics g = null)
+		{
+			var drawn = new System.Collections.Generic.List<DrawCellEventArgs>();
+			DrawCellEventHandler collect = (sender, e) => drawn.Add(e);
+			grid.DrawCell += collect;
+			using (System.Drawing.Bitmap scratch = new System.Drawing.Bitmap(1, 1))
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(scratch))
+				Call(grid, "OnSurfacePaint", null, new PaintEventArgs(g ?? graphics, new System.Drawing.Rectangle(0, 0, 1, 1)));
+			grid.DrawCell -= collect;
+			return drawn.Select(e => new TableCell { Info = e.CellInfo, Style = e.CellStyle, Handled = e.Handled, Bounds = e.Bounds }).ToArray();
+		}
+
+		/// <summary>A fact or item cell (no field caption: it names no item) of a field at an X and a Y item.</summary>
 		static TableCell Cell(DataCubeGrid grid, object x, object y, string field)
 		{
-			CubeTable table = (CubeTable)Get(grid, "table");
-			return table.Cells.First(c => c.Info.Kind != CellKind.FieldCaption && c.Info.Field != null && c.Info.Field.Caption == field
+			return Cells(grid).First(c => (c.Info.XFieldItem != null || c.Info.YFieldItem != null) && c.Info.Field != null && c.Info.Field.Caption == field
 				&& Equals(c.Info.XFieldItem == null ? null : c.Info.XFieldItem.Value, x) && Equals(c.Info.YFieldItem == null ? null : c.Info.YFieldItem.Value, y));
+		}
+
+		/// <summary>The item cells (no totals) of a dimension in the order shown; with a group, those beside or beneath its label.</summary>
+		static TableCell[] Items(DataCubeGrid grid, string field, TableCell group = null)
+		{
+			return Cells(grid).Where(c => (c.Info.XFieldItem == null) != (c.Info.YFieldItem == null) && !c.Info.IsTotal && c.Info.Field != null && c.Info.Field.Caption == field
+				&& (group == null || (c.Info.XFieldItem != null ? c.Bounds.Left >= group.Bounds.Left && c.Bounds.Right <= group.Bounds.Right
+					: c.Bounds.Top >= group.Bounds.Top && c.Bounds.Bottom <= group.Bounds.Bottom))).ToArray();
+		}
+
+		/// <summary>The text a cell shows, as the cube's HTML export (the Printing sample's) writes it: one line
+		/// per table row, holding the cells that start in it in the order the grid draws them.</summary>
+		static string Text(DataCubeGrid grid, TableCell cell)
+		{
+			int row = cell.Info.Row + cell.Info.RowShift;
+			string file = Path.GetTempFileName();
+			grid.Source.ExportToHtml(file);
+			string line = File.ReadAllLines(file)[row + 2];
+			File.Delete(file);
+			int index = Cells(grid).Where(c => c.Info.Row + c.Info.RowShift == row).ToList().FindIndex(c => c.Bounds == cell.Bounds);
+			return System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Matches(line, ">([^<]*)</td>")[index].Groups[1].Value);
 		}
 
 		static object Value(DataCube cube, DataCubeGrid grid, object x, object y, string field)
@@ -53,7 +99,7 @@ namespace Tests
 		/// <summary>Clicks a cell as the user does.</summary>
 		static void Click(DataCubeGrid grid, TableCell cell)
 		{
-			System.Drawing.Rectangle r = ((CubeTable)Get(grid, "table")).Bounds(cell);
+			System.Drawing.Rectangle r = cell.Bounds;
 			Call(grid, "OnSurfaceMouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, r.X + 30, r.Y + 5, 0));
 		}
 
@@ -65,9 +111,9 @@ namespace Tests
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 			Assert.Equal(114.0, Value(cube, grid, "Exotic Liquids", "Chang", "UnitPrice"));
 			Assert.Equal(200.0, Value(cube, grid, "Exotic Liquids", "Chang", "Quantity"));
-			Assert.Equal(1130.0, cube.GetSum(cube.XRoot, cube.YRoot, 1));
-			Assert.Equal(5, cube.YRoot.Children.Count);
-			Assert.Equal(8, cube.XRoot.Children.Count);
+			Assert.Equal(1130.0, Value(cube, grid, null, null, "Quantity"));
+			Assert.Equal(5, Items(grid, "CategoryName").Length);
+			Assert.Equal(8, Items(grid, "CompanyName").Length);
 			Assert.Null(Value(cube, grid, "Tokyo Traders", "Chang", "Quantity"));
 			Assert.Equal("Chang", Value(cube, grid, null, "Chang", "ProductName"));
 		}
@@ -86,8 +132,8 @@ namespace Tests
 			Assert.Equal("Style4", cube.StyleSheet.Name);
 			Assert.IsType<XPPainter>(grid.Painter);
 			TableCell cell = Cell(grid, "Exotic Liquids", "Chang", "Sum");
-			Assert.Same(cube.StyleSheet.OddRowFactStyle, grid.StyleOf(cell));
-			Assert.Equal("3800.0 (13.8%)", cell.Text);
+			Assert.Same(cube.StyleSheet.OddRowFactStyle, cell.Style);
+			Assert.Equal("3800.0 (13.8%)", Text(grid, cell));
 		}
 
 		[Fact]
@@ -97,13 +143,13 @@ namespace Tests
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 			object fact = Get(c, "factCellStyle"), dimension = Get(c, "dimensionCellStyle");
 			TableCell total = Cell(grid, null, null, "Quantity");
-			Assert.Same(fact, grid.StyleOf(total));
-			Assert.Same(dimension, grid.StyleOf(Cell(grid, null, "Condiments", "CategoryName")));
-			Assert.NotSame(dimension, grid.StyleOf(Cell(grid, null, "Seafood", "CategoryName")));
+			Assert.Same(fact, total.Style);
+			Assert.Same(dimension, Cell(grid, null, "Condiments", "CategoryName").Style);
+			Assert.NotSame(dimension, Cell(grid, null, "Seafood", "CategoryName").Style);
 			((NumericUpDown)Get(c, "factLimitNumericUpDown")).Value = 100000;
 			((TextBox)Get(c, "dimensionStringTextBox")).Text = "Sea";
-			Assert.NotSame(fact, grid.StyleOf(total));
-			Assert.Same(dimension, grid.StyleOf(Cell(grid, null, "Seafood", "CategoryName")));
+			Assert.NotSame(fact, Cell(grid, null, null, "Quantity").Style);
+			Assert.Same(dimension, Cell(grid, null, "Seafood", "CategoryName").Style);
 		}
 
 		[Fact]
@@ -112,11 +158,11 @@ namespace Tests
 			Control c = Open(typeof(GarteTo.Examples.Olap.AdoSources.AdoSourcesControl));
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 			ListBox list = (ListBox)Get(c, "dataCubeslistBox");
-			Assert.Equal(27625.8, (double)grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 2), 6);
+			Assert.Equal(27625.8, (double)Value(grid.Source, grid, null, null, "Sum"), 6);
 			list.SelectedIndex = 1;
 			Assert.Same(Get(c, "purchasesDataCube"), grid.Source);
 			Assert.Equal(447.0, grid.Source.GetValueByCell(Cell(grid, 1996, null, "Quantity").Info));
-			Assert.Equal(new object[] { 1996, 1997, 1998 }, grid.Source.XRoot.Children.Select(i => i.Value));
+			Assert.Equal(new object[] { 1996, 1997, 1998 }, Items(grid, "Year").Select(i => i.Item));
 		}
 
 		[Fact]
@@ -131,7 +177,7 @@ namespace Tests
 			CellInfo cell = Cell(grid, "Smith", null, "Hour spent").Info;
 			Assert.Equal(expected, cube.GetValueByCell(cell));
 			Assert.Equal(smith.ToList(), cube.GetSourceRowsByCell(cell).Cast<object>().ToList());
-			Assert.Equal(7, cube.YRoot.Children.SelectMany(m => m.Children).Select(w => w.Value).Distinct().Count());
+			Assert.Equal(7, Items(grid, "Work").Select(w => w.Item).Distinct().Count());
 		}
 
 		[Fact]
@@ -141,8 +187,9 @@ namespace Tests
 			DataCube cube = (DataCube)Get(c, "filesDataCube");
 			FileInfo[] files = new DirectoryInfo(((TextBox)Get(c, "pathTextBox")).Text).GetFiles();
 			Assert.NotEmpty(files);
-			Assert.Equal(files.Sum(f => f.Length) / 1024.0, (double)cube.GetSum(cube.XRoot, cube.YRoot, 0), 6);
-			Assert.Equal(files.Select(f => f.Extension.ToUpper()).Distinct().OrderBy(e => e), cube.YRoot.Children.Select(i => (string)i.Value).OrderBy(e => e));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			Assert.Equal(files.Sum(f => f.Length) / 1024.0, (double)Value(cube, grid, null, null, "Length (Kb)"), 6);
+			Assert.Equal(files.Select(f => f.Extension.ToUpper()).Distinct().OrderBy(e => e), Items(grid, "Extension").Select(i => (string)i.Item).OrderBy(e => e));
 		}
 
 		[Fact]
@@ -206,9 +253,13 @@ namespace Tests
 				Assert.Equal(new[] { "Default", "Deutsch" }, list.Items.Cast<object>().Select(i => i.ToString()));
 				DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 				list.SelectedIndex = 1;
-				Assert.Contains(((CubeTable)Get(grid, "table")).Cells, cell => cell.Text == "Gesamtsumme");
+				// The grand total's label, and the toolbar, which the grid sets again only when it is redrawn.
+				ToolBar toolBar = grid.Controls.OfType<ToolBar>().Single();
+				Assert.Equal("Gesamtsumme", Text(grid, Cells(grid).First(cell => cell.Info.IsTotal && cell.Info.Field == null)));
+				Assert.Equal("Neu berechnen", toolBar.Buttons[0].Text);
 				list.SelectedIndex = 0;
-				Assert.Contains(((CubeTable)Get(grid, "table")).Cells, cell => cell.Text == "Grand Total");
+				Assert.Equal("Grand Total", Text(grid, Cells(grid).First(cell => cell.Info.IsTotal && cell.Info.Field == null)));
+				Assert.Equal("Recalculate", toolBar.Buttons[0].Text);
 			}
 			finally
 			{
@@ -231,7 +282,7 @@ namespace Tests
 			int changes = 0;
 			x.ListChanged += delegate { changes++; };
 			TableCell cell = Cell(grid, "Germany", 1997, "Sales");
-			Assert.True(cell.Info.XFieldItem.Collapsed);
+			Assert.Empty(Items(grid, "City", Cell(grid, "Germany", null, "Country")));
 			Click(grid, cell);
 			Assert.Equal(1, changes);
 			object value = grid.Source.GetValueByCell(cell.Info);
@@ -248,7 +299,7 @@ namespace Tests
 			Control c = Open(typeof(GarteTo.Examples.Olap.Expressions.ExpressionsControl));
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 			Assert.Equal(2489.0, (double)grid.Source.GetValueByCell(Cell(grid, 1996, "Chang", "Total").Info), 6);
-			Assert.Equal(new object[] { 1996, 1997, 1998 }, grid.Source.XRoot.Children.Select(i => i.Value));
+			Assert.Equal(new object[] { 1996, 1997, 1998 }, Items(grid, "Year").Select(i => i.Item));
 		}
 
 		[Fact]
@@ -257,8 +308,8 @@ namespace Tests
 			Control c = Open(typeof(GarteTo.Examples.Olap.TimeSpan.TimeSpanControl));
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 			Assert.Equal(214.0, grid.Source.GetValueByCell(Cell(grid, "Mexico", 1997, "Quantity").Info));
-			FieldItem year = grid.Source.YRoot.Children[1];
-			Assert.All(year.Children, q => Assert.All(q.Children, m => Assert.Equal((int)q.Value, ((int)m.Value - 1) / 3 + 1)));
+			TableCell year = Items(grid, "Year")[1];
+			Assert.All(Items(grid, "Quarter", year), q => Assert.All(Items(grid, "Month", q), m => Assert.Equal((int)q.Item, ((int)m.Item - 1) / 3 + 1)));
 		}
 
 		[Fact]
@@ -266,9 +317,9 @@ namespace Tests
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.GroupingViaExpressions.GroupingViaExpressionsControl));
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
-			FieldItem group = grid.Source.YRoot.Children.Single(i => (string)i.Value == "C");
-			Assert.Equal(new[] { "Carnarvon Tigers", "Chang", "Chef Anton's Cajun Seasoning" }, group.Children.Select(i => i.Value));
-			Assert.Equal(432.0, grid.Source.GetSum(grid.Source.XRoot, group, 0));
+			TableCell group = Items(grid, "Product Group").Single(i => (string)i.Item == "C");
+			Assert.Equal(new[] { "Carnarvon Tigers", "Chang", "Chef Anton's Cajun Seasoning" }, Items(grid, "ProductName", group).Select(i => i.Item));
+			Assert.Equal(432.0, Value(grid.Source, grid, null, "C", "Quantity"));
 		}
 
 		[Fact]
@@ -286,11 +337,11 @@ namespace Tests
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.CustomAggregation.CustomAggregationControl));
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
-			Assert.Equal(21.0, grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 1));
+			Assert.Equal(21.0, Value(grid.Source, grid, null, null, "Lines over"));
 			Assert.Equal(7.0, grid.Source.GetValueByCell(Cell(grid, 1997, null, "Lines over").Info));
 			((NumericUpDown)Get(c, "limitNumericUpDown")).Value = 40;
-			Assert.Equal(8.0, grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 1));
-			Assert.Equal(1130.0, grid.Source.GetSum(grid.Source.XRoot, grid.Source.YRoot, 0));
+			Assert.Equal(8.0, Value(grid.Source, grid, null, null, "Lines over"));
+			Assert.Equal(1130.0, Value(grid.Source, grid, null, null, "Quantity"));
 		}
 
 		[Fact]
@@ -298,11 +349,11 @@ namespace Tests
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.CustomGrouping.CustomGroupingControl));
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
-			FieldItem europe = grid.Source.YRoot.Children.Single(i => (string)i.Value == "Europe");
-			Assert.Equal(new[] { "America", "Europe" }, grid.Source.YRoot.Children.Select(i => i.Value));
-			Assert.Equal(new[] { "France", "Germany", "UK" }, europe.Children.Select(i => i.Value));
-			Assert.Equal(537.0, grid.Source.GetSum(grid.Source.XRoot, europe, 0));
-			GroupSettingsDialog dialog = new GroupSettingsDialog { Groups = europe.Field.Groups };
+			TableCell europe = Items(grid, "Part of world").Single(i => (string)i.Item == "Europe");
+			Assert.Equal(new[] { "America", "Europe" }, Items(grid, "Part of world").Select(i => i.Item));
+			Assert.Equal(new[] { "France", "Germany", "UK" }, Items(grid, "Country", europe).Select(i => i.Item));
+			Assert.Equal(537.0, Value(grid.Source, grid, null, "Europe", "Quantity"));
+			GroupSettingsDialog dialog = new GroupSettingsDialog { Groups = europe.Info.Field.Groups };
 			Assert.Equal("France; Germany; UK", dialog.Groups.Single(g => g.Name == "Europe").Values);
 		}
 
@@ -313,19 +364,15 @@ namespace Tests
 			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
 			TableCell chang = Cell(grid, 1996, "Chang", "Share"), all = Cell(grid, null, null, "Share");
 			Assert.Equal(100.0 * (double)grid.Source.GetValueByCell(chang.Info) / (double)grid.Source.GetValueByCell(all.Info), chang.Info.Percent, 6);
-			CubeTable table = (CubeTable)Get(grid, "table");
-			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(table.Size.Width, table.Size.Height))
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(all.Bounds.Right, all.Bounds.Bottom))
 			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
 			{
-				Call(grid, "OnSurfacePaint", null, new PaintEventArgs(g, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size)));
-				System.Drawing.Rectangle r = table.Bounds(all);
+				TableCell[] cells = Cells(grid, g);
+				System.Drawing.Rectangle r = all.Bounds;
 				Assert.Equal(System.Drawing.Color.OrangeRed.ToArgb(), bitmap.GetPixel(r.X + r.Height / 2, r.Y + r.Height / 2).ToArgb());
-				foreach (TableCell cell in new[] { table.Cells.First(x => x.Info.Kind == CellKind.YTotal), Cell(grid, null, "Chang", "ProductName") })
-				{
-					DrawCellEventArgs e = new DrawCellEventArgs(cell.Info, new CellStyle(), g, table.Bounds(cell));
-					Call(c, "dataCubeGrid1_DrawCell", grid, e);
-					Assert.Equal(cell.Info.IsTotal, e.Handled);
-				}
+				// The sample's handler draws a total's label itself (Handled) and leaves a product's label to the grid.
+				foreach (TableCell cell in new[] { cells.First(x => x.Info.IsTotal && x.Info.XFieldItem == null && x.Info.YFieldItem != null), Cell(grid, null, "Chang", "ProductName") })
+					Assert.Equal(cell.Info.IsTotal, cell.Handled);
 			}
 		}
 

@@ -4,13 +4,10 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using GarteTo.Framework.Drawing;
 using GarteTo.Framework.Text;
 using GarteTo.Instrumentation.Model;
 using GarteTo.Instrumentation.Styles;
-
-[assembly: InternalsVisibleTo("Tests")]
 
 namespace GarteTo.Charts
 {

@@ -13,8 +13,6 @@ using System.Text;
 using GarteTo.Framework.Expressions;
 using GarteTo.Framework.Serialization;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
-
 namespace GarteTo.Olap
 {
 	public enum ViewDimension
