@@ -55,6 +55,17 @@ namespace Tests
 
 		static T Get<T>(Control sample, string name) where T : class { return Viewer(sample).Chart.GetByName(name) as T; }
 
+		/// <summary>What the sample's chart viewer draws, at the size of a browser's sample page.</summary>
+		static System.Drawing.Bitmap Drawn(Control sample)
+		{
+			sample.FindForm().Size = new System.Drawing.Size(1000, 760);
+			Application.DoEvents();
+			ChartViewer viewer = Viewer(sample);
+			var bitmap = new System.Drawing.Bitmap(viewer.Width, viewer.Height);
+			viewer.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+			return bitmap;
+		}
+
 		/// <summary>The bound points of each part of a series.</summary>
 		static SeriesValue[][] Bound(Control sample, string series)
 		{
@@ -477,6 +488,15 @@ namespace Tests
 			timer.Start();
 			F<Button>(olap, "designButton").PerformClick();
 			Assert.Equal("Sales cube:Sales:Chart", template);
+		}
+	
+		[Fact]
+		public void FillsWithoutAColourLeaveTheChartReadable()
+		{
+			// The stream leaves the chart's (Stock, CandleStick) or the area's (Legend) fill without a colour.
+			foreach (Type type in new[] { typeof(GarteTo.Examples.Charts.ChartTypes.Stock), typeof(GarteTo.Examples.Charts.ChartTypes.CandleStick), typeof(GarteTo.Examples.Charts.ChartsElementsUsing.Legend) })
+				using (var drawn = Drawn(Open(type)))
+					Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
 		}
 	}
 }

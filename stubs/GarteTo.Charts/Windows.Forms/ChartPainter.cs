@@ -113,7 +113,7 @@ namespace GarteTo.Charts.Windows.Forms
 		private static Color ColorOf(Fill fill, Color otherwise)
 		{
 			SolidFill solid = fill as SolidFill;
-			return solid != null ? solid.Color : otherwise;
+			return solid != null && !solid.Color.IsEmpty ? solid.Color : otherwise;
 		}
 
 		private static Color ColorOf(GarteTo.Instrumentation.Model.Drawing.Colorizer colorizer, Fill fill)

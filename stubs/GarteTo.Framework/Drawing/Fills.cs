@@ -30,14 +30,16 @@ namespace GarteTo.Framework.Drawing
       public override Brush CreateBrush(RectangleF bounds) { return null; }
    }
 
+   /// <summary>A fill that the stream leaves without a colour (Color.Empty) paints white, as a window's
+   /// background does; text drawn with it stays black.</summary>
    public class SolidFill : Fill
    {
-      public SolidFill() { Color = Color.Black; }
+      public SolidFill() { }
       public SolidFill(Color color) { Color = color; }
 
       public Color Color { get; set; }
 
-      public override Brush CreateBrush(RectangleF bounds) { return new SolidBrush(Color); }
+      public override Brush CreateBrush(RectangleF bounds) { return new SolidBrush(Color.IsEmpty ? Color.White : Color); }
    }
 
    public class LinearGradientFill : Fill

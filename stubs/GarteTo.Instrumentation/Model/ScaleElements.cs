@@ -224,7 +224,7 @@ namespace GarteTo.Instrumentation.Model
 
       protected internal override void Draw(Painter p)
       {
-         Fill fill = Either(PaintFill, Fill) ?? new SolidFill();
+         Fill fill = Either(PaintFill, Fill) ?? new SolidFill(Color.Black);
          Shape shape = Shape ?? new EllipseShape();
          IList<double> values = Values(Divisions, new SmartValue(), new SmartValue());
          for (int i = 0; i < values.Count; i++)

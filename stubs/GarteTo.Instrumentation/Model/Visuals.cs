@@ -221,7 +221,7 @@ namespace GarteTo.Instrumentation.Model
       public Stroke Stroke { get { return Get<Stroke>(); } set { Set(value); } }
       public NeedlePointCollection NeedlePoints { get { return needlePoints; } set { needlePoints = value ?? new NeedlePointCollection(); } }
 
-      protected override Fill PaintFill { get { return Either(base.PaintFill, Fill) ?? new SolidFill(); } }
+      protected override Fill PaintFill { get { return Either(base.PaintFill, Fill) ?? new SolidFill(Color.Black); } }
       protected override Stroke PaintStroke { get { return Either(base.PaintStroke, Stroke); } }
 
       protected internal override GraphicsPath GetPath()
@@ -292,7 +292,7 @@ namespace GarteTo.Instrumentation.Model
       internal static Color ColorOf(Fill fill, Color otherwise)
       {
          SolidFill solid = fill as SolidFill;
-         return solid != null ? solid.Color : otherwise;
+         return solid == null ? otherwise : solid.Color.IsEmpty ? Color.Black : solid.Color;
       }
    }
 
