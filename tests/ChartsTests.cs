@@ -498,5 +498,29 @@ namespace Tests
 				using (var drawn = Drawn(Open(type)))
 					Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
 		}
+	
+		/// <summary>How wide the saturated colours of the series spread in a drawing (the legend on its left left out).</summary>
+		static int ColouredWidth(System.Drawing.Bitmap drawn)
+		{
+			var xs = Enumerable.Range(drawn.Width / 5, drawn.Width * 4 / 5).Where(x => Enumerable.Range(0, drawn.Height / 2).Select(y => drawn.GetPixel(x, y * 2))
+				.Any(c => Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 100)).ToArray();
+			return xs.Last() - xs.First();
+		}
+
+		[Fact]
+		public void PieSlicesArePulledOutByTheirShift()
+		{
+			// Shifts of 0.1 and 0.2 (a part of the radius) widen the pie by some tenths of its radius.
+			var sample = Open<GarteTo.Examples.Charts.ChartTypes.Pie>();
+			ChartViewer viewer = Viewer(sample);
+			int shifted;
+			using (var drawn = Drawn(sample))
+				shifted = ColouredWidth(drawn);
+			foreach (PiePoint point in (IEnumerable)viewer.DataSources[0].DataSource)
+				point.Shift = 0;
+			viewer.Reload();
+			using (var drawn = Drawn(sample))
+				Assert.True(shifted > ColouredWidth(drawn) * 1.08, shifted + " " + ColouredWidth(drawn));
+		}
 	}
 }

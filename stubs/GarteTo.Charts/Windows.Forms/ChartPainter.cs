@@ -1285,7 +1285,7 @@ namespace GarteTo.Charts.Windows.Forms
 				SeriesValue point = (SeriesValue)points[i];
 				double sweep = Math.Abs(point.Value) / total * 360;
 				double middle = (angle + sweep / 2) * Math.PI / 180;
-				float shift = (float)(point.Shift * outer / 100);
+				float shift = (float)(point.Shift * outer);
 				PointF c = new PointF(center.X + shift * (float)Math.Cos(middle), center.Y + shift * (float)Math.Sin(middle));
 				using (GraphicsPath path = new GraphicsPath())
 				{
