@@ -522,5 +522,28 @@ namespace Tests
 			using (var drawn = Drawn(sample))
 				Assert.True(shifted > ColouredWidth(drawn) * 1.08, shifted + " " + ColouredWidth(drawn));
 		}
+	
+		/// <summary>Whether a drawing shows the colour left of the given x.</summary>
+		static bool Shows(System.Drawing.Bitmap drawn, System.Drawing.Color color, int width)
+		{
+			return Enumerable.Range(0, width).Any(x => Enumerable.Range(0, drawn.Height).Any(y => drawn.GetPixel(x, y).ToArgb() == color.ToArgb()));
+		}
+
+		[Fact]
+		public void LegendBadgesTakeTheSeriesColoursAndASeriesPaletteColoursItsSlices()
+		{
+			// Thermometers are drawn blue, green and red (their active layers), not in the area's red, blue and gold.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartTypes.Thermometers>()))
+			{
+				Assert.True(Shows(drawn, System.Drawing.Color.Green, 90));
+				Assert.False(Shows(drawn, System.Drawing.Color.Gold, 90));
+			}
+			// Pie's Series1 has PaletteRed: no slice (nor badge) in the area's blue.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartTypes.Pie>()))
+			{
+				Assert.True(Shows(drawn, System.Drawing.Color.DarkRed, drawn.Width));
+				Assert.False(Shows(drawn, System.Drawing.Color.Blue, drawn.Width));
+			}
+		}
 	}
 }

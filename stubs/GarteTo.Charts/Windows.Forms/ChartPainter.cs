@@ -284,15 +284,41 @@ namespace GarteTo.Charts.Windows.Forms
 			public Color Color;
 		}
 
+		/// <summary>The series' own palette where it has one, else the area's.</summary>
+		private static Color[] PaletteOf(Series s, Color[] palette)
+		{
+			return s.Palette != null ? s.Palette.Colors : palette;
+		}
+
+		/// <summary>The colour a series is drawn in: its view's own colours where the view has them (points
+		/// hidden under markers take the markers' fill), else the palette's.</summary>
+		private static Color SeriesColor(Series s, Color paletteColor)
+		{
+			if (s.View is StockSeriesView)
+				return ColorOf(((StockSeriesView)s.View).Stroke, paletteColor);
+			if (s.View is CandleStickSeriesView)
+				return ((CandleStickSeriesView)s.View).Color;
+			if (s.View is LevelSeriesView)
+				return ((LevelSeriesView)s.View).AciveLayer.StartColor;
+			if (s.View is TankSeriesView)
+				return ((TankSeriesView)s.View).TankColor;
+			if (s.View is PointSeriesView)
+				foreach (Element element in Chart.ChildrenOf(s))
+					if (element is ValueMarkers && element.Visible)
+						return ColorOf(((ValueMarkers)element).Fill, paletteColor);
+			return paletteColor;
+		}
+
 		private ArrayList LegendItems(ArrayList series, Color[] palette)
 		{
 			ArrayList items = new ArrayList();
 			int colorIndex = 0;
 			foreach (Series s in series)
 			{
+				Color[] colors = PaletteOf(s, palette);
 				foreach (BoundSeries part in s.Bound)
 				{
-					Color color = palette[colorIndex++ % palette.Length];
+					Color color = SeriesColor(s, colors[colorIndex++ % colors.Length]);
 					if (s.DisplayingInLegendType == DisplayingInLegendType.Values)
 					{
 						ArrayList points = Series.PointsOf(part);
@@ -300,7 +326,7 @@ namespace GarteTo.Charts.Windows.Forms
 						{
 							LegendItem item = new LegendItem();
 							item.Text = LegendText(s, new PointContext((SeriesValue)points[i], null), part);
-							item.Color = s.View is PieSeriesView ? palette[i % palette.Length] : color;
+							item.Color = s.View is PieSeriesView ? colors[i % colors.Length] : color;
 							items.Add(item);
 						}
 					}
@@ -632,9 +658,10 @@ namespace GarteTo.Charts.Windows.Forms
 			{
 				Scale argumentScale = (Scale)scales[ArgumentAxisOf(s, axes)];
 				Scale valueScale = (Scale)scales[ValueAxisOf(s, axes)];
+				Color[] colors = PaletteOf(s, palette);
 				foreach (BoundSeries part in s.Bound)
 				{
-					Color color = palette[colorIndex++ % palette.Length];
+					Color color = colors[colorIndex++ % colors.Length];
 					PaintSeries(s, part, argumentScale, valueScale, color, ref barIndex, barCount, stackBase);
 				}
 			}
@@ -1266,7 +1293,7 @@ namespace GarteTo.Charts.Windows.Forms
 					inner = o - ring;
 					outer = o;
 				}
-				PaintPie(s, part, new PointF(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), outer, inner, view.StartAngle, palette);
+				PaintPie(s, part, new PointF(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), outer, inner, view.StartAngle, PaletteOf(s, palette));
 			}
 		}
 
