@@ -545,5 +545,25 @@ namespace Tests
 				Assert.False(Shows(drawn, System.Drawing.Color.Blue, drawn.Width));
 			}
 		}
+	
+		[Fact]
+		public void ValueLabelsStandOverAllSeries()
+		{
+			// The labels at the top of Series1's bars fall on Series2's: as many black text pixels show on
+			// wide bars as on needles.
+			var sample = Open<GarteTo.Examples.Charts.ChartTypes.Stacked100Bar>();
+			Func<int> black = () =>
+			{
+				using (var drawn = Drawn(sample))
+					return Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => drawn.GetPixel(x, y).ToArgb() == System.Drawing.Color.Black.ToArgb()));
+			};
+			Assert.Equal(ViewType.Needle, F<ComboBox>(sample, "viewTypes").SelectedItem);
+			int onNeedles = black();
+			foreach (ViewType type in new[] { ViewType.Bar, ViewType.Cylinder })
+			{
+				F<ComboBox>(sample, "viewTypes").SelectedItem = type;
+				Assert.True(black() > onNeedles * 0.97, type + " " + black() + " " + onNeedles);
+			}
+		}
 	}
 }

@@ -654,6 +654,7 @@ namespace GarteTo.Charts.Windows.Forms
 				if (s.View is BarSeriesView || s.View is LevelSeriesView || s.View is TankSeriesView)
 					barCount += s.Bound.Count;
 			Hashtable stackBase = new Hashtable();
+			valueLabels.Clear();
 			foreach (Series s in series)
 			{
 				Scale argumentScale = (Scale)scales[ArgumentAxisOf(s, axes)];
@@ -665,6 +666,9 @@ namespace GarteTo.Charts.Windows.Forms
 					PaintSeries(s, part, argumentScale, valueScale, color, ref barIndex, barCount, stackBase);
 				}
 			}
+			// Value labels over all series.
+			foreach (object[] labels in valueLabels)
+				PaintValueLabels((ValueLabels)labels[0], (ArrayList)labels[1], (bool)labels[2]);
 			g.Restore(state);
 
 			foreach (Axis axis in axes)
@@ -884,7 +888,7 @@ namespace GarteTo.Charts.Windows.Forms
 				if (!element.Visible)
 					continue;
 				if (element is ValueLabels)
-					PaintValueLabels((ValueLabels)element, labelPoints, argument.Horizontal);
+					valueLabels.Add(new object[] { element, labelPoints, argument.Horizontal });
 				else if (element is ValueMarkers)
 					PaintValueMarkers((ValueMarkers)element, labelPoints, color);
 			}
@@ -901,6 +905,8 @@ namespace GarteTo.Charts.Windows.Forms
 		}
 
 		private ArrayList areaSeries = new ArrayList();
+		/// <summary>The series' value labels, drawn once all series of the area are.</summary>
+		private ArrayList valueLabels = new ArrayList();
 
 		private static float MinGap(ArrayList points, Scale argument)
 		{
