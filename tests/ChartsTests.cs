@@ -499,11 +499,16 @@ namespace Tests
 					Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
 		}
 	
+		/// <summary>Whether a colour is one of a palette's (not grey, not the pale backgrounds).</summary>
+		static bool Saturated(System.Drawing.Color c)
+		{
+			return Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 100;
+		}
+
 		/// <summary>How wide the saturated colours of the series spread in a drawing (the legend on its left left out).</summary>
 		static int ColouredWidth(System.Drawing.Bitmap drawn)
 		{
-			var xs = Enumerable.Range(drawn.Width / 5, drawn.Width * 4 / 5).Where(x => Enumerable.Range(0, drawn.Height / 2).Select(y => drawn.GetPixel(x, y * 2))
-				.Any(c => Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 100)).ToArray();
+			var xs = Enumerable.Range(drawn.Width / 5, drawn.Width * 4 / 5).Where(x => Enumerable.Range(0, drawn.Height / 2).Any(y => Saturated(drawn.GetPixel(x, y * 2)))).ToArray();
 			return xs.Last() - xs.First();
 		}
 
@@ -564,6 +569,14 @@ namespace Tests
 				F<ComboBox>(sample, "viewTypes").SelectedItem = type;
 				Assert.True(black() > onNeedles * 0.97, type + " " + black() + " " + onNeedles);
 			}
+		}
+	
+		[Fact]
+		public void ProcessesAreDrawnAsBarsAlongTheValueAxis()
+		{
+			// AxisX, the value axis, is marked discrete; each process is a series of its own with one bar.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>()))
+				Assert.True(Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => Saturated(drawn.GetPixel(x, y)))) > 100);
 		}
 	}
 }

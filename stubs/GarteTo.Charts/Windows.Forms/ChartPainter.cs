@@ -556,6 +556,14 @@ namespace GarteTo.Charts.Windows.Forms
 				scales[axis] = scale;
 			}
 
+			// A discrete axis is a category scale where it gives arguments; as a value axis only, it is a range.
+			ArrayList argumentAxes = new ArrayList();
+			foreach (Series s in series)
+				argumentAxes.Add(ArgumentAxisOf(s, axes));
+			foreach (Series s in series)
+				if (!argumentAxes.Contains(ValueAxisOf(s, axes)))
+					((Scale)scales[ValueAxisOf(s, axes)]).Discrete = false;
+
 			// Arguments: the categories of discrete axes and the range of the others.
 			foreach (Series s in series)
 			{
@@ -649,10 +657,20 @@ namespace GarteTo.Charts.Windows.Forms
 
 			GraphicsState state = g.Save();
 			g.SetClip(RectangleF.Inflate(plot, 30, 30));
-			int colorIndex = 0, barIndex = 0, barCount = 0;
+			int colorIndex = 0;
+			// The bars (and level bars) standing side by side at an argument: the series parts with a point there.
+			Hashtable slots = new Hashtable();
 			foreach (Series s in series)
 				if (s.View is BarSeriesView || s.View is LevelSeriesView || s.View is TankSeriesView)
-					barCount += s.Bound.Count;
+					foreach (BoundSeries part in s.Bound)
+						foreach (SeriesValue point in Series.PointsOf(part))
+						{
+							string key = scales[ArgumentAxisOf(s, axes)].GetHashCode() + "|" + Convert.ToString(point.Argument);
+							if (slots[key] == null)
+								slots[key] = new ArrayList();
+							if (!((ArrayList)slots[key]).Contains(part))
+								((ArrayList)slots[key]).Add(part);
+						}
 			Hashtable stackBase = new Hashtable();
 			valueLabels.Clear();
 			foreach (Series s in series)
@@ -663,7 +681,7 @@ namespace GarteTo.Charts.Windows.Forms
 				foreach (BoundSeries part in s.Bound)
 				{
 					Color color = colors[colorIndex++ % colors.Length];
-					PaintSeries(s, part, argumentScale, valueScale, color, ref barIndex, barCount, stackBase);
+					PaintSeries(s, part, argumentScale, valueScale, color, slots, stackBase);
 				}
 			}
 			// Value labels over all series.
@@ -696,7 +714,15 @@ namespace GarteTo.Charts.Windows.Forms
 			return table[key] == null ? 0 : (double)table[key];
 		}
 
-		private void PaintSeries(Series s, BoundSeries part, Scale argument, Scale value, Color color, ref int barIndex, int barCount, Hashtable stackBase)
+		/// <summary>The place of a series part among the bars at an argument, and their number.</summary>
+		private static int Slot(Hashtable slots, Scale argument, BoundSeries part, object at, out int count)
+		{
+			ArrayList parts = (ArrayList)slots[argument.GetHashCode() + "|" + Convert.ToString(at)];
+			count = parts == null ? 1 : parts.Count;
+			return parts == null ? 0 : parts.IndexOf(part);
+		}
+
+		private void PaintSeries(Series s, BoundSeries part, Scale argument, Scale value, Color color, Hashtable slots, Hashtable stackBase)
 		{
 			ArrayList points = Series.PointsOf(part);
 			if (points.Count == 0)
@@ -722,9 +748,10 @@ namespace GarteTo.Charts.Windows.Forms
 				{
 					ViewType type = ((BarSeriesViewBase)view).ViewType;
 					bool stacked = IsStacked(view);
-					float width = stacked ? band * 0.35f : band * 0.7f / Math.Max(1, barCount) / 2;
 					foreach (SeriesValue point in points)
 					{
+						int barCount, barIndex = Slot(slots, argument, part, point.Argument, out barCount);
+						float width = stacked ? band * 0.35f : band * 0.7f / Math.Max(1, barCount) / 2;
 						double a = argument.ValueOf(point.Argument);
 						if (!stacked)
 							a += ((barIndex + 0.5) / Math.Max(1, barCount) - 0.5) * 0.7 * (argument.Discrete ? 1 : band / Math.Max(1, argument.Band));
@@ -743,8 +770,6 @@ namespace GarteTo.Charts.Windows.Forms
 						AddHit(r, s);
 						labelPoints.Add(new object[] { point, argument.Horizontal ? new PointF(r.X + r.Width / 2, r.Top) : new PointF(r.Right, r.Y + r.Height / 2), r });
 					}
-					if (!stacked)
-						barIndex++;
 				}
 				else if (view is PointSeriesView)
 				{
@@ -801,9 +826,10 @@ namespace GarteTo.Charts.Windows.Forms
 				else if (view is LevelSeriesView || view is TankSeriesView)
 				{
 					double areaWidth = view is TankSeriesView ? ((TankSeriesView)view).AreaWidth : ((LevelSeriesView)view).AreaWidth;
-					float half = (float)(band * Math.Max(0.1, Math.Min(1, areaWidth)) / 2 / Math.Max(1, barCount));
 					foreach (SeriesValue point in points)
 					{
+						int barCount, barIndex = Slot(slots, argument, part, point.Argument, out barCount);
+						float half = (float)(band * Math.Max(0.1, Math.Min(1, areaWidth)) / 2 / Math.Max(1, barCount));
 						// Side by side with the other bar and level series, as bars are.
 						double a = argument.ValueOf(point.Argument) + ((barIndex + 0.5) / Math.Max(1, barCount) - 0.5) * 0.7 * (argument.Discrete ? 1 : band / Math.Max(1, argument.Band));
 						RectangleF whole = Bar(argument, a, half, value, value.Min, value.Max);
@@ -812,7 +838,6 @@ namespace GarteTo.Charts.Windows.Forms
 						AddHit(whole, s);
 						labelPoints.Add(new object[] { point, argument.Horizontal ? new PointF(filled.X + filled.Width / 2, filled.Top) : new PointF(filled.Right, filled.Y + filled.Height / 2), filled });
 					}
-					barIndex++;
 				}
 				else
 				{
