@@ -578,5 +578,23 @@ namespace Tests
 			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>()))
 				Assert.True(Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => Saturated(drawn.GetPixel(x, y)))) > 100);
 		}
+	
+		[Fact]
+		public void LabelSetsOfADiscreteAxisKeepTheirLimitsAndDistances()
+		{
+			// AxisX1's label sets: 7-12 below the axis, 1-6 and 13 above it.
+			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.MultiTicks>();
+			ChartViewer viewer = Viewer(sample);
+			Drawn(sample).Dispose();
+			Func<string, System.Drawing.Rectangle> box = name =>
+			{
+				var at = (from x in Enumerable.Range(0, viewer.Width / 2) from y in Enumerable.Range(0, viewer.Height / 2)
+					where viewer.GetElementAt(x * 2, y * 2) == Get<ScaleLabels>(sample, name) select new System.Drawing.Point(x * 2, y * 2)).ToArray();
+				return System.Drawing.Rectangle.FromLTRB(at.Min(p => p.X), at.Min(p => p.Y), at.Max(p => p.X), at.Max(p => p.Y));
+			};
+			System.Drawing.Rectangle low = box("ScaleLabels2"), middle = box("ScaleLabels1"), last = box("ScaleLabels4");
+			Assert.True(low.Right < middle.Left && middle.Right < last.Left, low + " " + middle + " " + last);
+			Assert.True(low.Bottom < middle.Top && last.Bottom < middle.Top, low + " " + middle + " " + last);
+		}
 	}
 }

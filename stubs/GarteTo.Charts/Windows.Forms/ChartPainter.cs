@@ -1107,7 +1107,8 @@ namespace GarteTo.Charts.Windows.Forms
 			{
 				int every = Math.Max(1, (int)Resolve(step, 0, 0, 1));
 				for (int i = 0; i < scale.Categories.Count; i += every)
-					marks.Add(i + 0.5);
+					if (i >= minLimit && i <= maxLimit)
+						marks.Add(i + 0.5);
 				return marks;
 			}
 			double s = Resolve(step, 0, hi - lo, NiceStep(hi - lo));
@@ -1180,7 +1181,10 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 
 			// Outside is away from the plot: below a horizontal axis, left of a vertical one.
-			int outward = 1;
+			int outward = 1, labelSets = 0;
+			foreach (Element element in Chart.ChildrenOf(axis))
+				if (element is ScaleLabels && element.Visible)
+					labelSets++;
 			foreach (Element element in Chart.ChildrenOf(axis))
 			{
 				if (!element.Visible)
@@ -1188,7 +1192,7 @@ namespace GarteTo.Charts.Windows.Forms
 				if (element is Ticks)
 					PaintTicks((Ticks)element, scale, cross, outward);
 				else if (element is ScaleLabels)
-					PaintScaleLabels((ScaleLabels)element, scale, cross, outward);
+					PaintScaleLabels((ScaleLabels)element, scale, cross, outward, scale.Discrete && labelSets > 1);
 				else if (element is CustomLabels)
 					PaintCustomLabels((CustomLabels)element, scale, cross, outward);
 				else if (element is ScaleTitle)
@@ -1234,12 +1238,16 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 		}
 
-		private void PaintScaleLabels(ScaleLabels labels, Scale scale, float cross, int outward)
+		private void PaintScaleLabels(ScaleLabels labels, Scale scale, float cross, int outward, bool apart)
 		{
 			ArrayList marks = Marks(scale, labels.Step, labels.Origin, Resolve(labels.MinLimit, scale.Min, scale.Max, double.MinValue), Resolve(labels.MaxLimit, scale.Min, scale.Max, double.MaxValue));
 			float side = Side(labels.Dock) * outward;
 			if (labels.Dock == ScaleDocking.Center)
 				side = 0;
+			// Label sets that share a discrete axis's categories stand apart by their distance (MultiTicks), which
+			// runs down from a horizontal axis and right from a vertical one. Elsewhere labels keep to the axis
+			// line, clear of the scale title placed beside it.
+			float along = apart ? (float)labels.Distance / Unit * (scale.Horizontal ? 1 : -1) : 0;
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
@@ -1255,7 +1263,7 @@ namespace GarteTo.Charts.Windows.Forms
 					SizeF size = g.MeasureString(text, f);
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
 					float odd = i % 2 == 1 ? (float)labels.OddLabelsDistance / Unit : 0;
-					float distance = side * (extent + (float)labels.Padding / Unit + odd);
+					float distance = along + side * (extent + (float)labels.Padding / Unit + odd);
 					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
