@@ -596,5 +596,16 @@ namespace Tests
 			Assert.True(low.Right < middle.Left && middle.Right < last.Left, low + " " + middle + " " + last);
 			Assert.True(low.Bottom < middle.Top && last.Bottom < middle.Top, low + " " + middle + " " + last);
 		}
+	
+		[Fact]
+		public void LabelsTakeTheirColourSectionAndStandAtPercentValues()
+		{
+			// ScaleLabels: the Y labels' sections are lime, blue and red along the scale.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartsElementsUsing.ScaleLabelsExample>()))
+				Assert.True(Shows(drawn, System.Drawing.Color.Lime, drawn.Width / 5) && Shows(drawn, System.Drawing.Color.Blue, drawn.Width / 5));
+			// Title: the blue custom labels "Axis X" and "Axis Y" stand at 100 % of their axes.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartsElementsUsing.TitleExample>()))
+				Assert.True(Shows(drawn, System.Drawing.Color.Blue, drawn.Width));
+		}
 	}
 }

@@ -116,9 +116,10 @@ namespace GarteTo.Charts.Windows.Forms
 			return solid != null && !solid.Color.IsEmpty ? solid.Color : otherwise;
 		}
 
-		private static Color ColorOf(GarteTo.Instrumentation.Model.Drawing.Colorizer colorizer, Fill fill)
+		/// <summary>The colour of text at a portion (0 to 1) of its scale.</summary>
+		private static Color ColorOf(GarteTo.Instrumentation.Model.Drawing.Colorizer colorizer, Fill fill, double portion)
 		{
-			return colorizer != null ? colorizer.GetColor(0, Color.Black) : ColorOf(fill, Color.Black);
+			return colorizer != null ? colorizer.GetColor(portion, Color.Black) : ColorOf(fill, Color.Black);
 		}
 
 		private static Color ColorOf(Stroke stroke, Color otherwise)
@@ -1264,7 +1265,7 @@ namespace GarteTo.Charts.Windows.Forms
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
 					float odd = i % 2 == 1 ? (float)labels.OddLabelsDistance / Unit : 0;
 					float distance = along + side * (extent + (float)labels.Padding / Unit + odd);
-					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
+					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1282,8 +1283,12 @@ namespace GarteTo.Charts.Windows.Forms
 				{
 					SizeF size = g.MeasureString(item.Text ?? "", f);
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
-					double v = scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
-					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null), Off(scale, scale.Map(v), cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
+					double v = item.Value.Kind == SmartValueKind.Percent ? Resolve(item.Value, scale.Min, scale.Max, 0) : scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
+					// Far alignment ends the text at its value, Near starts it there.
+					bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
+					float half = (scale.Horizontal != turned ? size.Width : size.Height) / 2 * Math.Sign(scale.End - scale.Start);
+					float along = scale.Map(v) + (labels.TextAlignment == Placement.Far ? -half : labels.TextAlignment == Placement.Near ? half : 0);
+					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, along, cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1299,7 +1304,7 @@ namespace GarteTo.Charts.Windows.Forms
 				float position = scale.Horizontal ? (plot.Left + plot.Right) / 2 : (plot.Top + plot.Bottom) / 2;
 				float distance = scale.Horizontal ? 30 : 42;
 				double angle = scale.Horizontal ? 0 : -90;
-				AddHit(DrawText(text, f, ColorOf(title.Colorizer, title.Fill), Off(scale, position, cross, distance * outward), angle), title);
+				AddHit(DrawText(text, f, ColorOf(title.Colorizer, title.Fill, 0), Off(scale, position, cross, distance * outward), angle), title);
 			}
 		}
 
