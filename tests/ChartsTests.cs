@@ -55,6 +55,17 @@ namespace Tests
 
 		static T Get<T>(Control sample, string name) where T : class { return Viewer(sample).Chart.GetByName(name) as T; }
 
+		/// <summary>What the sample's chart viewer draws, at the size of a browser's sample page.</summary>
+		static System.Drawing.Bitmap Drawn(Control sample)
+		{
+			sample.FindForm().Size = new System.Drawing.Size(1000, 760);
+			Application.DoEvents();
+			ChartViewer viewer = Viewer(sample);
+			var bitmap = new System.Drawing.Bitmap(viewer.Width, viewer.Height);
+			viewer.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+			return bitmap;
+		}
+
 		/// <summary>The parts a series is drawn in (the whole series, or one per split value): what the viewer's
 		/// painter draws from (Series.Bound). No public member carries them: they are read here only.</summary>
 		static object[] Parts(Series series)
@@ -379,10 +390,12 @@ namespace Tests
 			SeriesValue[] works = Bound(Open<GarteTo.Examples.Charts.DataSources.NestedDataSource>(), "Series1")[0];
 			Assert.Equal(new object[] { "Design", "Coding", "Testing" }, works.Select(p => p.Argument).ToArray());
 			Assert.Equal(new double[] { 20, 54, 26 }, works.Select(p => p.Value).ToArray());
-			// The processes are read again as the sample's timer does: one that ended while the first
-			// list was bound (other programs start and end meanwhile) fails that binding.
+			// The processes are read again as the sample's timer does, until a list is bound whole: one
+			// that ended while its list was bound (other programs start and end meanwhile) fails that binding.
 			var processes = Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>();
-			Call(processes, "UpdateData");
+			for (int tries = 0; ; tries++)
+				try { Call(processes, "UpdateData"); break; }
+				catch (TargetInvocationException) when (tries < 5) { }
 			Assert.NotEmpty(Bound(processes, "Series1")[0]);
 			// The process names stand on the vertical axis, which the series names by a forward id reference.
 			Assert.Same(Get<Axis>(processes, "AxisY"), Get<Series>(processes, "Series1").ArgumentAxis);
@@ -501,6 +514,124 @@ namespace Tests
 			timer.Start();
 			F<Button>(olap, "designButton").PerformClick();
 			Assert.Equal("Sales cube:Sales:Chart", template);
+		}
+	
+		[Fact]
+		public void FillsWithoutAColourLeaveTheChartReadable()
+		{
+			// The stream leaves the chart's (Stock, CandleStick) or the area's (Legend) fill without a colour.
+			foreach (Type type in new[] { typeof(GarteTo.Examples.Charts.ChartTypes.Stock), typeof(GarteTo.Examples.Charts.ChartTypes.CandleStick), typeof(GarteTo.Examples.Charts.ChartsElementsUsing.Legend) })
+				using (var drawn = Drawn(Open(type)))
+					Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
+		}
+	
+		/// <summary>Whether a colour is one of a palette's (not grey, not the pale backgrounds).</summary>
+		static bool Saturated(System.Drawing.Color c)
+		{
+			return Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 100;
+		}
+
+		/// <summary>How wide the saturated colours of the series spread in a drawing (the legend on its left left out).</summary>
+		static int ColouredWidth(System.Drawing.Bitmap drawn)
+		{
+			var xs = Enumerable.Range(drawn.Width / 5, drawn.Width * 4 / 5).Where(x => Enumerable.Range(0, drawn.Height / 2).Any(y => Saturated(drawn.GetPixel(x, y * 2)))).ToArray();
+			return xs.Last() - xs.First();
+		}
+
+		[Fact]
+		public void PieSlicesArePulledOutByTheirShift()
+		{
+			// Shifts of 0.1 and 0.2 (a part of the radius) widen the pie by some tenths of its radius.
+			var sample = Open<GarteTo.Examples.Charts.ChartTypes.Pie>();
+			ChartViewer viewer = Viewer(sample);
+			int shifted;
+			using (var drawn = Drawn(sample))
+				shifted = ColouredWidth(drawn);
+			foreach (PiePoint point in (IEnumerable)viewer.DataSources[0].DataSource)
+				point.Shift = 0;
+			viewer.Reload();
+			using (var drawn = Drawn(sample))
+				Assert.True(shifted > ColouredWidth(drawn) * 1.08, shifted + " " + ColouredWidth(drawn));
+		}
+	
+		/// <summary>Whether a drawing shows the colour left of the given x.</summary>
+		static bool Shows(System.Drawing.Bitmap drawn, System.Drawing.Color color, int width)
+		{
+			return Enumerable.Range(0, width).Any(x => Enumerable.Range(0, drawn.Height).Any(y => drawn.GetPixel(x, y).ToArgb() == color.ToArgb()));
+		}
+
+		[Fact]
+		public void LegendBadgesTakeTheSeriesColoursAndASeriesPaletteColoursItsSlices()
+		{
+			// Thermometers are drawn blue, green and red (their active layers), not in the area's red, blue and gold.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartTypes.Thermometers>()))
+			{
+				Assert.True(Shows(drawn, System.Drawing.Color.Green, 90));
+				Assert.False(Shows(drawn, System.Drawing.Color.Gold, 90));
+			}
+			// Pie's Series1 has PaletteRed: no slice (nor badge) in the area's blue.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartTypes.Pie>()))
+			{
+				Assert.True(Shows(drawn, System.Drawing.Color.DarkRed, drawn.Width));
+				Assert.False(Shows(drawn, System.Drawing.Color.Blue, drawn.Width));
+			}
+		}
+	
+		[Fact]
+		public void ValueLabelsStandOverAllSeries()
+		{
+			// The labels at the top of Series1's bars fall on Series2's: as many black text pixels show on
+			// wide bars as on needles.
+			var sample = Open<GarteTo.Examples.Charts.ChartTypes.Stacked100Bar>();
+			Func<int> black = () =>
+			{
+				using (var drawn = Drawn(sample))
+					return Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => drawn.GetPixel(x, y).ToArgb() == System.Drawing.Color.Black.ToArgb()));
+			};
+			Assert.Equal(ViewType.Needle, F<ComboBox>(sample, "viewTypes").SelectedItem);
+			int onNeedles = black();
+			foreach (ViewType type in new[] { ViewType.Bar, ViewType.Cylinder })
+			{
+				F<ComboBox>(sample, "viewTypes").SelectedItem = type;
+				Assert.True(black() > onNeedles * 0.97, type + " " + black() + " " + onNeedles);
+			}
+		}
+	
+		[Fact]
+		public void ProcessesAreDrawnAsBarsAlongTheValueAxis()
+		{
+			// AxisX, the value axis, is marked discrete; each process is a series of its own with one bar.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>()))
+				Assert.True(Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => Saturated(drawn.GetPixel(x, y)))) > 100);
+		}
+	
+		[Fact]
+		public void LabelSetsOfADiscreteAxisKeepTheirLimitsAndDistances()
+		{
+			// AxisX1's label sets: 7-12 below the axis, 1-6 and 13 above it.
+			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.MultiTicks>();
+			ChartViewer viewer = Viewer(sample);
+			Drawn(sample).Dispose();
+			Func<string, System.Drawing.Rectangle> box = name =>
+			{
+				var at = (from x in Enumerable.Range(0, viewer.Width / 2) from y in Enumerable.Range(0, viewer.Height / 2)
+					where viewer.GetElementAt(x * 2, y * 2) == Get<ScaleLabels>(sample, name) select new System.Drawing.Point(x * 2, y * 2)).ToArray();
+				return System.Drawing.Rectangle.FromLTRB(at.Min(p => p.X), at.Min(p => p.Y), at.Max(p => p.X), at.Max(p => p.Y));
+			};
+			System.Drawing.Rectangle low = box("ScaleLabels2"), middle = box("ScaleLabels1"), last = box("ScaleLabels4");
+			Assert.True(low.Right < middle.Left && middle.Right < last.Left, low + " " + middle + " " + last);
+			Assert.True(low.Bottom < middle.Top && last.Bottom < middle.Top, low + " " + middle + " " + last);
+		}
+	
+		[Fact]
+		public void LabelsTakeTheirColourSectionAndStandAtPercentValues()
+		{
+			// ScaleLabels: the Y labels' sections are lime, blue and red along the scale.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartsElementsUsing.ScaleLabelsExample>()))
+				Assert.True(Shows(drawn, System.Drawing.Color.Lime, drawn.Width / 5) && Shows(drawn, System.Drawing.Color.Blue, drawn.Width / 5));
+			// Title: the blue custom labels "Axis X" and "Axis Y" stand at 100 % of their axes.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartsElementsUsing.TitleExample>()))
+				Assert.True(Shows(drawn, System.Drawing.Color.Blue, drawn.Width));
 		}
 	}
 }

@@ -113,12 +113,13 @@ namespace GarteTo.Charts.Windows.Forms
 		private static Color ColorOf(Fill fill, Color otherwise)
 		{
 			SolidFill solid = fill as SolidFill;
-			return solid != null ? solid.Color : otherwise;
+			return solid != null && !solid.Color.IsEmpty ? solid.Color : otherwise;
 		}
 
-		private static Color ColorOf(GarteTo.Instrumentation.Model.Drawing.Colorizer colorizer, Fill fill)
+		/// <summary>The colour of text at a portion (0 to 1) of its scale.</summary>
+		private static Color ColorOf(GarteTo.Instrumentation.Model.Drawing.Colorizer colorizer, Fill fill, double portion)
 		{
-			return colorizer != null ? colorizer.GetColor(0, Color.Black) : ColorOf(fill, Color.Black);
+			return colorizer != null ? colorizer.GetColor(portion, Color.Black) : ColorOf(fill, Color.Black);
 		}
 
 		private static Color ColorOf(Stroke stroke, Color otherwise)
@@ -284,15 +285,41 @@ namespace GarteTo.Charts.Windows.Forms
 			public Color Color;
 		}
 
+		/// <summary>The series' own palette where it has one, else the area's.</summary>
+		private static Color[] PaletteOf(Series s, Color[] palette)
+		{
+			return s.Palette != null ? s.Palette.Colors : palette;
+		}
+
+		/// <summary>The colour a series is drawn in: its view's own colours where the view has them (points
+		/// hidden under markers take the markers' fill), else the palette's.</summary>
+		private static Color SeriesColor(Series s, Color paletteColor)
+		{
+			if (s.View is StockSeriesView)
+				return ColorOf(((StockSeriesView)s.View).Stroke, paletteColor);
+			if (s.View is CandleStickSeriesView)
+				return ((CandleStickSeriesView)s.View).Color;
+			if (s.View is LevelSeriesView)
+				return ((LevelSeriesView)s.View).AciveLayer.StartColor;
+			if (s.View is TankSeriesView)
+				return ((TankSeriesView)s.View).TankColor;
+			if (s.View is PointSeriesView)
+				foreach (Element element in Chart.ChildrenOf(s))
+					if (element is ValueMarkers && element.Visible)
+						return ColorOf(((ValueMarkers)element).Fill, paletteColor);
+			return paletteColor;
+		}
+
 		private ArrayList LegendItems(ArrayList series, Color[] palette)
 		{
 			ArrayList items = new ArrayList();
 			int colorIndex = 0;
 			foreach (Series s in series)
 			{
+				Color[] colors = PaletteOf(s, palette);
 				foreach (BoundSeries part in s.Bound)
 				{
-					Color color = palette[colorIndex++ % palette.Length];
+					Color color = SeriesColor(s, colors[colorIndex++ % colors.Length]);
 					if (s.DisplayingInLegendType == DisplayingInLegendType.Values)
 					{
 						ArrayList points = Series.PointsOf(part);
@@ -300,7 +327,7 @@ namespace GarteTo.Charts.Windows.Forms
 						{
 							LegendItem item = new LegendItem();
 							item.Text = LegendText(s, new PointContext((SeriesValue)points[i], null), part);
-							item.Color = s.View is PieSeriesView ? palette[i % palette.Length] : color;
+							item.Color = s.View is PieSeriesView ? colors[i % colors.Length] : color;
 							items.Add(item);
 						}
 					}
@@ -530,6 +557,14 @@ namespace GarteTo.Charts.Windows.Forms
 				scales[axis] = scale;
 			}
 
+			// A discrete axis is a category scale where it gives arguments; as a value axis only, it is a range.
+			ArrayList argumentAxes = new ArrayList();
+			foreach (Series s in series)
+				argumentAxes.Add(ArgumentAxisOf(s, axes));
+			foreach (Series s in series)
+				if (!argumentAxes.Contains(ValueAxisOf(s, axes)))
+					((Scale)scales[ValueAxisOf(s, axes)]).Discrete = false;
+
 			// Arguments: the categories of discrete axes and the range of the others.
 			foreach (Series s in series)
 			{
@@ -623,21 +658,36 @@ namespace GarteTo.Charts.Windows.Forms
 
 			GraphicsState state = g.Save();
 			g.SetClip(RectangleF.Inflate(plot, 30, 30));
-			int colorIndex = 0, barIndex = 0, barCount = 0;
+			int colorIndex = 0;
+			// The bars (and level bars) standing side by side at an argument: the series parts with a point there.
+			Hashtable slots = new Hashtable();
 			foreach (Series s in series)
 				if (s.View is BarSeriesView || s.View is LevelSeriesView || s.View is TankSeriesView)
-					barCount += s.Bound.Count;
+					foreach (BoundSeries part in s.Bound)
+						foreach (SeriesValue point in Series.PointsOf(part))
+						{
+							string key = scales[ArgumentAxisOf(s, axes)].GetHashCode() + "|" + Convert.ToString(point.Argument);
+							if (slots[key] == null)
+								slots[key] = new ArrayList();
+							if (!((ArrayList)slots[key]).Contains(part))
+								((ArrayList)slots[key]).Add(part);
+						}
 			Hashtable stackBase = new Hashtable();
+			valueLabels.Clear();
 			foreach (Series s in series)
 			{
 				Scale argumentScale = (Scale)scales[ArgumentAxisOf(s, axes)];
 				Scale valueScale = (Scale)scales[ValueAxisOf(s, axes)];
+				Color[] colors = PaletteOf(s, palette);
 				foreach (BoundSeries part in s.Bound)
 				{
-					Color color = palette[colorIndex++ % palette.Length];
-					PaintSeries(s, part, argumentScale, valueScale, color, ref barIndex, barCount, stackBase);
+					Color color = colors[colorIndex++ % colors.Length];
+					PaintSeries(s, part, argumentScale, valueScale, color, slots, stackBase);
 				}
 			}
+			// Value labels over all series.
+			foreach (object[] labels in valueLabels)
+				PaintValueLabels((ValueLabels)labels[0], (ArrayList)labels[1], (bool)labels[2]);
 			g.Restore(state);
 
 			foreach (Axis axis in axes)
@@ -665,7 +715,15 @@ namespace GarteTo.Charts.Windows.Forms
 			return table[key] == null ? 0 : (double)table[key];
 		}
 
-		private void PaintSeries(Series s, BoundSeries part, Scale argument, Scale value, Color color, ref int barIndex, int barCount, Hashtable stackBase)
+		/// <summary>The place of a series part among the bars at an argument, and their number.</summary>
+		private static int Slot(Hashtable slots, Scale argument, BoundSeries part, object at, out int count)
+		{
+			ArrayList parts = (ArrayList)slots[argument.GetHashCode() + "|" + Convert.ToString(at)];
+			count = parts == null ? 1 : parts.Count;
+			return parts == null ? 0 : parts.IndexOf(part);
+		}
+
+		private void PaintSeries(Series s, BoundSeries part, Scale argument, Scale value, Color color, Hashtable slots, Hashtable stackBase)
 		{
 			ArrayList points = Series.PointsOf(part);
 			if (points.Count == 0)
@@ -691,9 +749,10 @@ namespace GarteTo.Charts.Windows.Forms
 				{
 					ViewType type = ((BarSeriesViewBase)view).ViewType;
 					bool stacked = IsStacked(view);
-					float width = stacked ? band * 0.35f : band * 0.7f / Math.Max(1, barCount) / 2;
 					foreach (SeriesValue point in points)
 					{
+						int barCount, barIndex = Slot(slots, argument, part, point.Argument, out barCount);
+						float width = stacked ? band * 0.35f : band * 0.7f / Math.Max(1, barCount) / 2;
 						double a = argument.ValueOf(point.Argument);
 						if (!stacked)
 							a += ((barIndex + 0.5) / Math.Max(1, barCount) - 0.5) * 0.7 * (argument.Discrete ? 1 : band / Math.Max(1, argument.Band));
@@ -712,8 +771,6 @@ namespace GarteTo.Charts.Windows.Forms
 						AddHit(r, s);
 						labelPoints.Add(new object[] { point, argument.Horizontal ? new PointF(r.X + r.Width / 2, r.Top) : new PointF(r.Right, r.Y + r.Height / 2), r });
 					}
-					if (!stacked)
-						barIndex++;
 				}
 				else if (view is PointSeriesView)
 				{
@@ -770,9 +827,10 @@ namespace GarteTo.Charts.Windows.Forms
 				else if (view is LevelSeriesView || view is TankSeriesView)
 				{
 					double areaWidth = view is TankSeriesView ? ((TankSeriesView)view).AreaWidth : ((LevelSeriesView)view).AreaWidth;
-					float half = (float)(band * Math.Max(0.1, Math.Min(1, areaWidth)) / 2 / Math.Max(1, barCount));
 					foreach (SeriesValue point in points)
 					{
+						int barCount, barIndex = Slot(slots, argument, part, point.Argument, out barCount);
+						float half = (float)(band * Math.Max(0.1, Math.Min(1, areaWidth)) / 2 / Math.Max(1, barCount));
 						// Side by side with the other bar and level series, as bars are.
 						double a = argument.ValueOf(point.Argument) + ((barIndex + 0.5) / Math.Max(1, barCount) - 0.5) * 0.7 * (argument.Discrete ? 1 : band / Math.Max(1, argument.Band));
 						RectangleF whole = Bar(argument, a, half, value, value.Min, value.Max);
@@ -781,7 +839,6 @@ namespace GarteTo.Charts.Windows.Forms
 						AddHit(whole, s);
 						labelPoints.Add(new object[] { point, argument.Horizontal ? new PointF(filled.X + filled.Width / 2, filled.Top) : new PointF(filled.Right, filled.Y + filled.Height / 2), filled });
 					}
-					barIndex++;
 				}
 				else
 				{
@@ -857,7 +914,7 @@ namespace GarteTo.Charts.Windows.Forms
 				if (!element.Visible)
 					continue;
 				if (element is ValueLabels)
-					PaintValueLabels((ValueLabels)element, labelPoints, argument.Horizontal);
+					valueLabels.Add(new object[] { element, labelPoints, argument.Horizontal });
 				else if (element is ValueMarkers)
 					PaintValueMarkers((ValueMarkers)element, labelPoints, color);
 			}
@@ -874,6 +931,8 @@ namespace GarteTo.Charts.Windows.Forms
 		}
 
 		private ArrayList areaSeries = new ArrayList();
+		/// <summary>The series' value labels, drawn once all series of the area are.</summary>
+		private ArrayList valueLabels = new ArrayList();
 
 		private static float MinGap(ArrayList points, Scale argument)
 		{
@@ -1049,7 +1108,8 @@ namespace GarteTo.Charts.Windows.Forms
 			{
 				int every = Math.Max(1, (int)Resolve(step, 0, 0, 1));
 				for (int i = 0; i < scale.Categories.Count; i += every)
-					marks.Add(i + 0.5);
+					if (i >= minLimit && i <= maxLimit)
+						marks.Add(i + 0.5);
 				return marks;
 			}
 			double s = Resolve(step, 0, hi - lo, NiceStep(hi - lo));
@@ -1122,7 +1182,10 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 
 			// Outside is away from the plot: below a horizontal axis, left of a vertical one.
-			int outward = 1;
+			int outward = 1, labelSets = 0;
+			foreach (Element element in Chart.ChildrenOf(axis))
+				if (element is ScaleLabels && element.Visible)
+					labelSets++;
 			foreach (Element element in Chart.ChildrenOf(axis))
 			{
 				if (!element.Visible)
@@ -1130,7 +1193,7 @@ namespace GarteTo.Charts.Windows.Forms
 				if (element is Ticks)
 					PaintTicks((Ticks)element, scale, cross, outward);
 				else if (element is ScaleLabels)
-					PaintScaleLabels((ScaleLabels)element, scale, cross, outward);
+					PaintScaleLabels((ScaleLabels)element, scale, cross, outward, scale.Discrete && labelSets > 1);
 				else if (element is CustomLabels)
 					PaintCustomLabels((CustomLabels)element, scale, cross, outward);
 				else if (element is ScaleTitle)
@@ -1176,12 +1239,16 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 		}
 
-		private void PaintScaleLabels(ScaleLabels labels, Scale scale, float cross, int outward)
+		private void PaintScaleLabels(ScaleLabels labels, Scale scale, float cross, int outward, bool apart)
 		{
 			ArrayList marks = Marks(scale, labels.Step, labels.Origin, Resolve(labels.MinLimit, scale.Min, scale.Max, double.MinValue), Resolve(labels.MaxLimit, scale.Min, scale.Max, double.MaxValue));
 			float side = Side(labels.Dock) * outward;
 			if (labels.Dock == ScaleDocking.Center)
 				side = 0;
+			// Label sets that share a discrete axis's categories stand apart by their distance (MultiTicks), which
+			// runs down from a horizontal axis and right from a vertical one. Elsewhere labels keep to the axis
+			// line, clear of the scale title placed beside it.
+			float along = apart ? (float)labels.Distance / Unit * (scale.Horizontal ? 1 : -1) : 0;
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
@@ -1197,8 +1264,8 @@ namespace GarteTo.Charts.Windows.Forms
 					SizeF size = g.MeasureString(text, f);
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
 					float odd = i % 2 == 1 ? (float)labels.OddLabelsDistance / Unit : 0;
-					float distance = side * (extent + (float)labels.Padding / Unit + odd);
-					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
+					float distance = along + side * (extent + (float)labels.Padding / Unit + odd);
+					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1216,8 +1283,12 @@ namespace GarteTo.Charts.Windows.Forms
 				{
 					SizeF size = g.MeasureString(item.Text ?? "", f);
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
-					double v = scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
-					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null), Off(scale, scale.Map(v), cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
+					double v = item.Value.Kind == SmartValueKind.Percent ? Resolve(item.Value, scale.Min, scale.Max, 0) : scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
+					// Far alignment ends the text at its value, Near starts it there.
+					bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
+					float half = (scale.Horizontal != turned ? size.Width : size.Height) / 2 * Math.Sign(scale.End - scale.Start);
+					float along = scale.Map(v) + (labels.TextAlignment == Placement.Far ? -half : labels.TextAlignment == Placement.Near ? half : 0);
+					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, along, cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1233,7 +1304,7 @@ namespace GarteTo.Charts.Windows.Forms
 				float position = scale.Horizontal ? (plot.Left + plot.Right) / 2 : (plot.Top + plot.Bottom) / 2;
 				float distance = scale.Horizontal ? 30 : 42;
 				double angle = scale.Horizontal ? 0 : -90;
-				AddHit(DrawText(text, f, ColorOf(title.Colorizer, title.Fill), Off(scale, position, cross, distance * outward), angle), title);
+				AddHit(DrawText(text, f, ColorOf(title.Colorizer, title.Fill, 0), Off(scale, position, cross, distance * outward), angle), title);
 			}
 		}
 
@@ -1266,7 +1337,7 @@ namespace GarteTo.Charts.Windows.Forms
 					inner = o - ring;
 					outer = o;
 				}
-				PaintPie(s, part, new PointF(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), outer, inner, view.StartAngle, palette);
+				PaintPie(s, part, new PointF(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), outer, inner, view.StartAngle, PaletteOf(s, palette));
 			}
 		}
 
@@ -1285,7 +1356,7 @@ namespace GarteTo.Charts.Windows.Forms
 				SeriesValue point = (SeriesValue)points[i];
 				double sweep = Math.Abs(point.Value) / total * 360;
 				double middle = (angle + sweep / 2) * Math.PI / 180;
-				float shift = (float)(point.Shift * outer / 100);
+				float shift = (float)(point.Shift * outer);
 				PointF c = new PointF(center.X + shift * (float)Math.Cos(middle), center.Y + shift * (float)Math.Sin(middle));
 				using (GraphicsPath path = new GraphicsPath())
 				{
