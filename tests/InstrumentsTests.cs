@@ -14,6 +14,7 @@ using GarteTo.Instrumentation.Windows.Forms.Design;
 using SamplesCenter;
 using Xunit;
 using Label = System.Windows.Forms.Label;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Tests
 {
@@ -225,6 +226,49 @@ namespace Tests
 				.OfType<Digits>().Select(x => x.Text).ToArray();
 			Assert.Contains("357347", texts);
 			Assert.Contains("7834", texts);
+		}
+
+		/// <summary>How many separate runs of columns within the area of the widget's picture hold a pixel of the colour.</summary>
+		static int Runs(Control w, Color color, Rectangle area)
+		{
+			using (Bitmap b = new Bitmap(w.Width, w.Height))
+			{
+				w.DrawToBitmap(b, new Rectangle(Point.Empty, w.Size));
+				int runs = 0;
+				bool before = false;
+				for (int x = area.Left; x < area.Right; x++)
+				{
+					bool hit = Enumerable.Range(area.Top, area.Height).Any(y => b.GetPixel(x, y).ToArgb() == color.ToArgb());
+					runs += hit && !before ? 1 : 0;
+					before = hit;
+				}
+				return runs;
+			}
+		}
+
+		static Rectangle Pixels(Vector center, Vector size)
+		{
+			return Rectangle.FromLTRB(Pixel(center - size / 2).X, Pixel(center - size / 2).Y, Pixel(center + size / 2).X, Pixel(center + size / 2).Y);
+		}
+
+		[Fact]
+		public void DigitsAndOdometerShowEveryCharacterInsideTheirElement()
+		{
+			UserControl numeric = Open(typeof(SamplesCenter.Instruments.NumericControl));
+			Widget time = Get<Widget>(numeric, "widget1"), odometer = Get<Widget>(numeric, "widget4");
+			Odometer o = (Odometer)odometer.Instrument.GetByName("Odometer1");
+			Assert.Equal("15:23".Length, Runs(time, Color.Yellow, new Rectangle(Point.Empty, time.Size)));
+			Assert.Equal("0023199.3".Length, Runs(odometer, Color.Black, Rectangle.Inflate(Pixels(o.Center, o.Size), -2, -2)));
+
+			UserControl page = Open(typeof(SamplesCenter.Elements.DigitsControl));
+			Get<Timer>(page, "timer1").Stop();
+			IndicatorWidget clock = Get<IndicatorWidget>(page, "indicatorWidget2");
+			Digits hours = (Digits)clock.Instrument.GetByName("Digits1"), seconds = (Digits)clock.Instrument.GetByName("Digits2");
+			hours.Text = "21:34";
+			seconds.Text = "56";
+			Rectangle digits = Pixels(seconds.Center, new Vector(0, seconds.DigitHeight)), secondsBox = Pixels(seconds.Center, seconds.Size);
+			Assert.Equal(5, Runs(clock, Color.Lime, Rectangle.FromLTRB(0, digits.Top, secondsBox.Left, digits.Bottom)));
+			Assert.Equal(7, Runs(clock, Color.Lime, Rectangle.FromLTRB(0, digits.Top, clock.Width, digits.Bottom)));
 		}
 
 		[Theory]

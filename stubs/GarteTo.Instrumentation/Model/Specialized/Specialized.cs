@@ -33,7 +33,35 @@ namespace GarteTo.Instrumentation.Model.Specialized
       protected internal override void Draw(Painter p)
       {
          base.Draw(p);
-         p.Text(Text, new FontDescriptor { FamilyName = "Courier New", Size = DigitHeight / 3.125 * 0.75, Bold = FontStyleState.On }, ActiveColor, Center, 0);
+         // Each character fills a digit DigitWidth wide ('.' and ':' half as wide) and DigitHeight high,
+         // DigitSpace apart, from the element's left edge; all shrink alike where the element is smaller.
+         string text = Text ?? "";
+         double width = -DigitSpace, x = Painter.Box(Center, Size).Left;
+         foreach (char c in text)
+            width += (c == '.' || c == ':' ? DigitWidth / 2 : DigitWidth) + DigitSpace;
+         double k = Math.Min(1, Math.Min(Math.Abs(Size.X) / width, Math.Abs(Size.Y) / DigitHeight));
+         FontFamily font = FontFamily.GenericMonospace;
+         var digits = new GraphicsPath();
+         RectangleF cell;
+         using (var eight = new GraphicsPath())
+         {
+            eight.AddString("8", font, (int)FontStyle.Bold, 100, PointF.Empty, StringFormat.GenericTypographic);
+            cell = eight.GetBounds();
+         }
+         foreach (char c in text)
+            using (var glyph = new GraphicsPath())
+            using (var m = new Matrix())
+            {
+               double w = (c == '.' || c == ':' ? DigitWidth / 2 : DigitWidth) * k;
+               glyph.AddString(c.ToString(), font, (int)FontStyle.Bold, 100, PointF.Empty, StringFormat.GenericTypographic);
+               m.Translate((float)x, (float)(Center.Y - DigitHeight * k / 2));
+               m.Scale((float)(w / cell.Width), (float)(DigitHeight * k / cell.Height));
+               m.Translate(-cell.X, -cell.Y);
+               glyph.Transform(m);
+               digits.AddPath(glyph, false);
+               x += w + DigitSpace * k;
+            }
+         p.Draw(digits, new SolidFill(ActiveColor), null);
       }
    }
 
@@ -63,7 +91,14 @@ namespace GarteTo.Instrumentation.Model.Specialized
       protected internal override void Draw(Painter p)
       {
          base.Draw(p);
-         p.Text(Value.ToString("0000000.0", System.Globalization.CultureInfo.InvariantCulture), Font,
+         // The stream's font, smaller where the text would not fit the element.
+         string text = Value.ToString("0000000.0", System.Globalization.CultureInfo.InvariantCulture);
+         FontDescriptor font = Font ?? new FontDescriptor();
+         SizeF size;
+         using (System.Drawing.Font f = font.CreateFont())
+            size = p.Graphics.MeasureString(text, f);
+         double k = Math.Min(1, Math.Min(Math.Abs(Size.X) / Painter.UnitsPerPixel / size.Width, Math.Abs(Size.Y) / Painter.UnitsPerPixel / size.Height));
+         p.Text(text, new FontDescriptor { FamilyName = font.FamilyName, Size = font.Size * k, Bold = font.Bold, Italic = font.Italic, Underline = font.Underline },
             Label.ColorOf(ForeFill ?? Fill, Color.White), Center, 0);
       }
    }
