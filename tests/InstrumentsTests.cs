@@ -271,6 +271,28 @@ namespace Tests
 			Assert.Equal(7, Runs(clock, Color.Lime, Rectangle.FromLTRB(0, digits.Top, clock.Width, digits.Bottom)));
 		}
 
+		[Fact]
+		public void BrowserShowsTheWholeTextOfEachLink()
+		{
+			MainForm main = new MainForm();
+			main.Show();
+			TreeView tree = Get<TreeView>(main, "elementsTreeView");
+			Panel host = Get<Panel>(main, "hostPanel");
+			foreach (TreeNode node in tree.Nodes[0].Nodes.Cast<TreeNode>().Concat(tree.Nodes[2].Nodes.Cast<TreeNode>()))
+			{
+				tree.SelectedNode = node;
+				Application.DoEvents();
+				foreach (LinkLabel link in Controls(host).OfType<LinkLabel>().Where(l => l.Visible))
+					using (Bitmap b = new Bitmap(link.Width, link.Height))
+					{
+						link.DrawToBitmap(b, new Rectangle(Point.Empty, link.Size));
+						int[] shown = Enumerable.Range(0, b.Width).Where(x => Enumerable.Range(0, b.Height).Select(y => b.GetPixel(x, y)).Any(p => p.B > 150 && p.R < 120 && p.G < 120)).ToArray();
+						Assert.True(shown.Length > 0 && shown.Last() - shown.First() >= TextRenderer.MeasureText(link.Text, link.Font).Width * 3 / 4, node.Text + " " + link.Name);
+					}
+			}
+			main.Close();
+		}
+
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "runDesignerLinkLabel2", true)]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "linkLabel13", true)]

@@ -642,10 +642,32 @@ namespace SamplesCenter
                                 // Added after the removal, so index 0 holds the new demo on the
                                 // next selection.
                                 hostPanel.Controls.Add(newControl);
+                                if (Type.GetType("Mono.Runtime") != null)
+                                    AlignLinks(newControl);
                             }
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono draws the text of a LinkLabel with a centred TextAlign shifted to the right, out of the
+        /// label once it is about twice as wide as its text, and a left-aligned text right: each centred
+        /// link becomes left-aligned, narrowed to its text around the same centre unless it is docked.
+        /// </summary>
+        private static void AlignLinks(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                LinkLabel link = c as LinkLabel;
+                if (link != null && (link.TextAlign & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+                {
+                    link.TextAlign = (ContentAlignment)((int)link.TextAlign / 2);
+                    if (link.Dock == DockStyle.None)
+                        link.SetBounds(link.Left + (link.Width - link.PreferredWidth) / 2, link.Top, link.PreferredWidth, link.Height);
+                }
+                AlignLinks(c);
             }
         }
 
