@@ -40,27 +40,26 @@ namespace GarteTo.Instrumentation.Model.Specialized
          foreach (char c in text)
             width += (c == '.' || c == ':' ? DigitWidth / 2 : DigitWidth) + DigitSpace;
          double k = Math.Min(1, Math.Min(Math.Abs(Size.X) / width, Math.Abs(Size.Y) / DigitHeight));
-         FontFamily font = FontFamily.GenericMonospace;
          var digits = new GraphicsPath();
-         RectangleF cell;
+         using (var font = new FontFamily("Courier New"))
          using (var eight = new GraphicsPath())
          {
             eight.AddString("8", font, (int)FontStyle.Bold, 100, PointF.Empty, StringFormat.GenericTypographic);
-            cell = eight.GetBounds();
+            RectangleF cell = eight.GetBounds();
+            foreach (char c in text)
+               using (var glyph = new GraphicsPath())
+               using (var m = new Matrix())
+               {
+                  double w = (c == '.' || c == ':' ? DigitWidth / 2 : DigitWidth) * k;
+                  glyph.AddString(c.ToString(), font, (int)FontStyle.Bold, 100, PointF.Empty, StringFormat.GenericTypographic);
+                  m.Translate((float)x, (float)(Center.Y - DigitHeight * k / 2));
+                  m.Scale((float)(w / cell.Width), (float)(DigitHeight * k / cell.Height));
+                  m.Translate(-cell.X, -cell.Y);
+                  glyph.Transform(m);
+                  digits.AddPath(glyph, false);
+                  x += w + DigitSpace * k;
+               }
          }
-         foreach (char c in text)
-            using (var glyph = new GraphicsPath())
-            using (var m = new Matrix())
-            {
-               double w = (c == '.' || c == ':' ? DigitWidth / 2 : DigitWidth) * k;
-               glyph.AddString(c.ToString(), font, (int)FontStyle.Bold, 100, PointF.Empty, StringFormat.GenericTypographic);
-               m.Translate((float)x, (float)(Center.Y - DigitHeight * k / 2));
-               m.Scale((float)(w / cell.Width), (float)(DigitHeight * k / cell.Height));
-               m.Translate(-cell.X, -cell.Y);
-               glyph.Transform(m);
-               digits.AddPath(glyph, false);
-               x += w + DigitSpace * k;
-            }
          p.Draw(digits, new SolidFill(ActiveColor), null);
       }
    }
