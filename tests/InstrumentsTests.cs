@@ -293,6 +293,48 @@ namespace Tests
 			main.Close();
 		}
 
+		/// <summary>The distances (pixels) from the joint's centre of the pixels that its ticks change in the widget's picture.</summary>
+		static List<double> TickRadii(Widget w)
+		{
+			Joint joint = (Joint)w.Instrument.GetByName("Joint1");
+			Element ticks = w.Instrument.GetByName("Ticks1");
+			using (Bitmap with = new Bitmap(w.Width, w.Height), without = new Bitmap(w.Width, w.Height))
+			{
+				w.DrawToBitmap(with, new Rectangle(Point.Empty, w.Size));
+				ticks.Visible = false;
+				w.DrawToBitmap(without, new Rectangle(Point.Empty, w.Size));
+				ticks.Visible = true;
+				Point c = Pixel(joint.Center);
+				return (from x in Enumerable.Range(0, w.Width) from y in Enumerable.Range(0, w.Height)
+						where with.GetPixel(x, y) != without.GetPixel(x, y) select Math.Sqrt((x - c.X) * (x - c.X) + (y - c.Y) * (y - c.Y))).ToList();
+			}
+		}
+
+		[Fact]
+		public void LevelAndCompassTicksStandOnTheRimAndTheStarInsideItsWidget()
+		{
+			UserControl level = Open(typeof(SamplesCenter.Instruments.LevelControl)), compass = Open(typeof(SamplesCenter.Instruments.CompassControl));
+			foreach (Widget w in new[] { Get<Widget>(level, "widget3"), Get<Widget>(level, "widget4"), Get<Widget>(compass, "widget1"), Get<Widget>(compass, "widget2") })
+			{
+				double rim = ((Joint)w.Instrument.GetByName("Joint1")).Radius / 3.125;
+				List<double> radii = TickRadii(w);
+				Assert.NotEmpty(radii);
+				Assert.InRange(radii.Min(), rim * 0.8, rim + 2);
+				Assert.InRange(radii.Max(), rim * 0.8, rim + 2);
+			}
+
+			MainForm main = new MainForm();
+			main.Show();
+			TreeView tree = Get<TreeView>(main, "elementsTreeView");
+			tree.SelectedNode = tree.Nodes[1].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Star");
+			Application.DoEvents();
+			IndicatorWidget sample = Get<IndicatorWidget>(Get<Panel>(main, "hostPanel").Controls[0], "indicatorWidget2");
+			Star star = (Star)sample.Instrument.GetByName("Star1");
+			Assert.Equal(70, ((Slider)sample.Instrument.GetByName("Slider1")).Value);
+			Assert.True(new Rectangle(Point.Empty, sample.ClientSize).Contains(Pixels(star.Center, new Vector(2 * star.Radius, 2 * star.Radius))));
+			main.Close();
+		}
+
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "runDesignerLinkLabel2", true)]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "linkLabel13", true)]

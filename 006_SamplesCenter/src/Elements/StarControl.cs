@@ -169,8 +169,8 @@ namespace SamplesCenter.Elements
                 "Drawing.SphericalFill\" id=\"6\" StartColor=\"DarkOrange\" EndColor=\"Yellow\" Angle=\"225\" Delta=" +
                 "\"0.6\" /><Stroke type=\"GarteTo.Framework.Drawing.SimpleStroke\" id=\"7\" Width=\"1\" Color=\"Gold" +
                 "enrod\" /><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingCollection\" id=" +
-                "\"11\"><Item type=\"GarteTo.Instrumentation.Model.ExpressionBinding\" id=\"8\" Expression=\"r(Joi" +
-                "nt1.Radius + 45px)\" PropertyName=\"Center\" /><Item type=\"GarteTo.Instrumentation.Model.Expr" +
+                "\"11\"><Item type=\"GarteTo.Instrumentation.Model.ExpressionBinding\" id=\"8\" Expression=\"Cen" +
+                "ter\" PropertyName=\"Center\" /><Item type=\"GarteTo.Instrumentation.Model.Expr" +
                 "essionBinding\" id=\"9\" Expression=\"a() + 90\" PropertyName=\"Angle\" /><Item type=\"GarteTo.Ins" +
                 "trumentation.Model.ExpressionBinding\" id=\"10\" Expression=\"15px + Value / 5 * 1px\" Property" +
                 "Name=\"Radius\" /></Expressions></Item><Item type=\"GarteTo.Instrumentation.Model.Needle\" id=" +

@@ -73,7 +73,7 @@ namespace SamplesCenter.Instruments
                 "pe=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"52\"><Item type=\"GarteTo.Instrumen" +
                 "tation.Model.Scale\" id=\"51\" Minimum=\"0\" Maximum=\"360\" IsClosed=\"ExcludeMaximum\" Name=\"Scal" +
                 "e1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"49\"><Item type=\"G" +
-                "arteTo.Instrumentation.Model.Ticks\" id=\"16\" Dock=\"Inside\" Distance=\"-12.5\" Length=\"21.875\"" +
+                "arteTo.Instrumentation.Model.Ticks\" id=\"16\" Dock=\"Inside\" Distance=\"268.75\" Length=\"21.875\"" +
                 " SubLength=\"10.9375\" Divisions=\"36\" SubDivisions=\"1\" Name=\"Ticks1\"><Stroke type=\"GarteTo.F" +
                 "ramework.Drawing.SimpleStroke\" id=\"14\" Width=\"1\" Color=\"Black\" /><Expressions type=\"GarteT" +
                 "o.Instrumentation.Model.ExpressionBindingCollection\" id=\"15\" /></Item><Item type=\"GarteTo." +
@@ -159,7 +159,7 @@ namespace SamplesCenter.Instruments
                 "ments type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"52\"><Item type=\"GarteTo.I" +
                 "nstrumentation.Model.Scale\" id=\"51\" Minimum=\"0\" Maximum=\"360\" IsClosed=\"ExcludeMaximum\" Na" +
                 "me=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"49\"><Item" +
-                " type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"16\" Dock=\"Inside\" Distance=\"-12.5\" Length=" +
+                " type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"16\" Dock=\"Inside\" Distance=\"268.75\" Length=" +
                 "\"21.875\" SubLength=\"10.9375\" Divisions=\"36\" SubDivisions=\"1\" Name=\"Ticks1\"><Stroke type=\"G" +
                 "arteTo.Framework.Drawing.SimpleStroke\" id=\"14\" Width=\"1\" Color=\"White\" /><Expressions type" +
                 "=\"GarteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"15\" /></Item><Item type=\"" +

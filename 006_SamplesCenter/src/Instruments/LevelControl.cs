@@ -235,7 +235,7 @@ namespace SamplesCenter.Instruments
                 "\"250\" StartAngle=\"150\" TotalAngle=\"240\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentat" +
                 "ion.Model.ElementCollection\" id=\"37\"><Item type=\"GarteTo.Instrumentation.Model.Scale\" id=\"" +
                 "36\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"34\"" +
-                "><Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"11\" Dock=\"Inside\" Distance=\"-6.25\" L" +
+                "><Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"11\" Dock=\"Inside\" Distance=\"243.75\" L" +
                 "ength=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke type=\"Ga" +
                 "rteTo.Framework.Drawing.SimpleStroke\" id=\"9\" Width=\"1\" Color=\"Black\" /><Expressions type=\"" +
                 "GarteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"10\" /></Item><Item type=\"Ga" +
@@ -312,8 +312,8 @@ namespace SamplesCenter.Instruments
                 "adius=\"250\" StartAngle=\"150\" TotalAngle=\"240\" Name=\"Joint1\"><Elements type=\"GarteTo.Instru" +
                 "mentation.Model.ElementCollection\" id=\"38\"><Item type=\"GarteTo.Instrumentation.Model.Scale" +
                 "\" id=\"37\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" i" +
-                "d=\"35\"><Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"12\" Dock=\"Inside\" Distance=\"-6" +
-                ".25\" Length=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke ty" +
+                "d=\"35\"><Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"12\" Dock=\"Inside\" Distance=\"24" +
+                "3.75\" Length=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke ty" +
                 "pe=\"GarteTo.Framework.Drawing.SimpleStroke\" id=\"10\" Width=\"1\" Color=\"Black\" /><Expressions" +
                 " type=\"GarteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"11\" /></Item><Item t" +
                 "ype=\"GarteTo.Instrumentation.Model.ScaleLabels\" id=\"17\" Distance=\"168.75\" Divisions=\"10\" N" +
