@@ -377,6 +377,33 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ClocksKeepTimeAfterTheDesignerPutsTheEditedClockBack()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Instruments.ClockControl));
+			foreach (string link in new[] { "linkLabel1", "linkLabel2" })
+			{
+				LinkLabel label = Get<LinkLabel>(c, link);
+				string hand = link == "linkLabel1" ? "Minute-hand" : "Slider2";
+				Timer close = new Timer { Interval = 50 };
+				close.Tick += delegate
+				{
+					DesignerForm form = Application.OpenForms.OfType<DesignerForm>().FirstOrDefault();
+					if (form == null)
+						return;
+					close.Stop();
+					((Slider)form.Instrument.GetByName(hand)).Value = 0.5;
+					form.DialogResult = DialogResult.OK;
+				};
+				close.Start();
+				Call(c, "runDesignerLinkLabel_LinkClicked", label, null);
+				close.Dispose();
+				Call(c, "timer1_Tick", c, EventArgs.Empty);
+				double minute = ((Slider)((Widget)label.Tag).Instrument.GetByName(hand)).Value;
+				Assert.Equal(Math.Floor(minute), minute);
+			}
+		}
+
+		[Fact]
 		public void DataBindingMovesTheGaugeToTheSelectedRow()
 		{
 			UserControl c = Open(typeof(SamplesCenter.Functionality.DataBindingControl));

@@ -30,6 +30,7 @@ namespace SamplesCenter.Instruments
 				if (dlg.ShowDialog() == DialogResult.OK)
 				{
 					wgt.Instrument = dlg.Instrument;
+					ClockControl_Load(this, EventArgs.Empty);
 				}
 			}
 		}
