@@ -14,6 +14,7 @@ using GarteTo.Instrumentation.Windows.Forms.Design;
 using SamplesCenter;
 using Xunit;
 using Label = System.Windows.Forms.Label;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Tests
 {
@@ -231,6 +232,113 @@ namespace Tests
 			Assert.Contains("7834", texts);
 		}
 
+		/// <summary>How many separate runs of columns within the area of the widget's picture hold a pixel of the colour.</summary>
+		static int Runs(Control w, Color color, Rectangle area)
+		{
+			using (Bitmap b = new Bitmap(w.Width, w.Height))
+			{
+				w.DrawToBitmap(b, new Rectangle(Point.Empty, w.Size));
+				int runs = 0;
+				bool before = false;
+				for (int x = area.Left; x < area.Right; x++)
+				{
+					bool hit = Enumerable.Range(area.Top, area.Height).Any(y => b.GetPixel(x, y).ToArgb() == color.ToArgb());
+					runs += hit && !before ? 1 : 0;
+					before = hit;
+				}
+				return runs;
+			}
+		}
+
+		static Rectangle Pixels(Vector center, Vector size)
+		{
+			return Rectangle.FromLTRB(Pixel(center - size / 2).X, Pixel(center - size / 2).Y, Pixel(center + size / 2).X, Pixel(center + size / 2).Y);
+		}
+
+		[Fact]
+		public void DigitsAndOdometerShowEveryCharacterInsideTheirElement()
+		{
+			UserControl numeric = Open(typeof(SamplesCenter.Instruments.NumericControl));
+			Widget time = Get<Widget>(numeric, "widget1"), odometer = Get<Widget>(numeric, "widget4");
+			Odometer o = (Odometer)odometer.Instrument.GetByName("Odometer1");
+			Assert.Equal("15:23".Length, Runs(time, Color.Yellow, new Rectangle(Point.Empty, time.Size)));
+			Assert.Equal("0023199.3".Length, Runs(odometer, Color.Black, Rectangle.Inflate(Pixels(o.Center, o.Size), -2, -2)));
+
+			UserControl page = Open(typeof(SamplesCenter.Elements.DigitsControl));
+			Get<Timer>(page, "timer1").Stop();
+			IndicatorWidget clock = Get<IndicatorWidget>(page, "indicatorWidget2");
+			Digits hours = (Digits)clock.Instrument.GetByName("Digits1"), seconds = (Digits)clock.Instrument.GetByName("Digits2");
+			hours.Text = "21:34";
+			seconds.Text = "56";
+			Rectangle digits = Pixels(seconds.Center, new Vector(0, seconds.DigitHeight)), secondsBox = Pixels(seconds.Center, seconds.Size);
+			Assert.Equal(5, Runs(clock, Color.Lime, Rectangle.FromLTRB(0, digits.Top, secondsBox.Left, digits.Bottom)));
+			Assert.Equal(7, Runs(clock, Color.Lime, Rectangle.FromLTRB(0, digits.Top, clock.Width, digits.Bottom)));
+		}
+
+		[Fact]
+		public void BrowserShowsTheWholeTextOfEachLink()
+		{
+			MainForm main = new MainForm();
+			main.Show();
+			TreeView tree = Get<TreeView>(main, "elementsTreeView");
+			Panel host = Get<Panel>(main, "hostPanel");
+			foreach (TreeNode node in tree.Nodes[0].Nodes.Cast<TreeNode>().Concat(tree.Nodes[2].Nodes.Cast<TreeNode>()))
+			{
+				tree.SelectedNode = node;
+				Application.DoEvents();
+				foreach (LinkLabel link in Controls(host).OfType<LinkLabel>().Where(l => l.Visible))
+					using (Bitmap b = new Bitmap(link.Width, link.Height))
+					{
+						link.DrawToBitmap(b, new Rectangle(Point.Empty, link.Size));
+						int[] shown = Enumerable.Range(0, b.Width).Where(x => Enumerable.Range(0, b.Height).Select(y => b.GetPixel(x, y)).Any(p => p.B > 150 && p.R < 120 && p.G < 120)).ToArray();
+						Assert.True(shown.Length > 0 && shown.Last() - shown.First() >= TextRenderer.MeasureText(link.Text, link.Font).Width * 3 / 4, node.Text + " " + link.Name);
+					}
+			}
+			main.Close();
+		}
+
+		/// <summary>The distances (pixels) from the joint's centre of the pixels that its ticks change in the widget's picture.</summary>
+		static List<double> TickRadii(Widget w)
+		{
+			Joint joint = (Joint)w.Instrument.GetByName("Joint1");
+			Element ticks = w.Instrument.GetByName("Ticks1");
+			using (Bitmap with = new Bitmap(w.Width, w.Height), without = new Bitmap(w.Width, w.Height))
+			{
+				w.DrawToBitmap(with, new Rectangle(Point.Empty, w.Size));
+				ticks.Visible = false;
+				w.DrawToBitmap(without, new Rectangle(Point.Empty, w.Size));
+				ticks.Visible = true;
+				Point c = Pixel(joint.Center);
+				return (from x in Enumerable.Range(0, w.Width) from y in Enumerable.Range(0, w.Height)
+						where with.GetPixel(x, y) != without.GetPixel(x, y) select Math.Sqrt((x - c.X) * (x - c.X) + (y - c.Y) * (y - c.Y))).ToList();
+			}
+		}
+
+		[Fact]
+		public void LevelAndCompassTicksStandOnTheRimAndTheStarInsideItsWidget()
+		{
+			UserControl level = Open(typeof(SamplesCenter.Instruments.LevelControl)), compass = Open(typeof(SamplesCenter.Instruments.CompassControl));
+			foreach (Widget w in new[] { Get<Widget>(level, "widget3"), Get<Widget>(level, "widget4"), Get<Widget>(compass, "widget1"), Get<Widget>(compass, "widget2") })
+			{
+				double rim = ((Joint)w.Instrument.GetByName("Joint1")).Radius / 3.125;
+				List<double> radii = TickRadii(w);
+				Assert.NotEmpty(radii);
+				Assert.InRange(radii.Min(), rim * 0.8, rim + 2);
+				Assert.InRange(radii.Max(), rim * 0.8, rim + 2);
+			}
+
+			MainForm main = new MainForm();
+			main.Show();
+			TreeView tree = Get<TreeView>(main, "elementsTreeView");
+			tree.SelectedNode = tree.Nodes[1].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Star");
+			Application.DoEvents();
+			IndicatorWidget sample = Get<IndicatorWidget>(Get<Panel>(main, "hostPanel").Controls[0], "indicatorWidget2");
+			Star star = (Star)sample.Instrument.GetByName("Star1");
+			Assert.Equal(70, ((Slider)sample.Instrument.GetByName("Slider1")).Value);
+			Assert.True(new Rectangle(Point.Empty, sample.ClientSize).Contains(Pixels(star.Center, new Vector(2 * star.Radius, 2 * star.Radius))));
+			main.Close();
+		}
+
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "runDesignerLinkLabel2", true)]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "linkLabel13", true)]
@@ -270,6 +378,33 @@ namespace Tests
 			Assert.NotSame(before, edited);
 			Assert.Same(ok ? edited : before, w.Instrument);
 			Assert.Equal(ok ? "Edited" : "Instrument", w.Instrument.Name);
+		}
+
+		[Fact]
+		public void ClocksKeepTimeAfterTheDesignerPutsTheEditedClockBack()
+		{
+			UserControl c = Open(typeof(SamplesCenter.Instruments.ClockControl));
+			foreach (string link in new[] { "linkLabel1", "linkLabel2" })
+			{
+				LinkLabel label = Get<LinkLabel>(c, link);
+				string hand = link == "linkLabel1" ? "Minute-hand" : "Slider2";
+				Timer close = new Timer { Interval = 50 };
+				close.Tick += delegate
+				{
+					DesignerForm form = Application.OpenForms.OfType<DesignerForm>().FirstOrDefault();
+					if (form == null)
+						return;
+					close.Stop();
+					((Slider)form.Instrument.GetByName(hand)).Value = 0.5;
+					form.DialogResult = DialogResult.OK;
+				};
+				close.Start();
+				Call(c, "runDesignerLinkLabel_LinkClicked", label, null);
+				close.Dispose();
+				Call(c, "timer1_Tick", c, EventArgs.Empty);
+				double minute = ((Slider)((Widget)label.Tag).Instrument.GetByName(hand)).Value;
+				Assert.Equal(Math.Floor(minute), minute);
+			}
 		}
 
 		[Fact]
