@@ -339,6 +339,32 @@ namespace Tests
 			main.Close();
 		}
 
+		[Fact]
+		public void ElementPagesShowTheirInstrumentsWholeInTheBrowser()
+		{
+			MainForm main = new MainForm();
+			main.Show();
+			TreeView tree = Get<TreeView>(main, "elementsTreeView");
+			foreach (string page in new[] { "Polygon", "Star", "CircularNotches", "CustomLabels" })
+			{
+				tree.SelectedNode = tree.Nodes[1].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == page);
+				Application.DoEvents();
+				foreach (string widget in new[] { "indicatorWidget1", "indicatorWidget2" })
+				{
+					IndicatorWidget w = Get<IndicatorWidget>(Get<Panel>(main, "hostPanel").Controls[0], widget);
+					Size shown = w.ClientSize;
+					using (Bitmap twice = new Bitmap(2 * shown.Width, 2 * shown.Height))
+					{
+						using (Graphics g = Graphics.FromImage(twice))
+							Call(w, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, twice.Size)));
+						Assert.False((from x in Enumerable.Range(0, twice.Width) from y in Enumerable.Range(0, twice.Height)
+									  where (x >= shown.Width || y >= shown.Height) && twice.GetPixel(x, y).A != 0 select x).Any(), page + " " + widget);
+					}
+				}
+			}
+			main.Close();
+		}
+
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "runDesignerLinkLabel2", true)]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "linkLabel13", true)]

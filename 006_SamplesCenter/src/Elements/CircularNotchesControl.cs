@@ -151,14 +151,14 @@ namespace SamplesCenter.Elements
                 "n.Model.Instrument\" id=\"1\" version=\"2\" SnapToGrid=\"false\" MeasureUnit=\"Pixel\" Size=\"1062.5" +
                 ";1875\" GridStep=\"50\" Name=\"Instrument\" ShowGrid=\"false\"><Elements type=\"GarteTo.Instrument" +
                 "ation.Model.ElementCollection\" id=\"2\"><Item type=\"GarteTo.Instrumentation.Model.Joint\" id=" +
-                "\"36\" Center=\"531.25;625\" Radius=\"375\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
+                "\"36\" Center=\"531.25;625\" Radius=\"250\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
                 "n.Model.ElementCollection\" id=\"34\"><Item type=\"GarteTo.Instrumentation.Model.Scale\" id=\"33" +
                 "\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"31\"><" +
-                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"16\" Dock=\"Outside\" Distance=\"400\" Leng" +
+                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"16\" Dock=\"Outside\" Distance=\"237.5\" Leng" +
                 "th=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke type=\"Garte" +
                 "To.Framework.Drawing.SimpleStroke\" id=\"14\" Width=\"1\" Color=\"Black\" /><Expressions type=\"Ga" +
                 "rteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"15\" /></Item><Item type=\"Gart" +
-                "eTo.Instrumentation.Model.ScaleLabels\" id=\"21\" Distance=\"462.5\" Divisions=\"10\" Name=\"Scale" +
+                "eTo.Instrumentation.Model.ScaleLabels\" id=\"21\" Distance=\"300\" Divisions=\"10\" Name=\"Scale" +
                 "Labels1\" TextRotationMode=\"Screen\"><Format type=\"GarteTo.Framework.Text.TextFormat\" id=\"17" +
                 "\" UseCultureSettings=\"true\" UseGroupSeparator=\"true\" /><Font type=\"GarteTo.Framework.Drawi" +
                 "ng.FontDescriptor\" id=\"18\" FamilyName=\"Microsoft Sans Serif\" Size=\"8\" /><Fill type=\"GarteT" +
@@ -166,12 +166,12 @@ namespace SamplesCenter.Elements
                 "ntation.Model.ExpressionBindingCollection\" id=\"20\" /></Item><Item type=\"GarteTo.Instrument" +
                 "ation.Model.Slider\" id=\"30\" Value=\"30\" Name=\"Slider1\"><Elements type=\"GarteTo.Instrumentat" +
                 "ion.Model.ElementCollection\" id=\"28\"><Item type=\"GarteTo.Instrumentation.Model.Circle\" id=" +
-                "\"9\" Radius=\"312.5\" Name=\"Circle1\"><Fill type=\"GarteTo.Framework.Drawing.SphericalFill\" id=" +
+                "\"9\" Radius=\"200\" Name=\"Circle1\"><Fill type=\"GarteTo.Framework.Drawing.SphericalFill\" id=" +
                 "\"6\" StartColor=\"DimGray\" EndColor=\"Gainsboro\" Angle=\"225\" Delta=\"0.6\" /><Expressions type=" +
                 "\"GarteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"8\"><Item type=\"GarteTo.Ins" +
                 "trumentation.Model.ExpressionBinding\" id=\"7\" Expression=\"Center\" PropertyName=\"Center\" /><" +
                 "/Expressions></Item><Item type=\"GarteTo.Instrumentation.Model.CircularNotches\" id=\"13\" Rad" +
-                "ius=\"312.5\" Count=\"16\" Length=\"78.125\" Name=\"CircularNotches1\"><Expressions type=\"GarteTo." +
+                "ius=\"200\" Count=\"16\" Length=\"78.125\" Name=\"CircularNotches1\"><Expressions type=\"GarteTo." +
                 "Instrumentation.Model.ExpressionBindingCollection\" id=\"12\"><Item type=\"GarteTo.Instrumenta" +
                 "tion.Model.ExpressionBinding\" id=\"10\" Expression=\"Center\" PropertyName=\"Center\" /><Item ty" +
                 "pe=\"GarteTo.Instrumentation.Model.ExpressionBinding\" id=\"11\" Expression=\"a()\" PropertyName" +
@@ -180,8 +180,8 @@ namespace SamplesCenter.Elements
                 "Fill\" id=\"22\" Color=\"Red\" /><NeedlePoints type=\"GarteTo.Instrumentation.Model.NeedlePointC" +
                 "ollection\" id=\"23\" /><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingCol" +
                 "lection\" id=\"26\"><Item type=\"GarteTo.Instrumentation.Model.ExpressionBinding\" id=\"24\" Expr" +
-                "ession=\"r(60px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrumentation.Model.Exp" +
-                "ressionBinding\" id=\"25\" Expression=\"r(110px)\" PropertyName=\"EndPoint\" /></Expressions></It" +
+                "ession=\"r(40px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrumentation.Model.Exp" +
+                "ressionBinding\" id=\"25\" Expression=\"r(70px)\" PropertyName=\"EndPoint\" /></Expressions></It" +
                 "em></Elements><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingCollection" +
                 "\" id=\"29\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionB" +
                 "indingCollection\" id=\"32\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentation.M" +

@@ -80,7 +80,7 @@ namespace SamplesCenter.Elements
                 "n.Model.Instrument\" id=\"1\" version=\"2\" SnapToGrid=\"false\" MeasureUnit=\"Pixel\" Size=\"937.5;" +
                 "1875\" GridStep=\"50\" Name=\"Instrument\" ShowGrid=\"false\"><Elements type=\"GarteTo.Instrumenta" +
                 "tion.Model.ElementCollection\" id=\"2\"><Item type=\"GarteTo.Instrumentation.Model.Guide\" id=\"" +
-                "21\" StartPoint=\"250;1562.5\" EndPoint=\"250;187.5\" Name=\"Guide1\"><Elements type=\"GarteTo.Ins" +
+                "21\" StartPoint=\"250;937.5\" EndPoint=\"250;187.5\" Name=\"Guide1\"><Elements type=\"GarteTo.Ins" +
                 "trumentation.Model.ElementCollection\" id=\"19\"><Item type=\"GarteTo.Instrumentation.Model.Sc" +
                 "ale\" id=\"18\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection" +
                 "\" id=\"16\"><Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"15\" Dock=\"Inside\" Distance=" +
@@ -162,14 +162,14 @@ namespace SamplesCenter.Elements
                 "n.Model.Instrument\" id=\"1\" version=\"2\" SnapToGrid=\"false\" MeasureUnit=\"Pixel\" Size=\"1062.5" +
                 ";1875\" GridStep=\"50\" Name=\"Instrument\" ShowGrid=\"false\"><Elements type=\"GarteTo.Instrument" +
                 "ation.Model.ElementCollection\" id=\"2\"><Item type=\"GarteTo.Instrumentation.Model.Joint\" id=" +
-                "\"35\" Center=\"531.25;625\" Radius=\"375\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
+                "\"35\" Center=\"531.25;625\" Radius=\"250\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
                 "n.Model.ElementCollection\" id=\"33\"><Item type=\"GarteTo.Instrumentation.Model.Scale\" id=\"32" +
                 "\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"30\"><" +
-                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"15\" Dock=\"Outside\" Distance=\"400\" Leng" +
+                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"15\" Dock=\"Outside\" Distance=\"237.5\" Leng" +
                 "th=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke type=\"Garte" +
                 "To.Framework.Drawing.SimpleStroke\" id=\"13\" Width=\"1\" Color=\"Black\" /><Expressions type=\"Ga" +
                 "rteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"14\" /></Item><Item type=\"Gart" +
-                "eTo.Instrumentation.Model.CustomLabels\" id=\"14\" Distance=\"437.5\" Name=\"CustomLabels1\"><Fon" +
+                "eTo.Instrumentation.Model.CustomLabels\" id=\"14\" Distance=\"275\" Name=\"CustomLabels1\"><Fon" +
                 "t type=\"GarteTo.Framework.Drawing.FontDescriptor\" id=\"6\" FamilyName=\"Microsoft Sans Serif\"" +
                 " Size=\"10\" Bold=\"On\" /><Labels type=\"GarteTo.Instrumentation.Model.TextItemCollection\" id=" +
                 "\"12\"><Item type=\"GarteTo.Instrumentation.Model.TextItem\" id=\"7\" Text=\"Min\" Value=\"0\" /><It" +
@@ -184,8 +184,8 @@ namespace SamplesCenter.Elements
                 "work.Drawing.SolidFill\" id=\"21\" Color=\"Red\" /><NeedlePoints type=\"GarteTo.Instrumentation." +
                 "Model.NeedlePointCollection\" id=\"22\" /><Expressions type=\"GarteTo.Instrumentation.Model.Ex" +
                 "pressionBindingCollection\" id=\"25\"><Item type=\"GarteTo.Instrumentation.Model.ExpressionBin" +
-                "ding\" id=\"23\" Expression=\"r(60px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrum" +
-                "entation.Model.ExpressionBinding\" id=\"24\" Expression=\"r(110px)\" PropertyName=\"EndPoint\" />" +
+                "ding\" id=\"23\" Expression=\"r(40px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrum" +
+                "entation.Model.ExpressionBinding\" id=\"24\" Expression=\"r(70px)\" PropertyName=\"EndPoint\" />" +
                 "</Expressions></Item></Elements><Expressions type=\"GarteTo.Instrumentation.Model.Expressio" +
                 "nBindingCollection\" id=\"28\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentation" +
                 ".Model.ExpressionBindingCollection\" id=\"31\" /></Item></Elements><Expressions type=\"GarteTo" +

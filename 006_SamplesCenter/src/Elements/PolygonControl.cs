@@ -151,14 +151,14 @@ namespace SamplesCenter.Elements
                 "n.Model.Instrument\" id=\"1\" version=\"2\" SnapToGrid=\"false\" MeasureUnit=\"Pixel\" Size=\"1062.5" +
                 ";1875\" GridStep=\"50\" Name=\"Instrument\" ShowGrid=\"false\"><Elements type=\"GarteTo.Instrument" +
                 "ation.Model.ElementCollection\" id=\"2\"><Item type=\"GarteTo.Instrumentation.Model.Joint\" id=" +
-                "\"32\" Center=\"531.25;625\" Radius=\"375\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
+                "\"32\" Center=\"531.25;625\" Radius=\"250\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
                 "n.Model.ElementCollection\" id=\"30\"><Item type=\"GarteTo.Instrumentation.Model.Scale\" id=\"29" +
                 "\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"27\"><" +
-                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"12\" Dock=\"Outside\" Distance=\"400\" Leng" +
+                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"12\" Dock=\"Outside\" Distance=\"237.5\" Leng" +
                 "th=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke type=\"Garte" +
                 "To.Framework.Drawing.SimpleStroke\" id=\"10\" Width=\"1\" Color=\"Black\" /><Expressions type=\"Ga" +
                 "rteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"11\" /></Item><Item type=\"Gart" +
-                "eTo.Instrumentation.Model.ScaleLabels\" id=\"17\" Distance=\"462.5\" Divisions=\"10\" Name=\"Scale" +
+                "eTo.Instrumentation.Model.ScaleLabels\" id=\"17\" Distance=\"300\" Divisions=\"10\" Name=\"Scale" +
                 "Labels1\" TextRotationMode=\"Screen\"><Format type=\"GarteTo.Framework.Text.TextFormat\" id=\"13" +
                 "\" UseCultureSettings=\"true\" UseGroupSeparator=\"true\" /><Font type=\"GarteTo.Framework.Drawi" +
                 "ng.FontDescriptor\" id=\"14\" FamilyName=\"Microsoft Sans Serif\" Size=\"8\" /><Fill type=\"GarteT" +
@@ -166,7 +166,7 @@ namespace SamplesCenter.Elements
                 "ntation.Model.ExpressionBindingCollection\" id=\"16\" /></Item><Item type=\"GarteTo.Instrument" +
                 "ation.Model.Slider\" id=\"26\" Value=\"30\" Name=\"Slider1\"><Elements type=\"GarteTo.Instrumentat" +
                 "ion.Model.ElementCollection\" id=\"24\"><Item type=\"GarteTo.Instrumentation.Model.Polygon\" id" +
-                "=\"9\" Radius=\"312.5\" Sides=\"8\" Style=\"Poly\" Name=\"Polygon1\"><Expressions type=\"GarteTo.Inst" +
+                "=\"9\" Radius=\"200\" Sides=\"8\" Style=\"Poly\" Name=\"Polygon1\"><Expressions type=\"GarteTo.Inst" +
                 "rumentation.Model.ExpressionBindingCollection\" id=\"8\"><Item type=\"GarteTo.Instrumentation." +
                 "Model.ExpressionBinding\" id=\"6\" Expression=\"Center\" PropertyName=\"Center\" /><Item type=\"Ga" +
                 "rteTo.Instrumentation.Model.ExpressionBinding\" id=\"7\" Expression=\"a()\" PropertyName=\"Angle" +
@@ -175,8 +175,8 @@ namespace SamplesCenter.Elements
                 "d=\"18\" Color=\"Red\" /><NeedlePoints type=\"GarteTo.Instrumentation.Model.NeedlePointCollecti" +
                 "on\" id=\"19\" /><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingCollection" +
                 "\" id=\"22\"><Item type=\"GarteTo.Instrumentation.Model.ExpressionBinding\" id=\"20\" Expression=" +
-                "\"r(60px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrumentation.Model.Expression" +
-                "Binding\" id=\"21\" Expression=\"r(110px)\" PropertyName=\"EndPoint\" /></Expressions></Item></El" +
+                "\"r(40px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrumentation.Model.Expression" +
+                "Binding\" id=\"21\" Expression=\"r(70px)\" PropertyName=\"EndPoint\" /></Expressions></Item></El" +
                 "ements><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"2" +
                 "5\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingC" +
                 "ollection\" id=\"28\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentation.Model.Ex" +

@@ -150,14 +150,14 @@ namespace SamplesCenter.Elements
                 "n.Model.Instrument\" id=\"1\" version=\"2\" SnapToGrid=\"false\" MeasureUnit=\"Pixel\" Size=\"1062.5" +
                 ";1875\" GridStep=\"50\" Name=\"Instrument\" ShowGrid=\"false\"><Elements type=\"GarteTo.Instrument" +
                 "ation.Model.ElementCollection\" id=\"2\"><Item type=\"GarteTo.Instrumentation.Model.Joint\" id=" +
-                "\"28\" Center=\"531.25;625\" Radius=\"375\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
+                "\"28\" Center=\"531.25;625\" Radius=\"250\" Name=\"Joint1\"><Elements type=\"GarteTo.Instrumentatio" +
                 "n.Model.ElementCollection\" id=\"26\"><Item type=\"GarteTo.Instrumentation.Model.Scale\" id=\"25" +
                 "\" Name=\"Scale1\"><Elements type=\"GarteTo.Instrumentation.Model.ElementCollection\" id=\"23\"><" +
-                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"8\" Dock=\"Outside\" Distance=\"400\" Lengt" +
+                "Item type=\"GarteTo.Instrumentation.Model.Ticks\" id=\"8\" Dock=\"Outside\" Distance=\"237.5\" Lengt" +
                 "h=\"25\" SubLength=\"12.5\" Divisions=\"10\" SubDivisions=\"5\" Name=\"Ticks1\"><Stroke type=\"GarteT" +
                 "o.Framework.Drawing.SimpleStroke\" id=\"6\" Width=\"1\" Color=\"Black\" /><Expressions type=\"Gart" +
                 "eTo.Instrumentation.Model.ExpressionBindingCollection\" id=\"7\" /></Item><Item type=\"GarteTo" +
-                ".Instrumentation.Model.ScaleLabels\" id=\"13\" Distance=\"462.5\" Divisions=\"10\" Name=\"ScaleLab" +
+                ".Instrumentation.Model.ScaleLabels\" id=\"13\" Distance=\"300\" Divisions=\"10\" Name=\"ScaleLab" +
                 "els1\" TextRotationMode=\"Screen\"><Format type=\"GarteTo.Framework.Text.TextFormat\" id=\"9\" Us" +
                 "eCultureSettings=\"true\" UseGroupSeparator=\"true\" /><Font type=\"GarteTo.Framework.Drawing.F" +
                 "ontDescriptor\" id=\"10\" FamilyName=\"Microsoft Sans Serif\" Size=\"8\" /><Fill type=\"GarteTo.Fr" +
@@ -178,8 +178,8 @@ namespace SamplesCenter.Elements
                 "SolidFill\" id=\"14\" Color=\"Red\" /><NeedlePoints type=\"GarteTo.Instrumentation.Model.NeedleP" +
                 "ointCollection\" id=\"15\" /><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindi" +
                 "ngCollection\" id=\"18\"><Item type=\"GarteTo.Instrumentation.Model.ExpressionBinding\" id=\"16\"" +
-                " Expression=\"r(60px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrumentation.Mode" +
-                "l.ExpressionBinding\" id=\"17\" Expression=\"r(110px)\" PropertyName=\"EndPoint\" /></Expressions" +
+                " Expression=\"r(40px)\" PropertyName=\"StartPoint\" /><Item type=\"GarteTo.Instrumentation.Mode" +
+                "l.ExpressionBinding\" id=\"17\" Expression=\"r(70px)\" PropertyName=\"EndPoint\" /></Expressions" +
                 "></Item></Elements><Expressions type=\"GarteTo.Instrumentation.Model.ExpressionBindingColle" +
                 "ction\" id=\"21\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentation.Model.Expres" +
                 "sionBindingCollection\" id=\"24\" /></Item></Elements><Expressions type=\"GarteTo.Instrumentat" +
