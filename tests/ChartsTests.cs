@@ -284,27 +284,122 @@ namespace Tests
 			Assert.Same(viewer.Chart.GetByName("Title"), F<PropertyGrid>(sample, "propertyGrid").SelectedObject);
 		}
 
+		/// <summary>Clicks the button; a timer answers the modal forms it opens, the newest first, each with the
+		/// next step (a form no step is left for is closed, and fails the test).</summary>
+		static void Click(Button button, params Func<Form, bool>[] steps)
+		{
+			var queue = new System.Collections.Generic.Queue<Func<Form, bool>>(steps);
+			string unexpected = null;
+			using (Timer timer = new Timer { Interval = 50, Enabled = true })
+			{
+				timer.Tick += delegate
+				{
+					Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+					if (top != null && queue.Count == 0)
+					{
+						unexpected = top.Text;
+						top.Close();
+					}
+					else if (top != null && queue.Peek()(top))
+						queue.Dequeue();
+				};
+				button.PerformClick();
+			}
+			Assert.Empty(queue);
+			Assert.Null(unexpected);
+		}
+
+		/// <summary>Answers Mono's file dialog with the path.</summary>
+		static Func<Form, bool> FileDialog(string path)
+		{
+			return f =>
+			{
+				FieldInfo owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (owner == null || !(owner.GetValue(f) is FileDialog))
+					return false;
+				Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner.GetValue(f));
+				((ComboBox)field("fileNameComboBox")).Text = path;
+				((Button)field("openSaveButton")).PerformClick();
+				return true;
+			};
+		}
+
+		/// <summary>Reads a message box's text and closes it.</summary>
+		static Func<Form, bool> Message(Action<string> read)
+		{
+			return f =>
+			{
+				if (f.GetType().Name != "MessageBoxForm")
+					return false;
+				read((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+				f.Close();
+				return true;
+			};
+		}
+
+		/// <summary>The pixels of a picture's rows from one to another.</summary>
+		static int[] Pixels(System.Drawing.Bitmap bitmap, int from, int to)
+		{
+			return Enumerable.Range(from * bitmap.Width, (to - from) * bitmap.Width).Select(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).ToArgb()).ToArray();
+		}
+
+		/// <summary>What the viewer shows, from a row down.</summary>
+		internal static int[] Picture(ChartViewer viewer, int from = 0)
+		{
+			using (var bitmap = new System.Drawing.Bitmap(viewer.Width, viewer.Height))
+			{
+				using (var g = System.Drawing.Graphics.FromImage(bitmap))
+					Call(viewer, "OnPaint", new PaintEventArgs(g, viewer.ClientRectangle));
+				return Pixels(bitmap, from, bitmap.Height);
+			}
+		}
+
 		[Fact]
-		public void ChartsSaveAndOpenBackPrintAndExport()
+		public void SerializationOpensTheSavedChartBackAndReportsAFileThatIsNoChart()
+		{
+			var sample = Open<GarteTo.Examples.Charts.Features.Serialization>();
+			ChartViewer viewer = Viewer(sample);
+			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), saved = Path.Combine(dir, "sales.chart"), text = Path.Combine(dir, "text.chart");
+			Directory.CreateDirectory(dir);
+			try
+			{
+				int[] shown = Picture(viewer);
+				Click(F<Button>(sample, "serializationButton"), FileDialog(saved));
+				Get<Title>(sample, "Title1").Text = "Changed";
+				Click(F<Button>(sample, "deserializationButton"), FileDialog(saved));
+				Assert.Equal("Sales by years", Get<Title>(sample, "Title1").Text);
+				Assert.Equal(shown, Picture(viewer));
+
+				File.WriteAllText(text, "Sales by years");
+				Chart chart = viewer.Chart;
+				string message = null;
+				Click(F<Button>(sample, "deserializationButton"), FileDialog(text), Message(m => message = m));
+				Assert.Contains(text, message);
+				Assert.Same(chart, viewer.Chart);
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
+		public void ExportWritesThePictureOfTheChart()
 		{
 			var sample = Open<GarteTo.Examples.Charts.Features.PrintAndExport>();
 			ChartViewer viewer = Viewer(sample);
-			string file = Path.GetTempFileName();
-			XSerializationManager.Write(file, viewer.Chart);
-			Chart read = (Chart)XSerializationManager.Read(file);
-			Assert.Equal(((Title)viewer.Chart.GetByName("Title1")).Text, ((Title)read.GetByName("Title1")).Text);
-			Assert.Equal("Data", ((Series)read.GetByName("Series1")).DataSource);
-
-			viewer.SaveAsImage(file + ".png");
-			using (var image = System.Drawing.Image.FromFile(file + ".png"))
-				Assert.Equal(viewer.Width, image.Width);
-			// No printer here: the page is printed on a bitmap.
-			using (var page = new System.Drawing.Bitmap(400, 300))
-			using (var g = System.Drawing.Graphics.FromImage(page))
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+			try
 			{
-				var bounds = new System.Drawing.Rectangle(0, 0, 400, 300);
-				Call(viewer.CreatePrintDocument(), "OnPrintPage", new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, null));
-				Assert.NotEqual(page.GetPixel(0, 0), page.GetPixel(200, 290));
+				Click(F<Button>(sample, "exportButton"), FileDialog(file));
+				// The picture as shown, but for the "Unregistered" note at its foot.
+				int rows = viewer.Height - viewer.Font.Height - 2;
+				using (var written = new System.Drawing.Bitmap(file))
+					Assert.Equal(Picture(viewer).Take(viewer.Width * rows), Pixels(written, 0, rows));
+			}
+			finally
+			{
+				File.Delete(file);
 			}
 		}
 

@@ -278,14 +278,26 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 		}
 
-		/// <summary>Opens a chart file the user picks and shows it with the viewer's data sources.</summary>
+		/// <summary>Opens a chart file the user picks and shows it with the viewer's data sources; a file
+		/// that is not a chart is reported and the chart shown stays.</summary>
 		public void OpenDialog()
 		{
 			using (OpenFileDialog dialog = new OpenFileDialog())
 			{
 				dialog.Filter = "Chart files (*.chart)|*.chart|All files (*.*)|*.*";
-				if (dialog.ShowDialog(this) == DialogResult.OK)
-					Chart = (Chart)XSerializationManager.Read(dialog.FileName);
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				Chart read;
+				try
+				{
+					read = (Chart)XSerializationManager.Read(dialog.FileName);
+				}
+				catch (Exception e)
+				{
+					MessageBox.Show(this, "Cannot open " + dialog.FileName + " as a chart: " + e.Message, "Open", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+				Chart = read;
 			}
 		}
 
