@@ -404,6 +404,51 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TypedExpressionsAreDrawnAlsoAfterBadOnes()
+		{
+			Func<string, Func<Form, bool>> editor = text => f =>
+			{
+				var form = f as GarteTo.Framework.Expressions.Design.ExpressionEditorForm;
+				if (form == null)
+					return false;
+				form.Expression = text;
+				form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+				return true;
+			};
+			// What the chart draws under its title (which shows the expression as typed).
+			Func<Control, int[]> plot = sample =>
+			{
+				ChartViewer viewer = Viewer(sample);
+				Picture(viewer);
+				return Picture(viewer, Enumerable.Range(0, viewer.Height).Last(y => viewer.GetElementAt(viewer.Width / 2, y) is Title) + 1);
+			};
+			var typed = Open<GarteTo.Examples.Charts.Features.Expression>();
+			var plain = Open<GarteTo.Examples.Charts.Features.Expression>();
+			// Bad expressions are reported with their text: a syntax error, a name the points lack.
+			foreach (string bad in new[] { "sin(X))", "sin(Y)" })
+			{
+				string message = null;
+				Click(F<Button>(typed, "button1"), editor(bad), Message(m => message = m));
+				Assert.Contains(bad, message);
+			}
+			// Each expression typed next draws the values of one written plainly (in the other sample).
+			string[][] pairs =
+			{
+				new[] { "2 + x * 3 - X % 10 + 1cm - 300 / 2.54", "(X + 1) * 2" },
+				new[] { "if(X > 0, X, 0) - if(X < 0, X, 0)", "abs(X)" },
+				new[] { "switch(not X >= 0, -X, X != 0, X, X <= 0, 0, 5) * 2", "X.CompareTo(0) * X * 2" },
+				new[] { "([1, 0] - ([X, 1] + [1, 0]) * 2).X / -2 - 0.5", "(-[X * 1px, 0]).Rotate(3.14159265358979).X / 3.125" },
+				new[] { "cos(X - 1.5707963267948966)", "sin(X)" },
+			};
+			foreach (string[] pair in pairs)
+			{
+				Click(F<Button>(typed, "button1"), editor(pair[0]));
+				Click(F<Button>(plain, "button1"), editor(pair[1]));
+				Assert.Equal(plot(plain), plot(typed));
+			}
+		}
+
+		[Fact]
 		public void OscilloscopeAddsPointsWhileShown()
 		{
 			var sample = Open<GarteTo.Examples.Charts.Features.Oscilloscope>();

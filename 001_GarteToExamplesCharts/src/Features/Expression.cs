@@ -73,12 +73,11 @@ namespace GarteTo.Examples.Charts.Features {
 
 			try {
 				series.Bindings.Add( binding );
+				// Tracked before Reload, so the next update removes it also when it failed.
+				this.seriesBinding = binding;
 				var title = chartViewer1.Chart.GetByName( "Title1" ) as Title;
 				title.Text = expressionTextBox.Text;
 				chartViewer1.Reload();
-				// The binding is tracked only after Reload succeeds, so the next update removes
-				// only an expression that worked.
-				this.seriesBinding = binding;
 			} catch( Exception se ) {
 				MessageBox.Show( se.Message, "Expression error", MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
