@@ -323,6 +323,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CustomCellDrawingWritesTheGrandTotalsPercentInItsStylesColour()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CustomCellDrawing.CustomCellDrawingControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			grid.SetAllCollapsed(true);
+			c.FindForm().Width = 1200;
+			DrawCellEventArgs total = null;
+			grid.DrawCell += (sender, e) => { if (e.Graphics != null && e.CellInfo.Field != null && e.CellInfo.Field.ShowPercent && e.CellInfo.Percent == 100) total = e; };
+			Control surface = grid.Controls.OfType<Panel>().Single();
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(surface.Width, surface.Height))
+			{
+				surface.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size));
+				// The text right of the pie, on the total's own background.
+				System.Drawing.Rectangle r = total.Bounds;
+				Assert.Contains(total.CellStyle.ForeColor.ToArgb(), Enumerable.Range(r.X + r.Height, r.Right - r.X - r.Height).SelectMany(x => Enumerable.Range(r.Y, r.Height).Select(y => bitmap.GetPixel(x, y).ToArgb())));
+				Assert.NotEqual(total.CellStyle.ForeColor.ToArgb(), total.CellStyle.BackColor.ToArgb());
+			}
+		}
+
+		[Fact]
 		public void DataCubeViewListsTheSliceOfTheSelectedCell()
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.DataCubeView.DataCubeViewControl));

@@ -144,7 +144,8 @@ namespace GarteTo.Examples.Olap.CustomCellDrawing
 					e.Graphics.FillRectangle(back, e.Bounds);
 				e.Graphics.FillEllipse(Brushes.LightGray, pie);
 				e.Graphics.FillPie(Brushes.OrangeRed, pie, -90, (float)(e.CellInfo.Percent * 3.6));
-				e.Graphics.DrawString(e.CellInfo.Percent.ToString("0.0") + "%", e.CellStyle.Font, Brushes.Black, pie.Right + 4, e.Bounds.Y + 3);
+				using (Brush fore = new SolidBrush(e.CellStyle.ForeColor.IsEmpty ? Color.Black : e.CellStyle.ForeColor))
+					e.Graphics.DrawString(e.CellInfo.Percent.ToString("0.0") + "%", e.CellStyle.Font, fore, pie.Right + 4, e.Bounds.Y + 3);
 				e.Handled = true;
 			}
 			else if (!fact && e.CellInfo.IsTotal)
