@@ -236,6 +236,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChartSlicesLabelEveryBarInTheStreamsFormat()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.UsingWithChart.ChartsExample));
+			var years = (GarteTo.Charts.Windows.Forms.ChartViewer)Get(c, "chartViewerYSlice");
+			int[] shown = ChartsTests.Picture(years);
+			// The tallest bar's label stands in the picture, in the column through the middle of that bar.
+			int[] tops = Enumerable.Range(0, years.Width).Select(x => Enumerable.Range(0, years.Height).Where(y => years.GetElementAt(x, y) is GarteTo.Charts.Series).DefaultIfEmpty(int.MaxValue).First()).ToArray();
+			int[] tallest = Enumerable.Range(0, years.Width).Where(x => tops[x] == tops.Min()).ToArray();
+			Assert.Contains(Enumerable.Range(0, years.Height), y => years.GetElementAt((tallest.First() + tallest.Last()) / 2, y) is GarteTo.Charts.ValueLabels);
+			// The labels read as the stream's "0.000" format writes the values.
+			((GarteTo.Charts.ValueLabels)years.Chart.GetByName("ValueLabels1")).Formula = "format(Value, '0.000')";
+			Assert.Equal(ChartsTests.Picture(years), shown);
+		}
+
+		[Fact]
 		public void ExpressionsGroupByYearAndTotalTheDiscountedSales()
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.Expressions.ExpressionsControl));

@@ -1001,7 +1001,7 @@ namespace GarteTo.Charts.Windows.Forms
 					RectangleF r = (RectangleF)entry[2];
 					string text;
 					if (!string.IsNullOrEmpty(labels.Formula))
-						text = Convert.ToString(Exp.Parse(labels.Formula).Evaluate(new PointContext(point, null)));
+						text = Format(Exp.Parse(labels.Formula).Evaluate(new PointContext(point, null)), labels.TextFormat);
 					else
 						text = Format(point.Value, labels.TextFormat);
 					float distance = (float)labels.Distance / Unit + 8;
@@ -1012,6 +1012,11 @@ namespace GarteTo.Charts.Windows.Forms
 						center = vertical ? new PointF(at.X, at.Y + distance) : new PointF(at.X - distance, at.Y);
 					else
 						center = vertical ? new PointF(at.X, at.Y - distance) : new PointF(at.X + distance, at.Y);
+					// A label that would leave the picture (the tallest bar's) is kept within it (the chart's bounds, the first hit).
+					SizeF size = g.MeasureString(text, f);
+					RectangleF room = ((Hit)hits[0]).Bounds;
+					center = new PointF(Math.Max(room.Left + size.Width / 2, Math.Min(room.Right - size.Width / 2, center.X)),
+						Math.Max(room.Top + size.Height / 2, Math.Min(room.Bottom - size.Height / 2, center.Y)));
 					AddHit(DrawText(text, f, color, center, labels.Angle), labels);
 				}
 			}
