@@ -294,6 +294,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChartSlicesLabelEveryBarInTheStreamsFormat()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.UsingWithChart.ChartsExample));
+			var years = (GarteTo.Charts.Windows.Forms.ChartViewer)Get(c, "chartViewerYSlice");
+			int[] shown = ChartsTests.Picture(years);
+			// The tallest bar's label stands in the picture, in the column through the middle of that bar.
+			int[] tops = Enumerable.Range(0, years.Width).Select(x => Enumerable.Range(0, years.Height).Where(y => years.GetElementAt(x, y) is GarteTo.Charts.Series).DefaultIfEmpty(int.MaxValue).First()).ToArray();
+			int[] tallest = Enumerable.Range(0, years.Width).Where(x => tops[x] == tops.Min()).ToArray();
+			Assert.Contains(Enumerable.Range(0, years.Height), y => years.GetElementAt((tallest.First() + tallest.Last()) / 2, y) is GarteTo.Charts.ValueLabels);
+			// The labels read as the stream's "0.000" format writes the values.
+			((GarteTo.Charts.ValueLabels)years.Chart.GetByName("ValueLabels1")).Formula = "format(Value, '0.000')";
+			Assert.Equal(ChartsTests.Picture(years), shown);
+		}
+
+		[Fact]
 		public void ExpressionsGroupByYearAndTotalTheDiscountedSales()
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.Expressions.ExpressionsControl));
@@ -373,6 +388,26 @@ namespace Tests
 				// The sample's handler draws a total's label itself (Handled) and leaves a product's label to the grid.
 				foreach (TableCell cell in new[] { cells.First(x => x.Info.IsTotal && x.Info.XFieldItem == null && x.Info.YFieldItem != null), Cell(grid, null, "Chang", "ProductName") })
 					Assert.Equal(cell.Info.IsTotal, cell.Handled);
+			}
+		}
+
+		[Fact]
+		public void CustomCellDrawingWritesTheGrandTotalsPercentInItsStylesColour()
+		{
+			Control c = Open(typeof(GarteTo.Examples.Olap.CustomCellDrawing.CustomCellDrawingControl));
+			DataCubeGrid grid = (DataCubeGrid)Get(c, "dataCubeGrid1");
+			grid.SetAllCollapsed(true);
+			c.FindForm().Width = 1200;
+			DrawCellEventArgs total = null;
+			grid.DrawCell += (sender, e) => { if (e.Graphics != null && e.CellInfo.Field != null && e.CellInfo.Field.ShowPercent && e.CellInfo.Percent == 100) total = e; };
+			Control surface = grid.Controls.OfType<Panel>().Single();
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(surface.Width, surface.Height))
+			{
+				surface.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size));
+				// The text right of the pie, on the total's own background.
+				System.Drawing.Rectangle r = total.Bounds;
+				Assert.Contains(total.CellStyle.ForeColor.ToArgb(), Enumerable.Range(r.X + r.Height, r.Right - r.X - r.Height).SelectMany(x => Enumerable.Range(r.Y, r.Height).Select(y => bitmap.GetPixel(x, y).ToArgb())));
+				Assert.NotEqual(total.CellStyle.ForeColor.ToArgb(), total.CellStyle.BackColor.ToArgb());
 			}
 		}
 
