@@ -365,6 +365,24 @@ namespace Tests
 			main.Close();
 		}
 
+		/// <summary>Clicks a "Run designer" link; the designer, once shown, is edited and closed with OK
+		/// (true) or Cancel.</summary>
+		static void RunDesigner(UserControl c, LinkLabel label, Func<DesignerForm, bool> edit)
+		{
+			Timer close = new Timer { Interval = 50 };
+			close.Tick += delegate
+			{
+				DesignerForm form = Application.OpenForms.OfType<DesignerForm>().FirstOrDefault();
+				if (form == null)
+					return;
+				close.Stop();
+				form.DialogResult = edit(form) ? DialogResult.OK : DialogResult.Cancel;
+			};
+			close.Start();
+			Call(c, "runDesignerLinkLabel_LinkClicked", label, null);
+			close.Dispose();
+		}
+
 		[Theory]
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "runDesignerLinkLabel2", true)]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "linkLabel13", true)]
@@ -386,20 +404,12 @@ namespace Tests
 			Widget w = (Widget)label.Tag ?? Get<Widget>(c, "widget1");
 			Instrument before = w.Instrument;
 			Instrument edited = null;
-			Timer close = new Timer { Interval = 50 };
-			close.Tick += delegate
+			RunDesigner(c, label, form =>
 			{
-				DesignerForm form = Application.OpenForms.OfType<DesignerForm>().FirstOrDefault();
-				if (form == null)
-					return;
-				close.Stop();
 				edited = form.Instrument;
 				edited.Name = "Edited";
-				form.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
-			};
-			close.Start();
-			Call(c, "runDesignerLinkLabel_LinkClicked", label, null);
-			close.Dispose();
+				return ok;
+			});
 			Assert.NotNull(edited);
 			Assert.NotSame(before, edited);
 			Assert.Same(ok ? edited : before, w.Instrument);
@@ -414,19 +424,11 @@ namespace Tests
 			{
 				LinkLabel label = Get<LinkLabel>(c, link);
 				string hand = link == "linkLabel1" ? "Minute-hand" : "Slider2";
-				Timer close = new Timer { Interval = 50 };
-				close.Tick += delegate
+				RunDesigner(c, label, form =>
 				{
-					DesignerForm form = Application.OpenForms.OfType<DesignerForm>().FirstOrDefault();
-					if (form == null)
-						return;
-					close.Stop();
 					((Slider)form.Instrument.GetByName(hand)).Value = 0.5;
-					form.DialogResult = DialogResult.OK;
-				};
-				close.Start();
-				Call(c, "runDesignerLinkLabel_LinkClicked", label, null);
-				close.Dispose();
+					return true;
+				});
 				Call(c, "timer1_Tick", c, EventArgs.Empty);
 				double minute = ((Slider)((Widget)label.Tag).Instrument.GetByName(hand)).Value;
 				Assert.Equal(Math.Floor(minute), minute);
