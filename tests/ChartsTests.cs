@@ -254,6 +254,10 @@ namespace Tests
 			Assert.Equal(50, Get<Ticks>(ticks, "Ticks1").Length);
 
 			var title = Open<GarteTo.Examples.Charts.ChartsElementsUsing.TitleExample>();
+			// With Dock None the title stands at its own Center, over the plot.
+			Drawn(title).Dispose();
+			var center = Get<Title>(title, "Title1").Center;
+			Assert.Same(Get<Title>(title, "Title1"), Viewer(title).GetElementAt((int)(center.X / 3.125), (int)(center.Y / 3.125 + 4)));
 			F<ComboBox>(title, "dockComboBox").SelectedItem = DockingType.Left;
 			F<NumericUpDown>(title, "angleNumericUpDown").Value = 90;
 			Assert.Equal(DockingType.Left, Get<Title>(title, "Title1").DockingType);
@@ -315,6 +319,9 @@ namespace Tests
 			Assert.Contains("'Title'", F<System.Windows.Forms.Label>(sample, "infoLabel").Text);
 			Call(viewer, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, viewer.Width / 2, 8, 0));
 			Assert.Same(viewer.Chart.GetByName("Title"), F<PropertyGrid>(sample, "propertyGrid").SelectedObject);
+			// The custom labels, which have no values, stand evenly along the whole axis.
+			Drawn(sample).Dispose();
+			Assert.True(Enumerable.Range(0, viewer.Width).Count(x => Enumerable.Range(0, viewer.Height / 2).Any(y => viewer.GetElementAt(x, y * 2) == viewer.Chart.GetByName("CustomLabelsX"))) > viewer.Width / 2);
 		}
 
 		/// <summary>Clicks the button; a timer answers the modal forms it opens, the newest first, each with the

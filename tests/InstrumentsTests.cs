@@ -218,6 +218,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ClockFaceShowsTheHoursOneToTwelve()
+		{
+			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.ClockControl)), "widget1");
+			ScaleLabels labels = (ScaleLabels)w.Instrument.GetByName("ScaleLabels1");
+			string shown = ShotOf(w, labels);
+			// "#" writes a whole number from 1 up as the labels' own "0.##" does, and any other value otherwise.
+			labels.Format = new GarteTo.Framework.Text.TextFormat { FormatStyle = GarteTo.Framework.Text.FormatStyle.Custom, FormatMask = "#" };
+			Assert.Equal(shown, ShotOf(w, labels));
+		}
+
+		[Fact]
 		public void DigitsClockAndNumericDisplaysShowTheirText()
 		{
 			UserControl digits = Open(typeof(SamplesCenter.Elements.DigitsControl));

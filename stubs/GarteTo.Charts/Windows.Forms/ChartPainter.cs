@@ -193,7 +193,8 @@ namespace GarteTo.Charts.Windows.Forms
 
 			RectangleF inner = RectangleF.Inflate(r, -4, -4);
 			foreach (Title title in titles)
-				inner = PaintTitle(title, inner, r);
+				if (title.DockingType != DockingType.None)
+					inner = PaintTitle(title, inner, r);
 
 			ArrayList legendItems = LegendItems(series, palette);
 			ArrayList insideLegends = new ArrayList();
@@ -226,6 +227,10 @@ namespace GarteTo.Charts.Windows.Forms
 
 			foreach (Legend legend in insideLegends)
 				PaintLegend(legend, legendItems, legend.DockingType == DockingType.None ? r : plot, false);
+			// A title placed at its own Center stands over the plot.
+			foreach (Title title in titles)
+				if (title.DockingType == DockingType.None)
+					PaintTitle(title, inner, r);
 		}
 
 		private RectangleF PaintTitle(Title title, RectangleF inner, RectangleF area)
@@ -1284,11 +1289,14 @@ namespace GarteTo.Charts.Windows.Forms
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
-				foreach (TextItem item in labels.Labels)
+				for (int i = 0; i < labels.Labels.Count; i++)
 				{
+					TextItem item = labels.Labels[i];
 					SizeF size = g.MeasureString(item.Text ?? "", f);
 					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
-					double v = item.Value.Kind == SmartValueKind.Percent ? Resolve(item.Value, scale.Min, scale.Max, 0) : scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
+					// Items without a value stand evenly from the scale's minimum to its maximum.
+					double v = item.Value.Kind != SmartValueKind.Value ? Resolve(item.Value, scale.Min, scale.Max, scale.Min + (scale.Max - scale.Min) * i / Math.Max(1, labels.Labels.Count - 1))
+						: scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
 					// Far alignment ends the text at its value, Near starts it there.
 					bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
 					float half = (scale.Horizontal != turned ? size.Width : size.Height) / 2 * Math.Sign(scale.End - scale.Start);

@@ -37,18 +37,27 @@ namespace GarteTo.Instrumentation.Model
          return t == null ? new Vector() : t.GetPoint(s == null ? 0 : s.ValueToPercent(value), distance);
       }
 
-      /// <summary>The scale's divisions (Divisions + 1 values evenly from its minimum to its maximum)
-      /// that lie between the limits.</summary>
-      protected IList<double> Values(int divisions, SmartValue minLimit, SmartValue maxLimit)
+      /// <summary>Divisions + 1 values evenly between the limits (Auto: the scale's ends); where these would
+      /// stand closer together along the trajectory, at the distance, than the text height, the scale's own
+      /// divisions (Divisions + 1 values evenly from its minimum to its maximum) that lie between the limits.</summary>
+      protected IList<double> Values(int divisions, SmartValue minLimit, SmartValue maxLimit, double distance = 0, double textHeight = 0)
       {
          Scale s = GetScale();
          double min = s == null ? 0 : s.Minimum, max = s == null ? 100 : s.Maximum;
-         var list = new List<double>();
+         double lo = minLimit.GetValue(min, max, min), hi = maxLimit.GetValue(min, max, max);
+         var spread = new List<double>();
+         var divided = new List<double>();
+         bool apart = true;
          int n = Math.Max(1, divisions);
          for (int i = 0; i <= n; i++)
+         {
+            spread.Add(lo + (hi - lo) * i / n);
+            if (i > 0 && (At(spread[i], distance) - At(spread[i - 1], distance)).Length < textHeight)
+               apart = false;
             if (Within(min + (max - min) * i / n, minLimit, maxLimit))
-               list.Add(min + (max - min) * i / n);
-         return list;
+               divided.Add(min + (max - min) * i / n);
+         }
+         return apart ? spread : divided;
       }
 
       /// <summary>Whether a value lies between the limits (Auto: the scale's ends).</summary>
@@ -135,12 +144,16 @@ namespace GarteTo.Instrumentation.Model
       {
          Styles.Style s = GetStyle();
          Color color = Label.ColorOf(fill ?? (s == null ? null : s.Fill), Color.Black);
-         IList<double> values = Values(Divisions, MinLimit, MaxLimit);
+         FontDescriptor font = Font ?? (s == null ? null : s.Font);
+         double height;
+         using (System.Drawing.Font f = (font ?? new FontDescriptor()).CreateFont())
+            height = f.GetHeight(p.Graphics) * Painter.UnitsPerPixel;
+         IList<double> values = Values(Divisions, MinLimit, MaxLimit, Distance, height);
          for (int i = 0; i < values.Count; i++)
          {
             double v = Math.Round(values[i], 10);
             string text = Format != null ? Format.Format(v) : v.ToString("0.##");
-            p.Text(text, Font ?? (s == null ? null : s.Font), ColorAt(Colorizer, v, color), At(v, Distance + (i % 2 == 1 ? OddLabelsDistance : 0)), 0);
+            p.Text(text, font, ColorAt(Colorizer, v, color), At(v, Distance + (i % 2 == 1 ? OddLabelsDistance : 0)), 0);
          }
       }
 
