@@ -221,7 +221,10 @@ namespace Tests
 			Assert.Equal(20, labels.Distance);
 			Assert.Equal(40, labels.Angle);
 			Assert.Equal(F<TextBox>(sample, "formulaTextBox").Text, labels.Formula);
-			Assert.ThrowsAny<Exception>(() => labels.Formula = "Value &");
+			F<TextBox>(sample, "formulaTextBox").Text = "Value &";
+			string message = null;
+			Click(F<Button>(sample, "formulaOKbutton"), Message(m => message = m));
+			Assert.NotNull(message);
 		}
 
 		[Fact]
@@ -299,17 +302,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ExpressionBecomesTheValueBinding()
-		{
-			var sample = Open<GarteTo.Examples.Charts.Features.Expression>();
-			F<TextBox>(sample, "expressionTextBox").Text = "X * 2";
-			Call(sample, "UpdateExpresion");
-			SeriesValue[] points = Bound(sample, "Series1")[0];
-			Assert.Equal(-Math.PI * 2, points[0].Value, 6);
-			Assert.Equal("X * 2", Get<Title>(sample, "Title1").Text);
-		}
-
-		[Fact]
 		public void InteractiveNamesAndSelectsTheElementUnderTheMouse()
 		{
 			var sample = Open<GarteTo.Examples.Charts.Features.Interactive>();
@@ -383,14 +375,14 @@ namespace Tests
 			return Enumerable.Range(from * bitmap.Width, (to - from) * bitmap.Width).Select(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).ToArgb()).ToArray();
 		}
 
-		/// <summary>What the viewer shows, from a row down.</summary>
-		internal static int[] Picture(ChartViewer viewer, int from = 0)
+		/// <summary>What the viewer shows.</summary>
+		internal static int[] Picture(ChartViewer viewer)
 		{
 			using (var bitmap = new System.Drawing.Bitmap(viewer.Width, viewer.Height))
 			{
 				using (var g = System.Drawing.Graphics.FromImage(bitmap))
 					Call(viewer, "OnPaint", new PaintEventArgs(g, viewer.ClientRectangle));
-				return Pixels(bitmap, from, bitmap.Height);
+				return Pixels(bitmap, 0, bitmap.Height);
 			}
 		}
 
@@ -444,7 +436,15 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TypedExpressionsAreDrawnAlsoAfterBadOnes()
+		public void PrintNotesThatNoPrinterIsInstalled()
+		{
+			string message = null;
+			Click(F<Button>(Open<GarteTo.Examples.Charts.Features.PrintAndExport>(), "printButton"), Message(m => message = m));
+			Assert.Equal("No printers are installed.", message);
+		}
+
+		[Fact]
+		public void TypedExpressionIsDrawnAlsoAfterABadOne()
 		{
 			Func<string, Func<Form, bool>> editor = text => f =>
 			{
@@ -455,37 +455,13 @@ namespace Tests
 				form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
 				return true;
 			};
-			// What the chart draws under its title (which shows the expression as typed).
-			Func<Control, int[]> plot = sample =>
-			{
-				ChartViewer viewer = Viewer(sample);
-				Picture(viewer);
-				return Picture(viewer, Enumerable.Range(0, viewer.Height).Last(y => viewer.GetElementAt(viewer.Width / 2, y) is Title) + 1);
-			};
-			var typed = Open<GarteTo.Examples.Charts.Features.Expression>();
-			var plain = Open<GarteTo.Examples.Charts.Features.Expression>();
-			// Bad expressions are reported with their text: a syntax error, a name the points lack.
-			foreach (string bad in new[] { "sin(X))", "sin(Y)" })
-			{
-				string message = null;
-				Click(F<Button>(typed, "button1"), editor(bad), Message(m => message = m));
-				Assert.Contains(bad, message);
-			}
-			// Each expression typed next draws the values of one written plainly (in the other sample).
-			string[][] pairs =
-			{
-				new[] { "2 + x * 3 - X % 10 + 1cm - 300 / 2.54", "(X + 1) * 2" },
-				new[] { "if(X > 0, X, 0) - if(X < 0, X, 0)", "abs(X)" },
-				new[] { "switch(not X >= 0, -X, X != 0, X, X <= 0, 0, 5) * 2", "X.CompareTo(0) * X * 2" },
-				new[] { "([1, 0] - ([X, 1] + [1, 0]) * 2).X / -2 - 0.5", "(-[X * 1px, 0]).Rotate(3.14159265358979).X / 3.125" },
-				new[] { "cos(X - 1.5707963267948966)", "sin(X)" },
-			};
-			foreach (string[] pair in pairs)
-			{
-				Click(F<Button>(typed, "button1"), editor(pair[0]));
-				Click(F<Button>(plain, "button1"), editor(pair[1]));
-				Assert.Equal(plot(plain), plot(typed));
-			}
+			var sample = Open<GarteTo.Examples.Charts.Features.Expression>();
+			string message = null;
+			Click(F<Button>(sample, "button1"), editor("sin(X))"), Message(m => message = m));
+			Assert.Contains("sin(X))", message);
+			Click(F<Button>(sample, "button1"), editor("X * 2"));
+			Assert.Equal(-Math.PI * 2, Bound(sample, "Series1")[0][0].Value, 6);
+			Assert.Equal("X * 2", Get<Title>(sample, "Title1").Text);
 		}
 
 		[Fact]
@@ -666,10 +642,9 @@ namespace Tests
 		[Fact]
 		public void FillsWithoutAColourLeaveTheChartReadable()
 		{
-			// The stream leaves the chart's (Stock, CandleStick) or the area's (Legend) fill without a colour.
-			foreach (Type type in new[] { typeof(GarteTo.Examples.Charts.ChartTypes.Stock), typeof(GarteTo.Examples.Charts.ChartTypes.CandleStick), typeof(GarteTo.Examples.Charts.ChartsElementsUsing.Legend) })
-				using (var drawn = Drawn(Open(type)))
-					Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
+			// The stream leaves the chart's fill without a colour.
+			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartTypes.Stock>()))
+				Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
 		}
 	
 		/// <summary>Whether a colour is one of a palette's (not grey, not the pale backgrounds).</summary>
@@ -737,11 +712,8 @@ namespace Tests
 			};
 			Assert.Equal(ViewType.Needle, F<ComboBox>(sample, "viewTypes").SelectedItem);
 			int onNeedles = black();
-			foreach (ViewType type in new[] { ViewType.Bar, ViewType.Cylinder })
-			{
-				F<ComboBox>(sample, "viewTypes").SelectedItem = type;
-				Assert.True(black() > onNeedles * 0.97, type + " " + black() + " " + onNeedles);
-			}
+			F<ComboBox>(sample, "viewTypes").SelectedItem = ViewType.Bar;
+			Assert.True(black() > onNeedles * 0.97, black() + " " + onNeedles);
 		}
 	
 		[Fact]

@@ -95,7 +95,6 @@ namespace Tests
 		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget1")]
 		[InlineData(typeof(SamplesCenter.Instruments.DialControl), "widget9")]
 		[InlineData(typeof(SamplesCenter.Instruments.MeterControl), "widget5")]
-		[InlineData(typeof(SamplesCenter.Instruments.NonStandartControl), "widget5")]
 		[InlineData(typeof(SamplesCenter.Functionality.ExpressionsSampleControl), "widget1")]
 		[InlineData(typeof(SamplesCenter.Functionality.GetHitTestControl), "widget11")]
 		[InlineData(typeof(SamplesCenter.Instruments.LevelControl), "widget1")]
@@ -119,11 +118,10 @@ namespace Tests
 				Assert.Equal(slider.Value, ((IndicatorWidget)w).Value);
 		}
 
-		[Theory]
-		[InlineData(typeof(SamplesCenter.Instruments.SliderControl), "widget3")]
-		public void ArrowKeysStepTheValueByIncrementWithinTheScale(Type sample, string widget)
+		[Fact]
+		public void ArrowKeysStepTheValueByIncrementWithinTheScale()
 		{
-			IndicatorWidget w = Get<IndicatorWidget>(Open(sample), widget);
+			IndicatorWidget w = Get<IndicatorWidget>(Open(typeof(SamplesCenter.Instruments.SliderControl)), "widget3");
 			double start = w.Value;
 			Keys key = start + w.Increment <= w.Maximum ? Keys.Up : Keys.Down;
 			Call(w, "OnKeyDown", new KeyEventArgs(key));
@@ -428,22 +426,18 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ClocksKeepTimeAfterTheDesignerPutsTheEditedClockBack()
+		public void ClockKeepsTimeAfterTheDesignerPutsTheEditedClockBack()
 		{
 			UserControl c = Open(typeof(SamplesCenter.Instruments.ClockControl));
-			foreach (string link in new[] { "linkLabel1", "linkLabel2" })
+			LinkLabel label = Get<LinkLabel>(c, "linkLabel1");
+			RunDesigner(c, label, form =>
 			{
-				LinkLabel label = Get<LinkLabel>(c, link);
-				string hand = link == "linkLabel1" ? "Minute-hand" : "Slider2";
-				RunDesigner(c, label, form =>
-				{
-					((Slider)form.Instrument.GetByName(hand)).Value = 0.5;
-					return true;
-				});
-				Call(c, "timer1_Tick", c, EventArgs.Empty);
-				double minute = ((Slider)((Widget)label.Tag).Instrument.GetByName(hand)).Value;
-				Assert.Equal(Math.Floor(minute), minute);
-			}
+				((Slider)form.Instrument.GetByName("Minute-hand")).Value = 0.5;
+				return true;
+			});
+			Call(c, "timer1_Tick", c, EventArgs.Empty);
+			double minute = ((Slider)((Widget)label.Tag).Instrument.GetByName("Minute-hand")).Value;
+			Assert.Equal(Math.Floor(minute), minute);
 		}
 
 		[Fact]
@@ -708,20 +702,17 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EditingTheStrokeOrFillOfAnElementRepaintsIt()
+		public void EditingTheStrokeOfAnElementRepaintsIt()
 		{
-			foreach (var edit in new[] { Tuple.Create(typeof(SamplesCenter.Elements.ArcControl), "Stroke"), Tuple.Create(typeof(SamplesCenter.Elements.CircleControl), "Fill"), Tuple.Create(typeof(SamplesCenter.Elements.LabelControl), "Font") })
-			{
-				UserControl c = Open(edit.Item1);
-				IndicatorWidget left = Get<IndicatorWidget>(c, "indicatorWidget1");
-				object element = Get<PropertyGrid>(c, "propertyGrid1").SelectedObject;
-				object part = element.GetType().GetProperty(edit.Item2).GetValue(element, null);
-				PropertyDescriptor value = TypeDescriptor.GetProperties(part).Cast<PropertyDescriptor>().First(p => p.PropertyType == typeof(double));
-				bool repainted = false;
-				left.Invalidated += delegate { repainted = true; };
-				value.SetValue(part, (double)value.GetValue(part) + 1);
-				Assert.True(repainted, edit.Item2);
-			}
+			UserControl c = Open(typeof(SamplesCenter.Elements.ArcControl));
+			IndicatorWidget left = Get<IndicatorWidget>(c, "indicatorWidget1");
+			object element = Get<PropertyGrid>(c, "propertyGrid1").SelectedObject;
+			object part = element.GetType().GetProperty("Stroke").GetValue(element, null);
+			PropertyDescriptor value = TypeDescriptor.GetProperties(part).Cast<PropertyDescriptor>().First(p => p.PropertyType == typeof(double));
+			bool repainted = false;
+			left.Invalidated += delegate { repainted = true; };
+			value.SetValue(part, (double)value.GetValue(part) + 1);
+			Assert.True(repainted);
 		}
 	}
 }

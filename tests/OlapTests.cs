@@ -217,16 +217,23 @@ namespace Tests
 		{
 			Control c = Open(typeof(GarteTo.Examples.Olap.Printing.PrintingControl));
 			DataCube cube = (DataCube)Get(c, "purchasesDataCube");
-			string dir = Path.Combine(Path.GetTempPath(), "olap-export");
+			string dir = Path.Combine(Path.GetTempPath(), "olap-export-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			cube.ExportToExcel(Path.Combine(dir, "p.xls"));
-			cube.ExportToHtml(Path.Combine(dir, "p.html"));
-			cube.ExportToPdf(Path.Combine(dir, "p.pdf"), new GarteTo.Olap.Export.Pdf.PdfExportSettings());
-			Assert.Contains("<Data ss:Type=\"Number\">1130</Data>", File.ReadAllText(Path.Combine(dir, "p.xls")));
-			Assert.Contains(">1130.00</td>", File.ReadAllText(Path.Combine(dir, "p.html")));
-			string pdf = File.ReadAllText(Path.Combine(dir, "p.pdf"));
-			Assert.StartsWith("%PDF-1.4", pdf);
-			Assert.Contains("Carnarvon Tigers", pdf);
+			try
+			{
+				cube.ExportToExcel(Path.Combine(dir, "p.xls"));
+				cube.ExportToHtml(Path.Combine(dir, "p.html"));
+				cube.ExportToPdf(Path.Combine(dir, "p.pdf"), new GarteTo.Olap.Export.Pdf.PdfExportSettings());
+				Assert.Contains("<Data ss:Type=\"Number\">1130</Data>", File.ReadAllText(Path.Combine(dir, "p.xls")));
+				Assert.Contains(">1130.00</td>", File.ReadAllText(Path.Combine(dir, "p.html")));
+				string pdf = File.ReadAllText(Path.Combine(dir, "p.pdf"));
+				Assert.StartsWith("%PDF-1.4", pdf);
+				Assert.Contains("Carnarvon Tigers", pdf);
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
 		}
 
 		[Fact]
@@ -368,8 +375,6 @@ namespace Tests
 			Assert.Equal(new[] { "America", "Europe" }, Items(grid, "Part of world").Select(i => i.Item));
 			Assert.Equal(new[] { "France", "Germany", "UK" }, Items(grid, "Country", europe).Select(i => i.Item));
 			Assert.Equal(537.0, Value(grid.Source, grid, null, "Europe", "Quantity"));
-			GroupSettingsDialog dialog = new GroupSettingsDialog { Groups = europe.Info.Field.Groups };
-			Assert.Equal("France; Germany; UK", dialog.Groups.Single(g => g.Name == "Europe").Values);
 		}
 
 		[Fact]

@@ -15,10 +15,17 @@ using Xunit;
 
 namespace Tests
 {
-	public class ReportingTests
+	public class ReportingTests : IDisposable
 	{
 		const string Template = "<root type=\"GarteTo.Reporting.DOM.Document\" id=\"1\" version=\"2\" Name=\"New\" />";
 		static readonly string dir = Path.Combine(Path.GetTempPath(), "reporting tests " + Guid.NewGuid().ToString("N"));
+
+		/// <summary>Removes the folder the test wrote into.</summary>
+		public void Dispose()
+		{
+			if (Directory.Exists(dir))
+				Directory.Delete(dir, true);
+		}
 
 		/// <summary>Runs the program; a timer on its thread lets the steps act in turn on the open (modal) forms.</summary>
 		static int pendingClicks;
