@@ -88,6 +88,14 @@ namespace Tests
 
 		static SeriesValue[][] Bound(Control sample, string series) { return Bound(Get<Series>(sample, series)); }
 
+		/// <summary>Where the viewer shows an element: the bounds of the points (every second pixel) that name it.</summary>
+		internal static System.Drawing.Rectangle Box(ChartViewer viewer, object element)
+		{
+			var at = (from x in Enumerable.Range(0, viewer.Width / 2) from y in Enumerable.Range(0, viewer.Height / 2)
+				where viewer.GetElementAt(x * 2, y * 2) == element select new System.Drawing.Point(x * 2, y * 2)).ToArray();
+			return System.Drawing.Rectangle.FromLTRB(at.Min(p => p.X), at.Min(p => p.Y), at.Max(p => p.X), at.Max(p => p.Y));
+		}
+
 		/// <summary>All series of a chart, through its element tree.</summary>
 		static Series[] AllSeries(Composite parent)
 		{
@@ -314,6 +322,9 @@ namespace Tests
 			// The custom labels, which have no values, stand evenly along the whole axis.
 			Drawn(sample).Dispose();
 			Assert.True(Enumerable.Range(0, viewer.Width).Count(x => Enumerable.Range(0, viewer.Height / 2).Any(y => viewer.GetElementAt(x, y * 2) == viewer.Chart.GetByName("CustomLabelsX"))) > viewer.Width / 2);
+			// They stand off the axes by their distance, clear of the scale's numbers: left of them on Y, below them on X.
+			Assert.True(Box(viewer, viewer.Chart.GetByName("CustomLabelsY")).Right < Box(viewer, viewer.Chart.GetByName("ScaleLabelsY")).Left);
+			Assert.True(Box(viewer, viewer.Chart.GetByName("CustomLabelsX")).Top > Box(viewer, viewer.Chart.GetByName("ScaleLabelsX")).Bottom);
 		}
 
 		/// <summary>Clicks the button; a timer answers the modal forms it opens, the newest first, each with the
@@ -643,8 +654,13 @@ namespace Tests
 		public void FillsWithoutAColourLeaveTheChartReadable()
 		{
 			// The stream leaves the chart's fill without a colour.
-			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.ChartTypes.Stock>()))
+			var stock = Open<GarteTo.Examples.Charts.ChartTypes.Stock>();
+			using (var drawn = Drawn(stock))
 				Assert.Equal(System.Drawing.Color.White.ToArgb(), drawn.GetPixel(3, 3).ToArgb());
+			// "Date" stands whole below both rows of dates.
+			ChartViewer viewer = Viewer(stock);
+			System.Drawing.Rectangle title = Box(viewer, Get<ScaleTitle>(stock, "ScaleTitle2")), dates = Box(viewer, Get<ScaleLabels>(stock, "ScaleLabels1"));
+			Assert.True(title.Top > dates.Bottom && title.Bottom < viewer.Height - 2, title + " " + dates);
 		}
 	
 		/// <summary>Whether a colour is one of a palette's (not grey, not the pale backgrounds).</summary>
@@ -714,6 +730,11 @@ namespace Tests
 			int onNeedles = black();
 			F<ComboBox>(sample, "viewTypes").SelectedItem = ViewType.Bar;
 			Assert.True(black() > onNeedles * 0.97, black() + " " + onNeedles);
+			// Multi ValueLabels: the tallest bar's label stands below the chart's title, not in its band.
+			var multi = Open<GarteTo.Examples.Charts.ChartsElementsUsing.MultiValueLabels>();
+			Drawn(multi).Dispose();
+			ChartViewer viewer = Viewer(multi);
+			Assert.True(Box(viewer, Get<ValueLabels>(multi, "ValueLabels2")).Top >= Box(viewer, Get<Title>(multi, "Title1")).Bottom);
 		}
 	
 		[Fact]
@@ -731,12 +752,7 @@ namespace Tests
 			var sample = Open<GarteTo.Examples.Charts.ChartsElementsUsing.MultiTicks>();
 			ChartViewer viewer = Viewer(sample);
 			Drawn(sample).Dispose();
-			Func<string, System.Drawing.Rectangle> box = name =>
-			{
-				var at = (from x in Enumerable.Range(0, viewer.Width / 2) from y in Enumerable.Range(0, viewer.Height / 2)
-					where viewer.GetElementAt(x * 2, y * 2) == Get<ScaleLabels>(sample, name) select new System.Drawing.Point(x * 2, y * 2)).ToArray();
-				return System.Drawing.Rectangle.FromLTRB(at.Min(p => p.X), at.Min(p => p.Y), at.Max(p => p.X), at.Max(p => p.Y));
-			};
+			Func<string, System.Drawing.Rectangle> box = name => Box(viewer, Get<ScaleLabels>(sample, name));
 			System.Drawing.Rectangle low = box("ScaleLabels2"), middle = box("ScaleLabels1"), last = box("ScaleLabels4");
 			Assert.True(low.Right < middle.Left && middle.Right < last.Left, low + " " + middle + " " + last);
 			Assert.True(low.Bottom < middle.Top && last.Bottom < middle.Top, low + " " + middle + " " + last);

@@ -187,6 +187,13 @@ namespace Tests
 			property.SetValue(element, changed);
 			Assert.True(repainted);
 			Assert.Equal(changed, property.GetValue(element));
+			// The page says a scale title has the Dock property: it moves the text.
+			if (element is ScaleTitle)
+			{
+				string outside = ShotOf(left, element);
+				((ScaleTitle)element).Dock = ScaleDocking.Inside;
+				Assert.NotEqual(outside, ShotOf(left, element));
+			}
 		}
 
 		/// <summary>Waits out the last two seconds of a minute, so that the time a sample reads next and
@@ -220,6 +227,8 @@ namespace Tests
 		{
 			Widget w = Get<Widget>(Open(typeof(SamplesCenter.Instruments.ClockControl)), "widget1");
 			ScaleLabels labels = (ScaleLabels)w.Instrument.GetByName("ScaleLabels1");
+			// As after a designer edit: the hours stand closer than this text is high.
+			labels.Font.Size = 24;
 			string shown = ShotOf(w, labels);
 			// "#" writes a whole number from 1 up as the labels' own "0.##" does, and any other value otherwise.
 			labels.Format = new GarteTo.Framework.Text.TextFormat { FormatStyle = GarteTo.Framework.Text.FormatStyle.Custom, FormatMask = "#" };

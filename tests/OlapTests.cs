@@ -313,6 +313,10 @@ namespace Tests
 			// The labels read as the stream's "0.000" format writes the values.
 			((GarteTo.Charts.ValueLabels)years.Chart.GetByName("ValueLabels1")).Formula = "format(Value, '0.000')";
 			Assert.Equal(ChartsTests.Picture(years), shown);
+			// The cities, turned 90 degrees, stand whole below the axis.
+			var cities = (GarteTo.Charts.Windows.Forms.ChartViewer)Get(c, "chartViewerXSlice");
+			System.Drawing.Rectangle names = ChartsTests.Box(cities, cities.Chart.GetByName("ScaleLabels1")), axis = ChartsTests.Box(cities, cities.Chart.GetByName("AxisX"));
+			Assert.True(names.Top > axis.Top && names.Bottom < cities.Height - 2, names + " " + axis);
 		}
 
 		[Fact]

@@ -23,6 +23,21 @@ namespace GarteTo.Instrumentation
 
       public Graphics Graphics { get { return graphics; } }
 
+      /// <summary>Where docked texts are kept whole (the widget's client area above its note; empty: anywhere).</summary>
+      public RectangleF Bounds { get; set; }
+
+      /// <summary>The centre (model units) of a text of the size (pixels) moved from where it was placed so that it
+      /// stands within the bounds, or no further out of them than at its first place.</summary>
+      public Vector Within(Vector center, Vector first, SizeF size)
+      {
+         if (Bounds.IsEmpty)
+            return center;
+         PointF c = ToPixels(center), f = ToPixels(first);
+         RectangleF room = RectangleF.Union(Bounds, new RectangleF(f.X - size.Width / 2, f.Y - size.Height / 2, size.Width, size.Height));
+         return new Vector(Math.Max(room.Left + size.Width / 2, Math.Min(room.Right - size.Width / 2, c.X)) * UnitsPerPixel,
+            Math.Max(room.Top + size.Height / 2, Math.Min(room.Bottom - size.Height / 2, c.Y)) * UnitsPerPixel);
+      }
+
       /// <summary>Paints an element (with what it holds).</summary>
       public void Draw(GarteTo.Instrumentation.Model.Element element)
       {

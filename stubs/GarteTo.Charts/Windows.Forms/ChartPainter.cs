@@ -195,6 +195,7 @@ namespace GarteTo.Charts.Windows.Forms
 			foreach (Title title in titles)
 				if (title.DockingType != DockingType.None)
 					inner = PaintTitle(title, inner, r);
+			labelsRoom = RectangleF.Inflate(inner, 4, 4);
 
 			ArrayList legendItems = LegendItems(series, palette);
 			ArrayList insideLegends = new ArrayList();
@@ -222,7 +223,7 @@ namespace GarteTo.Charts.Windows.Forms
 				plot = RectangleF.FromLTRB(inner.Left + 55, inner.Top + 12, inner.Right - 20, inner.Bottom - 40);
 				if (plot.Width < 10 || plot.Height < 10)
 					return;
-				PaintPlot(series, axes, plot, palette);
+				PaintPlot(series, axes, ref plot, r.Bottom, palette);
 			}
 
 			foreach (Legend legend in insideLegends)
@@ -547,7 +548,7 @@ namespace GarteTo.Charts.Windows.Forms
 
 		// ----- Plot with axes -----
 
-		private void PaintPlot(ArrayList series, ArrayList axes, RectangleF plot, Color[] palette)
+		private void PaintPlot(ArrayList series, ArrayList axes, ref RectangleF plot, float bottom, Color[] palette)
 		{
 			areaSeries = series;
 			Hashtable scales = new Hashtable();
@@ -654,6 +655,25 @@ namespace GarteTo.Charts.Windows.Forms
 				if (scale.Max == scale.Min)
 					scale.Max = scale.Min + 1;
 			}
+
+			// The plot keeps room above the area's bottom for what its axes draw below it (turned labels, titles beyond
+			// the labels), measured by drawing them on a scratch picture first.
+			Graphics shown = g;
+			int drawn = hits.Count;
+			using (Bitmap scratch = new Bitmap(1, 1))
+			using (g = Graphics.FromImage(scratch))
+				foreach (Axis axis in axes)
+					if (axis.Visible)
+						PaintAxis(axis, (Scale)scales[axis], scales, axes, plot);
+			g = shown;
+			float below = bottom;
+			for (int i = drawn; i < hits.Count; i++)
+				below = Math.Max(below, ((Hit)hits[i]).Bounds.Bottom);
+			hits.RemoveRange(drawn, hits.Count - drawn);
+			plot.Height -= Math.Min(below - bottom, plot.Height - 10);
+			foreach (Scale scale in scales.Values)
+				if (!scale.Horizontal)
+					scale.Start = plot.Bottom;
 
 			// Grid lines under the series.
 			foreach (Axis axis in axes)
@@ -938,6 +958,8 @@ namespace GarteTo.Charts.Windows.Forms
 		private ArrayList areaSeries = new ArrayList();
 		/// <summary>The series' value labels, drawn once all series of the area are.</summary>
 		private ArrayList valueLabels = new ArrayList();
+		/// <summary>The area left after its docked titles, which value labels keep within.</summary>
+		private RectangleF labelsRoom;
 
 		private static float MinGap(ArrayList points, Scale argument)
 		{
@@ -1076,11 +1098,10 @@ namespace GarteTo.Charts.Windows.Forms
 						center = vertical ? new PointF(at.X, at.Y + distance) : new PointF(at.X - distance, at.Y);
 					else
 						center = vertical ? new PointF(at.X, at.Y - distance) : new PointF(at.X + distance, at.Y);
-					// A label that would leave the picture (the tallest bar's) is kept within it (the chart's bounds, the first hit).
+					// A label that would leave the area or enter its titles (the tallest bar's) is kept within the rest.
 					SizeF size = g.MeasureString(text, f);
-					RectangleF room = ((Hit)hits[0]).Bounds;
-					center = new PointF(Math.Max(room.Left + size.Width / 2, Math.Min(room.Right - size.Width / 2, center.X)),
-						Math.Max(room.Top + size.Height / 2, Math.Min(room.Bottom - size.Height / 2, center.Y)));
+					center = new PointF(Math.Max(labelsRoom.Left + size.Width / 2, Math.Min(labelsRoom.Right - size.Width / 2, center.X)),
+						Math.Max(labelsRoom.Top + size.Height / 2, Math.Min(labelsRoom.Bottom - size.Height / 2, center.Y)));
 					AddHit(DrawText(text, f, color, center, labels.Angle), labels);
 				}
 			}
@@ -1196,6 +1217,7 @@ namespace GarteTo.Charts.Windows.Forms
 			foreach (Element element in Chart.ChildrenOf(axis))
 				if (element is ScaleLabels && element.Visible)
 					labelSets++;
+			RectangleF labelled = RectangleF.Empty;
 			foreach (Element element in Chart.ChildrenOf(axis))
 			{
 				if (!element.Visible)
@@ -1203,12 +1225,17 @@ namespace GarteTo.Charts.Windows.Forms
 				if (element is Ticks)
 					PaintTicks((Ticks)element, scale, cross, outward);
 				else if (element is ScaleLabels)
-					PaintScaleLabels((ScaleLabels)element, scale, cross, outward, scale.Discrete && labelSets > 1);
+				{
+					RectangleF area = PaintScaleLabels((ScaleLabels)element, scale, cross, outward, scale.Discrete && labelSets > 1);
+					labelled = labelled.IsEmpty ? area : area.IsEmpty ? labelled : RectangleF.Union(labelled, area);
+				}
 				else if (element is CustomLabels)
 					PaintCustomLabels((CustomLabels)element, scale, cross, outward);
-				else if (element is ScaleTitle)
-					PaintScaleTitle((ScaleTitle)element, scale, cross, outward, plot);
 			}
+			// Titles stand beyond the scale's labels.
+			foreach (Element element in Chart.ChildrenOf(axis))
+				if (element.Visible && element is ScaleTitle)
+					PaintScaleTitle((ScaleTitle)element, scale, cross, outward, plot, labelled);
 		}
 
 		/// <summary>A point at a scale position, the given distance off the axis line (positive: outward).</summary>
@@ -1249,7 +1276,7 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 		}
 
-		private void PaintScaleLabels(ScaleLabels labels, Scale scale, float cross, int outward, bool apart)
+		private RectangleF PaintScaleLabels(ScaleLabels labels, Scale scale, float cross, int outward, bool apart)
 		{
 			ArrayList marks = Marks(scale, labels.Step, labels.Origin, Resolve(labels.MinLimit, scale.Min, scale.Max, double.MinValue), Resolve(labels.MaxLimit, scale.Min, scale.Max, double.MaxValue));
 			float side = Side(labels.Dock) * outward;
@@ -1257,8 +1284,9 @@ namespace GarteTo.Charts.Windows.Forms
 				side = 0;
 			// Label sets that share a discrete axis's categories stand apart by their distance (MultiTicks), which
 			// runs down from a horizontal axis and right from a vertical one. Elsewhere labels keep to the axis
-			// line, clear of the scale title placed beside it.
+			// line, and the scale title stands beyond them.
 			float along = apart ? (float)labels.Distance / Unit * (scale.Horizontal ? 1 : -1) : 0;
+			bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
@@ -1272,7 +1300,8 @@ namespace GarteTo.Charts.Windows.Forms
 						shown = DateTime.FromOADate(v);
 					string text = Format(shown, labels.Format);
 					SizeF size = g.MeasureString(text, f);
-					float extent = (scale.Horizontal ? size.Height : size.Width) / 2 + 4;
+					// Labels turned near 90 degrees take their length across the axis.
+					float extent = (scale.Horizontal != turned ? size.Height : size.Width) / 2 + 4;
 					float odd = i % 2 == 1 ? (float)labels.OddLabelsDistance / Unit : 0;
 					float distance = along + side * (extent + (float)labels.Padding / Unit + odd);
 					RectangleF r = DrawText(text, f, ColorOf(labels.Colorizer, labels.Fill, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, scale.Map(v), cross, distance), labels.TextAngle);
@@ -1280,12 +1309,15 @@ namespace GarteTo.Charts.Windows.Forms
 				}
 				if (!area.IsEmpty)
 					AddHit(area, labels);
+				return area;
 			}
 		}
 
 		private void PaintCustomLabels(CustomLabels labels, Scale scale, float cross, int outward)
 		{
 			float side = Side(labels.Dock) * outward;
+			// They stand off the axis by their distance, as label sets that stand apart do.
+			float off = (float)labels.Distance / Unit * (scale.Horizontal ? 1 : -1);
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
@@ -1301,7 +1333,7 @@ namespace GarteTo.Charts.Windows.Forms
 					bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
 					float half = (scale.Horizontal != turned ? size.Width : size.Height) / 2 * Math.Sign(scale.End - scale.Start);
 					float along = scale.Map(v) + (labels.TextAlignment == Placement.Far ? -half : labels.TextAlignment == Placement.Near ? half : 0);
-					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, along, cross, side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
+					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, along, cross, off + side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
 					area = area.IsEmpty ? r : RectangleF.Union(area, r);
 				}
 				if (!area.IsEmpty)
@@ -1309,13 +1341,15 @@ namespace GarteTo.Charts.Windows.Forms
 			}
 		}
 
-		private void PaintScaleTitle(ScaleTitle title, Scale scale, float cross, int outward, RectangleF plot)
+		private void PaintScaleTitle(ScaleTitle title, Scale scale, float cross, int outward, RectangleF plot, RectangleF labelled)
 		{
 			using (Font f = FontOf(title.Font))
 			{
 				string text = title.Text ?? "";
 				float position = scale.Horizontal ? (plot.Left + plot.Right) / 2 : (plot.Top + plot.Bottom) / 2;
-				float distance = scale.Horizontal ? 30 : 42;
+				// Beyond the labels on its side (below a horizontal axis, left of a vertical one).
+				float reach = labelled.IsEmpty ? 0 : scale.Horizontal ? labelled.Bottom - cross : cross - labelled.Left;
+				float distance = Math.Max(scale.Horizontal ? 30 : 42, reach + g.MeasureString(text, f).Height / 2);
 				double angle = scale.Horizontal ? 0 : -90;
 				AddHit(DrawText(text, f, ColorOf(title.Colorizer, title.Fill, 0), Off(scale, position, cross, distance * outward), angle), title);
 			}

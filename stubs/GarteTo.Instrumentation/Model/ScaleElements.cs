@@ -39,7 +39,8 @@ namespace GarteTo.Instrumentation.Model
 
       /// <summary>Divisions + 1 values evenly between the limits (Auto: the scale's ends); where these would
       /// stand closer together along the trajectory, at the distance, than the text height, the scale's own
-      /// divisions (Divisions + 1 values evenly from its minimum to its maximum) that lie between the limits.</summary>
+      /// divisions (Divisions + 1 values evenly from its minimum to its maximum) that lie between the limits,
+      /// where these are fewer.</summary>
       protected IList<double> Values(int divisions, SmartValue minLimit, SmartValue maxLimit, double distance = 0, double textHeight = 0)
       {
          Scale s = GetScale();
@@ -57,7 +58,7 @@ namespace GarteTo.Instrumentation.Model
             if (Within(min + (max - min) * i / n, minLimit, maxLimit))
                divided.Add(min + (max - min) * i / n);
          }
-         return apart ? spread : divided;
+         return apart || divided.Count >= spread.Count - 1 ? spread : divided;
       }
 
       /// <summary>Whether a value lies between the limits (Auto: the scale's ends).</summary>
@@ -75,6 +76,21 @@ namespace GarteTo.Instrumentation.Model
          if (colorizer == null && s != null)
             colorizer = s.Colorizer;
          return colorizer == null ? otherwise : colorizer.GetColor(s == null ? 0 : s.ValueToPercent(value), otherwise);
+      }
+
+      /// <summary>The centre of a text docked at a distance: Center on it, Inside wholly on its inner side, Outside
+      /// wholly on its outer side, by the text's extent across the trajectory at the value; docking moves a text
+      /// no further out of the painter's bounds than it stood centred.</summary>
+      protected Vector Docked(Painter p, ScaleDocking dock, string text, FontDescriptor font, double value, double distance)
+      {
+         Vector across = At(value, distance + 1) - At(value, distance);
+         if (dock == ScaleDocking.Center || string.IsNullOrEmpty(text) || across.Length == 0)
+            return At(value, distance);
+         SizeF size;
+         using (System.Drawing.Font f = (font ?? new FontDescriptor()).CreateFont())
+            size = p.Graphics.MeasureString(text, f);
+         double half = (Math.Abs(size.Width * across.X) + Math.Abs(size.Height * across.Y)) / across.Length / 2 * Painter.UnitsPerPixel;
+         return p.Within(At(value, dock == ScaleDocking.Inside ? distance - half : distance + half), At(value, distance), size);
       }
 
       protected static double Inner(ScaleDocking dock, double distance, double length)
@@ -140,7 +156,7 @@ namespace GarteTo.Instrumentation.Model
       public FontDescriptor Font { get { return Get<FontDescriptor>(); } set { Set(value); } }
       public TextFormat Format { get { return Get<TextFormat>(); } set { Set(value); } }
 
-      protected void DrawLabels(Painter p, Fill fill)
+      protected void DrawLabels(Painter p, Fill fill, ScaleDocking dock)
       {
          Styles.Style s = GetStyle();
          Color color = Label.ColorOf(fill ?? (s == null ? null : s.Fill), Color.Black);
@@ -153,11 +169,11 @@ namespace GarteTo.Instrumentation.Model
          {
             double v = Math.Round(values[i], 10);
             string text = Format != null ? Format.Format(v) : v.ToString("0.##");
-            p.Text(text, font, ColorAt(Colorizer, v, color), At(v, Distance + (i % 2 == 1 ? OddLabelsDistance : 0)), 0);
+            p.Text(text, font, ColorAt(Colorizer, v, color), Docked(p, dock, text, font, v, Distance + (i % 2 == 1 ? OddLabelsDistance : 0)), 0);
          }
       }
 
-      protected internal override void Draw(Painter p) { DrawLabels(p, null); }
+      protected internal override void Draw(Painter p) { DrawLabels(p, null, ScaleDocking.Center); }
    }
 
    public class ScaleLabels : NumericLabels
@@ -170,7 +186,7 @@ namespace GarteTo.Instrumentation.Model
       public bool UseRoundValues { get { return Get(false); } set { Set(value); } }
       public Fill Fill { get { return Get<Fill>(); } set { Set(value); } }
 
-      protected internal override void Draw(Painter p) { DrawLabels(p, Fill); }
+      protected internal override void Draw(Painter p) { DrawLabels(p, Fill, Dock); }
    }
 
    public class TextItem
@@ -296,7 +312,7 @@ namespace GarteTo.Instrumentation.Model
       {
          IList<double> values = Values(2, new SmartValue(), new SmartValue());
          double v = TextAlignment == Placement.Near ? values[0] : TextAlignment == Placement.Far ? values[2] : values[1];
-         p.Text(Text, Font, ColorAt(Colorizer, v, Label.ColorOf(Either(PaintFill, Fill), Color.Black)), At(v, Distance), 0);
+         p.Text(Text, Font, ColorAt(Colorizer, v, Label.ColorOf(Either(PaintFill, Fill), Color.Black)), Docked(p, Dock, Text, Font, v, Distance), 0);
       }
    }
 

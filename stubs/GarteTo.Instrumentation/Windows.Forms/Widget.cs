@@ -156,7 +156,7 @@ namespace GarteTo.Instrumentation.Windows.Forms
       {
          base.OnPaint(e);
          if (instrument != null)
-            new Painter(e.Graphics).Draw(instrument);
+            new Painter(e.Graphics) { Bounds = new RectangleF(0, 0, ClientSize.Width, ClientSize.Height - 12) }.Draw(instrument);
          using (Font font = new Font(FontFamily.GenericSansSerif, 7f))
             e.Graphics.DrawString("Unregistered", font, Brushes.Gray, 2, ClientSize.Height - 12);
          if (Focused && !HideFocusRectangle)
