@@ -139,6 +139,12 @@ namespace GarteTo.Charts.Windows.Forms
 			return made;
 		}
 
+		/// <summary>Whether text at the angle (degrees) stands near upright, so that its length runs across.</summary>
+		private static bool Turned(double angle)
+		{
+			return Math.Abs(Math.Sin(angle * Math.PI / 180)) > 0.7;
+		}
+
 		/// <summary>Draws text centred on a point, turned by the angle; returns its bounds.</summary>
 		private RectangleF DrawText(string text, Font f, Color color, PointF center, double angle)
 		{
@@ -149,7 +155,7 @@ namespace GarteTo.Charts.Windows.Forms
 			using (Brush brush = new SolidBrush(color))
 				g.DrawString(text, f, brush, -size.Width / 2, -size.Height / 2);
 			g.Restore(state);
-			bool turned = Math.Abs(Math.Sin(angle * Math.PI / 180)) > 0.7;
+			bool turned = Turned(angle);
 			SizeF box = turned ? new SizeF(size.Height, size.Width) : size;
 			return new RectangleF(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height);
 		}
@@ -241,7 +247,7 @@ namespace GarteTo.Charts.Windows.Forms
 				string text = title.Text ?? "";
 				SizeF size = g.MeasureString(text, f);
 				bool side = title.DockingType == DockingType.Left || title.DockingType == DockingType.Right;
-				float thick = (Math.Abs(Math.Sin(title.TextAngle * Math.PI / 180)) > 0.7 ? size.Width : size.Height) + 6;
+				float thick = (Turned(title.TextAngle) ? size.Width : size.Height) + 6;
 				float along = 0;
 				PointF center;
 				switch (title.DockingType)
@@ -258,7 +264,7 @@ namespace GarteTo.Charts.Windows.Forms
 						break;
 					case DockingType.Left:
 					case DockingType.Right:
-						thick = (Math.Abs(Math.Sin(title.TextAngle * Math.PI / 180)) > 0.7 ? size.Height : size.Width) + 6;
+						thick = (Turned(title.TextAngle) ? size.Height : size.Width) + 6;
 						along = Align(title.Alignment, inner.Top, inner.Bottom, size.Height);
 						center = new PointF(title.DockingType == DockingType.Left ? inner.Left + thick / 2 : inner.Right - thick / 2, along);
 						inner = title.DockingType == DockingType.Left ? RectangleF.FromLTRB(inner.Left + thick, inner.Top, inner.Right, inner.Bottom)
@@ -1286,7 +1292,7 @@ namespace GarteTo.Charts.Windows.Forms
 			// runs down from a horizontal axis and right from a vertical one. Elsewhere labels keep to the axis
 			// line, and the scale title stands beyond them.
 			float along = apart ? (float)labels.Distance / Unit * (scale.Horizontal ? 1 : -1) : 0;
-			bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
+			bool turned = Turned(labels.TextAngle);
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
@@ -1330,7 +1336,7 @@ namespace GarteTo.Charts.Windows.Forms
 					double v = item.Value.Kind != SmartValueKind.Value ? Resolve(item.Value, scale.Min, scale.Max, scale.Min + (scale.Max - scale.Min) * i / Math.Max(1, labels.Labels.Count - 1))
 						: scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
 					// Far alignment ends the text at its value, Near starts it there.
-					bool turned = Math.Abs(Math.Sin(labels.TextAngle * Math.PI / 180)) > 0.7;
+					bool turned = Turned(labels.TextAngle);
 					float half = (scale.Horizontal != turned ? size.Width : size.Height) / 2 * Math.Sign(scale.End - scale.Start);
 					float along = scale.Map(v) + (labels.TextAlignment == Placement.Far ? -half : labels.TextAlignment == Placement.Near ? half : 0);
 					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, along, cross, off + side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
