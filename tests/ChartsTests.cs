@@ -735,13 +735,27 @@ namespace Tests
 			Drawn(multi).Dispose();
 			ChartViewer viewer = Viewer(multi);
 			Assert.True(Box(viewer, Get<ValueLabels>(multi, "ValueLabels2")).Top >= Box(viewer, Get<Title>(multi, "Title1")).Bottom);
+			// Buble: the largest bubble, at the top of the axis, is cut below the title's band: none of it in the title's rows.
+			var buble = Open<GarteTo.Examples.Charts.ChartTypes.Buble>();
+			using (var drawn = Drawn(buble))
+			{
+				System.Drawing.Rectangle title = Box(Viewer(buble), Get<Title>(buble, "Title1"));
+				Assert.False(Enumerable.Range(0, drawn.Width).Any(x => Enumerable.Range(title.Top, title.Height).Any(y => Saturated(drawn.GetPixel(x, y)))), title.ToString());
+			}
 		}
 	
 		[Fact]
 		public void ProcessesAreDrawnAsBarsAlongTheValueAxis()
 		{
-			// AxisX, the value axis, is marked discrete; each process is a series of its own with one bar.
-			using (var drawn = Drawn(Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>()))
+			// AxisX, the value axis, is marked discrete; each process is a series of its own with one bar. A process
+			// that has ended since the list was taken is left out, and the others are still drawn.
+			var sample = Open<GarteTo.Examples.Charts.DataSources.SystemBusinessObject>();
+			var ended = System.Diagnostics.Process.Start("true");
+			ended.WaitForExit();
+			Viewer(sample).DataSources.Clear();
+			Viewer(sample).DataSources.Add(new ChartDataSource(System.Diagnostics.Process.GetProcesses().Concat(new[] { ended }).ToArray(), "Proceses"));
+			Viewer(sample).Reload();
+			using (var drawn = Drawn(sample))
 				Assert.True(Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => Saturated(drawn.GetPixel(x, y)))) > 100);
 		}
 	

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
   /// <summary>The installer (005, with 002) run through its own Main on a temporary tree.</summary>
-  public class InstallerTests : IDisposable
+  public class InstallerTests : IDisposable, IClassFixture<InstallerTests.LibrariesFolder>
   {
     static readonly string[] Libraries = {
       "GarteTo.Framework", "GarteTo.Framework.Connectivity", "GarteTo.Framework.Export", "GarteTo.Framework.Model",
@@ -53,6 +53,15 @@ namespace Tests
         Execute("mcs", string.Format("-target:library -out:\"{0}\" \"{1}\"", Path.Combine(folder, name + ".dll"), source));
       File.Delete(source);
       return folder;
+    }
+
+    /// <summary>Removes the libraries' folder once the last test has run.</summary>
+    public class LibrariesFolder : IDisposable
+    {
+      public void Dispose()
+      {
+        Directory.Delete(BinFolder, true);
+      }
     }
 
     static void Execute(string program, string arguments)

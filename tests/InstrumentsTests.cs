@@ -583,7 +583,9 @@ namespace Tests
 			Call(c, "linkLabel1_LinkClicked", null, null);
 			close.Dispose();
 			Assert.Equal(40, w.Value);
-			Assert.Contains("Value=\"40\"", System.IO.File.ReadAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "InstrumentReport.rst")));
+			string template = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "InstrumentReport.rst");
+			Assert.Contains("Value=\"40\"", System.IO.File.ReadAllText(template));
+			System.IO.File.Delete(template);
 		}
 
 		static IEnumerable<Control> Controls(Control parent)

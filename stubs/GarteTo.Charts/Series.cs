@@ -127,7 +127,8 @@ namespace GarteTo.Charts
 		/// <summary>
 		/// Reads the data source named by DataSource from the given ChartDataSources and fills Bound.
 		/// A series with no such source, or one holding no data, shows its stored Values.
-		/// A binding expression that fails throws.
+		/// A binding expression that fails throws, unless a getter finds the item's state gone (InvalidOperationException):
+		/// that item is left out.
 		/// </summary>
 		internal void Bind(IEnumerable sources)
 		{
@@ -160,29 +161,42 @@ namespace GarteTo.Charts
 			int index = 0;
 			foreach (object item in Items(data))
 			{
-				string partName = Name;
-				if (!string.IsNullOrEmpty(SeriesSplitter))
-					partName = Convert.ToString(Exp.Parse(SeriesSplitter).Evaluate(item));
-				BoundSeries part = (BoundSeries)byName[partName];
-				if (part == null)
+				BoundSeries part = null;
+				try
 				{
-					part = new BoundSeries();
-					part.Name = partName;
-					byName[partName] = part;
-					parts.Add(part);
-				}
+					string partName = Name;
+					if (!string.IsNullOrEmpty(SeriesSplitter))
+						partName = Convert.ToString(Exp.Parse(SeriesSplitter).Evaluate(item));
+					part = (BoundSeries)byName[partName];
+					if (part == null)
+					{
+						part = new BoundSeries();
+						part.Name = partName;
+						byName[partName] = part;
+						parts.Add(part);
+					}
 
-				SeriesValue point = new SeriesValue();
-				point.Argument = autoArgument ? (object)(double)(part.Points.Count) : null;
-				foreach (SeriesBinding binding in Bindings)
-				{
-					object result = Exp.Parse(binding.PropertyName).Evaluate(item);
-					Set(point, binding.SeriesValueName, result);
+					SeriesValue point = new SeriesValue();
+					point.Argument = autoArgument ? (object)(double)(part.Points.Count) : null;
+					foreach (SeriesBinding binding in Bindings)
+					{
+						object result = Exp.Parse(binding.PropertyName).Evaluate(item);
+						Set(point, binding.SeriesValueName, result);
+					}
+					SortKey key = new SortKey(point, index++);
+					if (!string.IsNullOrEmpty(Sort))
+						key.Key = Exp.Parse(Sort).Evaluate(new PointContext(point, item));
+					Add(part, point, key);
 				}
-				SortKey key = new SortKey(point, index++);
-				if (!string.IsNullOrEmpty(Sort))
-					key.Key = Exp.Parse(Sort).Evaluate(new PointContext(point, item));
-				Add(part, point, key);
+				catch (ExpressionException e) when (e.InnerException is InvalidOperationException)
+				{
+					// The item's state is gone (a process that has ended since the list was taken): it is left out.
+					if (part != null && part.Points.Count == 0)
+					{
+						parts.Remove(part);
+						byName.Remove(part.Name);
+					}
+				}
 			}
 			Bound = parts;
 			Order();

@@ -688,7 +688,7 @@ namespace GarteTo.Charts.Windows.Forms
 						PaintGridLines((GridLines)element, (Scale)scales[axis], plot);
 
 			GraphicsState state = g.Save();
-			g.SetClip(RectangleF.Inflate(plot, 30, 30));
+			g.SetClip(RectangleF.Intersect(RectangleF.Inflate(plot, 30, 30), labelsRoom));
 			int colorIndex = 0;
 			// The bars (and level bars) standing side by side at an argument: the series parts with a point there.
 			Hashtable slots = new Hashtable();
@@ -964,7 +964,7 @@ namespace GarteTo.Charts.Windows.Forms
 		private ArrayList areaSeries = new ArrayList();
 		/// <summary>The series' value labels, drawn once all series of the area are.</summary>
 		private ArrayList valueLabels = new ArrayList();
-		/// <summary>The area left after its docked titles, which value labels keep within.</summary>
+		/// <summary>The area left after its docked titles, which value labels and the series keep within.</summary>
 		private RectangleF labelsRoom;
 
 		private static float MinGap(ArrayList points, Scale argument)
