@@ -1324,6 +1324,7 @@ namespace GarteTo.Charts.Windows.Forms
 			float side = Side(labels.Dock) * outward;
 			// They stand off the axis by their distance, as label sets that stand apart do.
 			float off = (float)labels.Distance / Unit * (scale.Horizontal ? 1 : -1);
+			bool turned = Turned(labels.TextAngle);
 			using (Font f = FontOf(labels.Font))
 			{
 				RectangleF area = RectangleF.Empty;
@@ -1336,7 +1337,6 @@ namespace GarteTo.Charts.Windows.Forms
 					double v = item.Value.Kind != SmartValueKind.Value ? Resolve(item.Value, scale.Min, scale.Max, scale.Min + (scale.Max - scale.Min) * i / Math.Max(1, labels.Labels.Count - 1))
 						: scale.Discrete ? item.Value.Value + 0.5 : item.Value.Value;
 					// Far alignment ends the text at its value, Near starts it there.
-					bool turned = Turned(labels.TextAngle);
 					float half = (scale.Horizontal != turned ? size.Width : size.Height) / 2 * Math.Sign(scale.End - scale.Start);
 					float along = scale.Map(v) + (labels.TextAlignment == Placement.Far ? -half : labels.TextAlignment == Placement.Near ? half : 0);
 					RectangleF r = DrawText(item.Text ?? "", f, ColorOf(labels.Colorizer, null, (v - scale.Min) / (scale.Max - scale.Min)), Off(scale, along, cross, off + side * (extent + (float)labels.Padding / Unit)), labels.TextAngle);
