@@ -242,6 +242,9 @@ namespace Tests
 			F<RadioButton>(sample, "yScaleRadioButton").Checked = true;
 			ScaleLabels labels = Get<ScaleLabels>(sample, "ScaleLabelsY");
 			F<ComboBox>(sample, "maxLimitComboBox").Text = "50%";
+			// A number is typed one key at a time: its decimal point stays in the box.
+			F<ComboBox>(sample, "minLimitComboBox").Text = "2.";
+			Assert.Equal("2.", F<ComboBox>(sample, "minLimitComboBox").Text);
 			F<NumericUpDown>(sample, "divisionsNumericUpDown").Value = 7;
 			F<CheckBox>(sample, "useRoundValuesCheckBox").Checked = !labels.UseRoundValues;
 			Assert.Equal(new SmartValue(SmartValueKind.Percent, 50), labels.MaxLimit);

@@ -490,6 +490,7 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
 			ScaleLabels labels = GetScaleLabels();
 			if (labels != null && updateChart)
 			{
+				bool failed = false;
 				try
 				{
 					labels.Dock = (ScaleDocking)dockComboBox.Items[dockComboBox.SelectedIndex];
@@ -512,11 +513,13 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
 				catch(Exception ex)
 				{
 					MessageBox.Show(ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					failed = true;
 				}
-				// Runs even after an exception, so the controls show what the labels really hold.
+				// Reload runs even after an exception; the controls are then refilled so they show what the labels really hold.
 				// Assignments before the failing one stay applied; the rest keep their old values.
 				chartViewer1.Reload();
-				UpdateControl();
+				if (failed)
+					UpdateControl();
 			}
 		}
 
