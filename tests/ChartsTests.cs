@@ -760,6 +760,14 @@ namespace Tests
 			Viewer(sample).Reload();
 			using (var drawn = Drawn(sample))
 				Assert.True(Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => Saturated(drawn.GetPixel(x, y)))) > 100);
+
+			// A bar is its process's total processor time in milliseconds.
+			var own = System.Diagnostics.Process.GetCurrentProcess();
+			double before = own.TotalProcessorTime.TotalMilliseconds;
+			Viewer(sample).DataSources.Clear();
+			Viewer(sample).DataSources.Add(new ChartDataSource(new[] { own }, "Proceses"));
+			Viewer(sample).Reload();
+			Assert.InRange(Bound(sample, "Series1").Single().Single().Value, before, own.TotalProcessorTime.TotalMilliseconds);
 		}
 	
 		[Fact]

@@ -73,7 +73,7 @@ namespace GarteTo.Examples.Charts.DataSources
 				"\" UseCultureSettings=\"true\" UseGroupSeparator=\"true\" /></Item></Elements><Values type=" +
 				"\"GarteTo.Charts.SeriesValueCollection\" id=\"19\" /><Bindings type=\"GarteTo.C" +
 				"harts.SeriesBindingCollection\" id=\"20\"><Item type=\"GarteTo.Charts.SeriesBinding\" " +
-				"id=\"21\" PropertyName=\"TotalProcessorTime.Milliseconds\" SeriesValueName=\"Value\" /><Item" +
+				"id=\"21\" PropertyName=\"TotalProcessorTime.TotalMilliseconds\" SeriesValueName=\"Value\" /><Item" +
 				" type=\"GarteTo.Charts.SeriesBinding\" id=\"22\" PropertyName=\"ProcessName\" SeriesVal" +
 				"ueName=\"Argument\" /></Bindings></Item><Item type=\"GarteTo.Charts.Axis\" id=\"7\" IsD" +
 				"iscrete=\"true\" Name=\"AxisX\"><Elements type=\"GarteTo.Instrumentation.Model.Elemen" +
