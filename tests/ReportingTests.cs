@@ -38,9 +38,9 @@ namespace Tests
 			{
 				timer.Tick += delegate
 				{
-					if (DateTime.Now > deadline)
-						foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-							form.Close();
+					// Past the deadline, one form a tick, the newest first, so that a modal loop ends before the form below it closes.
+					if (DateTime.Now > deadline && Application.OpenForms.Count > 0)
+						Application.OpenForms[Application.OpenForms.Count - 1].Close();
 					// Only the newest visible form is acted on, and a form that is not modal only once
 					// every click has returned: closing the main form while a modal loop is still
 					// unwinding ends that loop instead of the program.
@@ -214,8 +214,9 @@ namespace Tests
 		[Fact]
 		public void WizardStopsOnUnreadableSource()
 		{
+			// The designer box is ticked: after the Stop box no designer opens.
 			string message = null;
-			RunWizard(File("bad.rpt", "<Other />"), Path.Combine(dir, "bad.rst"), false,
+			RunWizard(File("bad.rpt", "<Other />"), Path.Combine(dir, "bad.rst"), true,
 				f => f.GetType().Name == "MessageBoxForm" && (message = MessageText(f)) != null && Click(f, "OK"));
 			Assert.Contains("not <Report>", message);
 		}

@@ -152,7 +152,7 @@ namespace CrystalReportsImportWizard{	using System;	using System.Drawing;	using 
 		{
 			RunImport(sourceFileNameTextBox.Text, resultFileNameTextBox.Text);
 
-			if (runDesignerCheckBox.Checked)
+			if (runDesignerCheckBox.Checked && importSucceeded)
 				RunDesigner(resultFileNameTextBox.Text);
 		}
 
@@ -166,17 +166,21 @@ namespace CrystalReportsImportWizard{	using System;	using System.Drawing;	using 
 			}
 		}
 
+		private bool importSucceeded;
+
 		/// <summary>
 		/// Only IO and load/save errors are caught and shown here. Any other exception reaches the
 		/// click handler.
 		/// </summary>
 		private void RunImport(string sourceFileName, string resultFileName)
 		{
+			importSucceeded = false;
 			try
 			{
 				CrystalReportImporter importer = new CrystalReportImporter(sourceFileName, resultFileName);
 
 				importer.Import();
+				importSucceeded = true;
 
 				// Reached only when Import threw nothing, so the data source list never appears
 				// after a failed conversion.
