@@ -52,7 +52,7 @@ namespace ReportDesigner
             // With no usable path the designer opens without a document.
             if(templatePath.Length!=0 && System.IO.File.Exists(templatePath))
             {
-                using(System.IO.FileStream streamFrom=new System.IO.FileStream(templatePath,System.IO.FileMode.Open))
+                using(System.IO.FileStream streamFrom=new System.IO.FileStream(templatePath,System.IO.FileMode.Open,System.IO.FileAccess.Read))
                 {
                     Stream uploadStream=streamFrom;
 
