@@ -99,8 +99,13 @@ namespace Tests
     [Fact]
     public void InstallCopiesLibrariesAndRegistersThemInTheConfig()
     {
+      // A sample's bin folder already holds an older copy of a library.
+      string older = Path.Combine(root, "suite", "Samples", "Report Sharp-Shooter", "CSharp", "WebDemo", "Bin", "GarteTo.Charts.dll");
+      Directory.CreateDirectory(Path.GetDirectoryName(older));
+      File.WriteAllText(older, "older");
       Run("i");
 
+      Assert.Equal(File.ReadAllBytes(Path.Combine(root, "suite", "Bin", "GarteTo.Charts.dll")), File.ReadAllBytes(older));
       Assert.Equal(16, Copies("Report Sharp-Shooter/CSharp/WebDemo/Bin").Length);
       Assert.Equal(16, Copies("Report Sharp-Shooter/VisualBasic/WebPublishVB/bin").Length);
       Assert.Equal(7, Copies("Instrumentation ModelKit/VisualBasic/WebDemo/bin").Length);
@@ -134,6 +139,7 @@ namespace Tests
       Assert.Contains("[IIS://localhost/W3SVC/1/Root/GarteToRSSWebPublishVB] IIsWebVirtualDir", metabase);
       Assert.Contains("Path=" + Path.Combine(Path.Combine(root, "suite") + "/", @"Samples\Report Sharp-Shooter\VisualBasic\WebPublishVB"), metabase);
       Assert.Equal(6, metabase.Split('\n').Count(l => l.StartsWith("AppIsolated=")));
+      Assert.Equal(6, metabase.Split('\n').Count(l => l.StartsWith("DefaultDoc=Default.htm,")));
 
       Run("r");
       Assert.DoesNotContain("GarteTo", File.ReadAllText(Path.Combine(root, "metabase.txt")));

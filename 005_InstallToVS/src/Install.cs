@@ -252,7 +252,7 @@ namespace InstallToVS
 				addedDirectory.Properties["AuthNTLM"][0] = true;
 				addedDirectory.Properties["EnableDefaultDoc"][0] = true;
 				addedDirectory.Properties["EnableDirBrowsing"][0] = browse;
-				addedDirectory.Properties["DefaultDoc"][0] = true;
+				addedDirectory.Properties["DefaultDoc"][0] = parent.Properties["DefaultDoc"].Value;
 				addedDirectory.Properties["Path"][0] = path;
 				// The script maps are committed here, before the other properties, because
 				// SetAspNet20Version calls CommitChanges on the entry itself.
@@ -554,9 +554,9 @@ namespace InstallToVS
 					{
 						string srcFile = Path.Combine(sourcePath, libraries);
 						string targetFile = Path.Combine(path, libraries);
-						// File.Copy does not overwrite, so an existing target throws. The
-						// remaining files for that folder are then skipped and only logged.
-						File.Copy(srcFile, targetFile);
+						// File.Copy overwrites an existing target, so a reinstall replaces older
+						// libraries.
+						File.Copy(srcFile, targetFile, true);
 					}
 				}
 				catch(Exception e)

@@ -32,6 +32,9 @@ namespace System.DirectoryServices
           foreach (KeyValuePair<string, List<object>> p in stored.Properties)
             properties[p.Key].AddRange(p.Value.ToArray());
         }
+        else if (Name == "Root")
+          // A site's root that the file does not hold stands as IIS sets it up, with its default documents.
+          properties["DefaultDoc"].Add("Default.htm,Default.asp,index.htm,Default.aspx");
       }
     }
 
