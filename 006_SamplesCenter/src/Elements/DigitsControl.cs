@@ -196,7 +196,7 @@ namespace SamplesCenter.Elements
 			//
 			// timer1
 			//
-			this.timer1.Enabled = true;
+			this.timer1.Enabled = false;
 			this.timer1.Interval = 1000;
 			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			//
@@ -228,6 +228,7 @@ namespace SamplesCenter.Elements
 			// Shows the time at once; otherwise the clock keeps its placeholder text until the
 			// first tick, one second later.
 			timer1_Tick( this, new EventArgs() );
+			timer1.Enabled = true;
 		}
 
 		private void propertyGrid1_FilterProperty_1(object sender, SamplesCenter.Common.FilterPropertyEvantArgs e)
