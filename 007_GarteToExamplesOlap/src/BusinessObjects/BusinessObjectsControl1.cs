@@ -185,6 +185,7 @@ namespace GarteTo.Examples.Olap.BusinessObjects
 			{
 				this.pathTextBox.Text = this.folderBrowserDialog1.SelectedPath;
 				this.filesDataCube.DataSource = (new DirectoryInfo(this.pathTextBox.Text)).GetFiles();
+				this.filesDataCube.RaiseDataCubeChanged();
 				// Recalculate so the totals reflect the newly chosen folder.
 				this.dataCubeGrid1.Recalculate();
 			}
