@@ -53,6 +53,7 @@ namespace SamplesCenter.Instruments
 
 			// Set the hands once on load so they are right before the first timer tick.
 			SetTime();
+			timer1.Enabled = true;
 		}
 
 		private void SetTime()

@@ -135,7 +135,7 @@ namespace SamplesCenter.Instruments
 			// 
 			// timer1
 			// 
-			this.timer1.Enabled = true;
+			this.timer1.Enabled = false;
 			this.timer1.Interval = 1000;
 			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			// 
