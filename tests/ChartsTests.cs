@@ -242,6 +242,9 @@ namespace Tests
 			F<RadioButton>(sample, "yScaleRadioButton").Checked = true;
 			ScaleLabels labels = Get<ScaleLabels>(sample, "ScaleLabelsY");
 			F<ComboBox>(sample, "maxLimitComboBox").Text = "50%";
+			// A number is typed one key at a time: its decimal point stays in the box.
+			F<ComboBox>(sample, "minLimitComboBox").Text = "2.";
+			Assert.Equal("2.", F<ComboBox>(sample, "minLimitComboBox").Text);
 			F<NumericUpDown>(sample, "divisionsNumericUpDown").Value = 7;
 			F<CheckBox>(sample, "useRoundValuesCheckBox").Checked = !labels.UseRoundValues;
 			Assert.Equal(new SmartValue(SmartValueKind.Percent, 50), labels.MaxLimit);
@@ -757,6 +760,14 @@ namespace Tests
 			Viewer(sample).Reload();
 			using (var drawn = Drawn(sample))
 				Assert.True(Enumerable.Range(0, drawn.Width).Sum(x => Enumerable.Range(0, drawn.Height).Count(y => Saturated(drawn.GetPixel(x, y)))) > 100);
+
+			// A bar is its process's total processor time in milliseconds.
+			var own = System.Diagnostics.Process.GetCurrentProcess();
+			double before = own.TotalProcessorTime.TotalMilliseconds;
+			Viewer(sample).DataSources.Clear();
+			Viewer(sample).DataSources.Add(new ChartDataSource(new[] { own }, "Proceses"));
+			Viewer(sample).Reload();
+			Assert.InRange(Bound(sample, "Series1").Single().Single().Value, before, own.TotalProcessorTime.TotalMilliseconds);
 		}
 	
 		[Fact]
