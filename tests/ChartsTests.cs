@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>The chart samples browser (001): each sample as the browser creates it, acted on through its controls.</summary>
+	/// <summary>The chart samples browser (GarteToExamplesCharts): each sample as the browser creates it, acted on through its controls.</summary>
 	public class ChartsTests : IDisposable
 	{
 		/// <summary>The forms a test opened, closed after it (their samples' timers stop with them).</summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-  /// <summary>The installer (005, with 002) run through its own Main on a temporary tree.</summary>
+  /// <summary>The installer (InstallToVS, with CreateToolBox) run through its own Main on a temporary tree.</summary>
   public class InstallerTests : IDisposable, IClassFixture<InstallerTests.LibrariesFolder>
   {
     static readonly string[] Libraries = {

@@ -18,7 +18,7 @@ using Rectangle = System.Drawing.Rectangle;
 
 namespace Tests
 {
-	/// <summary>The Instrumentation samples (006) as the browser creates them.</summary>
+	/// <summary>The Instrumentation samples (SamplesCenter) as the browser creates them.</summary>
 	public class InstrumentsTests
 	{
 		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
