@@ -620,21 +620,21 @@ namespace SamplesCenter
                         this.Cursor = Cursors.Default;
 
                         // Get Old Control
-                        Control oldСontrol = null;
+                        Control oldControl = null;
                         // Empty only before the first demo is hosted.
                         if (hostPanel.Controls.Count != 0)
                         {
-                            oldСontrol = hostPanel.Controls[0];
+                            oldControl = hostPanel.Controls[0];
                         }
 
                         // Change controls
-                        if (oldСontrol != newControl)
+                        if (oldControl != newControl)
                         {
-                            if (oldСontrol != null)
+                            if (oldControl != null)
                             {
                                 // Remove detaches the old demo from the panel but does not dispose
                                 // it.
-                                hostPanel.Controls.Remove(oldСontrol);
+                                hostPanel.Controls.Remove(oldControl);
                             }
 
                             if (newControl != null)

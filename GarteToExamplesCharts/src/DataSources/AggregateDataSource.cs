@@ -344,7 +344,7 @@ namespace GarteTo.Examples.Charts.DataSources
 			chartViewer1.DataSources.Add(new ChartDataSource(dataTable1, "Table"));
 			// The rows added before the source was registered raised RowChanged while no source
 			// was attached, so the chart is reset once here.
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
 		#region Data source update
@@ -353,7 +353,7 @@ namespace GarteTo.Examples.Charts.DataSources
 		/// </summary>
 		private void dataTable1_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
 		{
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
 		/// <summary>
@@ -362,10 +362,10 @@ namespace GarteTo.Examples.Charts.DataSources
 		/// </summary>
 		private void dataTable1_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
 		{
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
-		private void ResetСhartDataSources()
+		private void ResetChartDataSources()
 		{
 			Chart chart = chartViewer1.Chart;
 			// Chart may be null before a definition is loaded; nothing is reset then.

@@ -303,22 +303,22 @@ namespace GarteTo.Examples.Charts.DataSources
 
             // This reset covers all the rows added above, since those were added before this data
             // source was registered.
-            ResetСhartDataSources();
+            ResetChartDataSources();
 		}
 
 		private void dataTable1_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
 		{
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
 		private void dataTable1_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
 		{
 			// Deleting a row raises RowDeleted rather than RowChanged, so the chart needs this
 			// handler too.
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
-		private void ResetСhartDataSources()
+		private void ResetChartDataSources()
 		{
 			Chart chart = chartViewer1.Chart;
 			// Chart can be null, so the reset is skipped when there is no chart.

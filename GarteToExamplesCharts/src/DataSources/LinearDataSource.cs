@@ -189,7 +189,7 @@ namespace GarteTo.Examples.Charts.DataSources
             chartViewer1.RunDesigner();
         }
 
-        private void ResetСhartDataSources()
+        private void ResetChartDataSources()
         {
             GarteTo.Charts.Chart chart = chartViewer1.Chart;
             // The chart can be null, and then there is nothing to refresh.
@@ -218,7 +218,7 @@ namespace GarteTo.Examples.Charts.DataSources
             // the series loses its data.
             chartViewer1.DataSources.Add (new ChartDataSource(dataTable1, "Table"));
 
-            ResetСhartDataSources();
+            ResetChartDataSources();
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace GarteTo.Examples.Charts.DataSources
         /// </summary>
         private void dataTable1_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
         {
-            ResetСhartDataSources();
+            ResetChartDataSources();
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace GarteTo.Examples.Charts.DataSources
         /// </summary>
         private void dataTable1_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
         {
-            ResetСhartDataSources();
+            ResetChartDataSources();
         }
     }
 }

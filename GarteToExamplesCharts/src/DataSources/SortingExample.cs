@@ -369,7 +369,7 @@ namespace GarteTo.Examples.Charts.DataSources
 			chartViewer1.DataSources.Add(new GarteTo.Charts.Windows.Forms.ChartDataSource(dataTable1, "Table"));
 			
 			// Rebinds after the rows are added so the chart reads them.
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
 		private GarteTo.Charts.Series GetSeries()
@@ -407,10 +407,10 @@ namespace GarteTo.Examples.Charts.DataSources
 
 		private void dataTable1_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
 		{
-			ResetСhartDataSources();
+			ResetChartDataSources();
 		}
 
-		private void ResetСhartDataSources()
+		private void ResetChartDataSources()
 		{
 			// Получаем диаграмму.
 			GarteTo.Charts.Chart chart = chartViewer1.Chart;
