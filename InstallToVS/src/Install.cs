@@ -335,10 +335,10 @@ namespace InstallToVS
 					if(element != null)
 					{
 						string assemblyAttr = element.GetAttribute("assembly");
-						string[] strings = assemblyAttr.Split(',');
+						string[] assemblyAttrParts = assemblyAttr.Split(',');
 						// Matching is by simple name only, the text before the first comma, so an
 						// entry for any version or key of the same assembly is removed.
-						if(strings[0] == assemblyName.Split(',')[0])
+						if(assemblyAttrParts[0] == assemblyName.Split(',')[0])
 						{
 							node.RemoveChild(element);
 						}
@@ -550,10 +550,10 @@ namespace InstallToVS
 					}
 
 					string[] fileNames = (string[])dirToLibrariesHashtable[dirName];
-					foreach(string libraries in fileNames)
+					foreach(string fileName in fileNames)
 					{
-						string srcFile = Path.Combine(sourcePath, libraries);
-						string targetFile = Path.Combine(path, libraries);
+						string srcFile = Path.Combine(sourcePath, fileName);
+						string targetFile = Path.Combine(path, fileName);
 						// File.Copy overwrites an existing target, so a reinstall replaces older
 						// libraries.
 						File.Copy(srcFile, targetFile, true);
@@ -575,9 +575,9 @@ namespace InstallToVS
 				string path = Path.Combine(targetDirectory, dirName);
 
 				string[] fileNames = (string[])dirToLibrariesHashtable[dirName];
-				foreach(string libraries in fileNames)
+				foreach(string fileName in fileNames)
 				{
-					string targetFile = Path.Combine(path, libraries);
+					string targetFile = Path.Combine(path, fileName);
 					// Missing files are skipped silently, so uninstall can run after a partial
 					// install. Folders are never removed.
 					if(File.Exists(targetFile))

@@ -263,10 +263,10 @@ namespace SamplesCenter
         /// </summary>
         private void InitTreeView()
         {
-            TreeNode applicationNode = new TreeNode();
-            applicationNode.Text = "Instruments";
+            TreeNode instrumentsNode = new TreeNode();
+            instrumentsNode.Text = "Instruments";
             // A group node with no sample type and an empty description.
-            applicationNode.Tag = new NodeTag(null, "");
+            instrumentsNode.Tag = new NodeTag(null, "");
 
             TreeNode sliderNode = new TreeNode();
             sliderNode.Text = "Slider";
@@ -310,23 +310,23 @@ namespace SamplesCenter
             compassNode.Text = "Compass";
             compassNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.CompassControl), "This example demonstrates how to create Compass instruments with the help of Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
-            TreeNode numericControl = new TreeNode();
-            numericControl.Text = "Numeric control";
-            numericControl.Tag = new NodeTag(typeof(SamplesCenter.Instruments.NumericControl), "This example demonstrates how to display numeric values using Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
+            TreeNode numericNode = new TreeNode();
+            numericNode.Text = "Numeric control";
+            numericNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.NumericControl), "This example demonstrates how to display numeric values using Instrumentation ModelKit. To see and edit instrument constituents you should run the instrument designer.");
 
-            TreeNode nonstandartInstrument = new TreeNode();
-            nonstandartInstrument.Text = "Non-standart control";
-            nonstandartInstrument.Tag = new NodeTag(typeof(SamplesCenter.Instruments.NonStandartControl), "This example demonstrates the creation of various non-standard instruments using Instrumentation ModelKit.");
+            TreeNode nonstandartNode = new TreeNode();
+            nonstandartNode.Text = "Non-standart control";
+            nonstandartNode.Tag = new NodeTag(typeof(SamplesCenter.Instruments.NonStandartControl), "This example demonstrates the creation of various non-standard instruments using Instrumentation ModelKit.");
 
             // Array order is display order under the group.
-            applicationNode.Nodes.AddRange(
+            instrumentsNode.Nodes.AddRange(
                 new TreeNode[] { sliderNode, levelNode, 
                                   gaugeNode, dialNode, 
                                   meterNode, tankNode, 
                                   thermometerNode, switchNode,
-                                  clockNode, compassNode, numericControl , nonstandartInstrument });
+                                  clockNode, compassNode, numericNode , nonstandartNode });
             // Expand is called on each group so the whole tree starts fully open.
-            applicationNode.Expand();
+            instrumentsNode.Expand();
 
             // Select first sample
             elementsTreeView.SelectedNode = sliderNode;
@@ -572,7 +572,7 @@ namespace SamplesCenter
             integrationNode.Expand();
 
             // Root tree
-            elementsTreeView.Nodes.AddRange(new TreeNode[] { applicationNode, elementsNode, functionalityNode, integrationNode });
+            elementsTreeView.Nodes.AddRange(new TreeNode[] { instrumentsNode, elementsNode, functionalityNode, integrationNode });
         }
 
         /// <summary>

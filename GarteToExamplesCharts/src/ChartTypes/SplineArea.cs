@@ -171,11 +171,11 @@ namespace GarteTo.Examples.Charts.ChartTypes
 		private IEnumerable	GetData()
 		{
 			ArrayList lst = new ArrayList();
-			double[] dV = new double[] {4,6,11,6.6,8.5,4.4,6,7.5,8.5} ;
+			double[] values = new double[] {4,6,11,6.6,8.5,4.4,6,7.5,8.5} ;
 
 			// Each value's index becomes its X position, e.g. 11 plots at X = 2.
-			for (int i = 0; i < dV.Length ; i++)
-				lst.Add(new Point(i, dV[i]));
+			for (int i = 0; i < values.Length ; i++)
+				lst.Add(new Point(i, values[i]));
 
 			return lst;
 		}

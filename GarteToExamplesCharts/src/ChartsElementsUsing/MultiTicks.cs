@@ -216,11 +216,11 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
 		{
 			ArrayList result = new ArrayList();
 
-			double[] lo = 
+			double[] values = 
 				{ 8, 11, 11, 7, 3, 2, 1.5, 0, -3, -7, -3, -6, 0, 3 };
 
-			for (int i = 0; i < lo.Length; i++)
-				result.Add(new Point(i, lo[i]));
+			for (int i = 0; i < values.Length; i++)
+				result.Add(new Point(i, values[i]));
 
 			return result;
 		}

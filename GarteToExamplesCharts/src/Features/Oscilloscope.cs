@@ -245,8 +245,8 @@ namespace GarteTo.Examples.Charts.Features
             // The envelope |50·sin(πc/400)| modulates a fast sine, and the result is offset by 50,
             // so values stay within 0..100, the Y axis range. With c = 0 or c = 200, the result is
             // 50.
-            double value1 = Math.Abs(max / 2 * Math.Sin(counter * Math.PI / period));
-            return value1 * Math.Sin(counter * 30 * Math.PI / period) + max / 2;
+            double envelope = Math.Abs(max / 2 * Math.Sin(counter * Math.PI / period));
+            return envelope * Math.Sin(counter * 30 * Math.PI / period) + max / 2;
         }
 
         /// <summary>
