@@ -180,8 +180,7 @@ namespace GarteTo.Charts
 					point.Argument = autoArgument ? (object)(double)(part.Points.Count) : null;
 					foreach (SeriesBinding binding in Bindings)
 					{
-						object result = Exp.Parse(binding.PropertyName).Evaluate(item);
-						Set(point, binding.SeriesValueName, result);
+						Set(point, binding.SeriesValueName, Exp.Parse(binding.PropertyName).Evaluate(item));
 					}
 					SortKey key = new SortKey(point, index++);
 					if (!string.IsNullOrEmpty(Sort))

@@ -55,8 +55,7 @@ namespace GarteTo.Instrumentation
             path.Transform(toPixels);
             if (fill != null)
             {
-               RectangleF b = path.GetBounds();
-               using (Brush brush = fill.CreateBrush(b))
+               using (Brush brush = fill.CreateBrush(path.GetBounds()))
                   if (brush != null)
                      graphics.FillPath(brush, path);
             }

@@ -167,8 +167,7 @@ namespace GarteTo.Olap
 			set
 			{
 				layout = value;
-				byte[] text = Encoding.Unicode.GetBytes(value);
-				settings = (DataCubeSettings)XSerializationManager.Read(new MemoryStream(text));
+				settings = (DataCubeSettings)XSerializationManager.Read(new MemoryStream(Encoding.Unicode.GetBytes(value)));
 				calculated = false;
 			}
 		}

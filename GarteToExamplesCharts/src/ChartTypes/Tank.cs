@@ -163,9 +163,9 @@ namespace GarteTo.Examples.Charts.ChartTypes
 		private IEnumerable GetDataForSeries2()
 		{
 			ArrayList array = new ArrayList();
-			double[] x = new double[]{6, 4, 3, 6, (float)7.5, 9};
-			for (int i = 0; i < x.Length; i++)
-				array.Add(new Point(i, x[i]));
+			double[] values = new double[]{6, 4, 3, 6, 7.5, 9};
+			for (int i = 0; i < values.Length; i++)
+				array.Add(new Point(i, values[i]));
 			return array;
 		}
 

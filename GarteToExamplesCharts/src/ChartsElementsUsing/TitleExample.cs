@@ -320,8 +320,7 @@ namespace GarteTo.Examples.Charts.ChartsElementsUsing
 
         private void FillAlignmentComboBox()
         {
-            Array values = Enum.GetValues(typeof(StringAlignment));
-            foreach (object alignment in values)
+            foreach (object alignment in Enum.GetValues(typeof(StringAlignment)))
                 alignmentComboBox.Items.Add(alignment);
             // Fires the handler, so the title is set to Center on load.
             alignmentComboBox.SelectedItem = StringAlignment.Center;

@@ -257,8 +257,7 @@ namespace GarteTo.Examples.Charts.Features
         {
             // Cosine with a period of 80 ticks, scaled and offset into 0..100. With c = 0 the
             // value is 100, and with c = 40 it is 0.
-            double value1 = max * Math.Cos(counter * 10 * Math.PI / period) / 2 + max / 2;
-            return value1;
+            return max * Math.Cos(counter * 10 * Math.PI / period) / 2 + max / 2;
         }
 
         #region Compute, Notification, Connection Events

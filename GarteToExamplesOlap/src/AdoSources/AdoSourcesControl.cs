@@ -452,8 +452,7 @@ namespace GarteTo.Examples.Olap.AdoSources
 			if(dataCubeslistBox.SelectedIndex >= 0)
 			{
 				// Every item is a NamedValue added by InitSources.
-				DataCube dataCube = (dataCubeslistBox.Items[dataCubeslistBox.SelectedIndex] as NamedValue).Value as DataCube;
-				dataCubeGrid1.Source = dataCube;
+				dataCubeGrid1.Source = (dataCubeslistBox.Items[dataCubeslistBox.SelectedIndex] as NamedValue).Value as DataCube;
 			}
 			else
 			{

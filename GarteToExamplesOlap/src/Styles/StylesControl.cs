@@ -365,9 +365,7 @@ namespace GarteTo.Examples.Olap.Styles
 
         private void InitStyles()
         {
-            GarteTo.Olap.StyleSheet[] styles = GarteTo.Olap.StyleSheet.GetStyles();
-
-            foreach (StyleSheet style in styles)
+            foreach (StyleSheet style in GarteTo.Olap.StyleSheet.GetStyles())
             {
                 stylesListBox.Items.Add(new NamedValue(style.Name, style));
             }

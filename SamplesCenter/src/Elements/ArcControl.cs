@@ -180,7 +180,7 @@ namespace SamplesCenter.Elements
             // Runs on Load, after InitializeComponent has built the instrument. "Arc1" must match
             // the arc's Name in indicatorWidget1's InstrumentationStream, or the grid will not
             // show that arc.
-            propertyGrid1.SelectedObject = ((GarteTo.Instrumentation.Model.Element)indicatorWidget1.Instrument).GetByName("Arc1");
+            propertyGrid1.SelectedObject = indicatorWidget1.Instrument.GetByName("Arc1");
         }
 
         private void propertyGrid1_FilterProperty_1(object sender, SamplesCenter.Common.FilterPropertyEvantArgs e)

@@ -352,7 +352,7 @@ namespace SamplesCenter.Elements
             // "Frame1" must match the Frame element's Name in that stream, or the grid gets a
             // different selection.
             propertyGrid1.SelectedObject = 
-                ( (GarteTo.Instrumentation.Model.Element) indicatorWidget1.Instrument ).GetByName("Frame1");
+                indicatorWidget1.Instrument.GetByName("Frame1");
         }
 
         private void propertyGrid1_FilterProperty_1(object sender, SamplesCenter.Common.FilterPropertyEvantArgs e)

@@ -169,7 +169,7 @@ namespace SamplesCenter.Elements
 
         private void GearControl_Load(object sender, System.EventArgs e)
         {
-            this.propertyGrid1.SelectedObject = ((GarteTo.Instrumentation.Model.Element)(this.indicatorWidget1.Instrument)).GetByName("Gear1");
+            this.propertyGrid1.SelectedObject = this.indicatorWidget1.Instrument.GetByName("Gear1");
         }
 
         private void propertyGrid1_FilterProperty_1(object sender, SamplesCenter.Common.FilterPropertyEvantArgs e)

@@ -174,15 +174,13 @@ namespace SamplesCenter.Elements
 		{
 			// Every property is shown except these exact, case-sensitive names. Add a name here to
 			// hide it from the grid.
-			bool include = 
+			e.Include = 
 				(e.PropertyDescriptor.Name!="Name")  &&						// the Name property
 				(e.PropertyDescriptor.Name!="Visible") &&					// the Visible property
 				(e.PropertyDescriptor.Name!="Style") && 					// the Style object
 				(e.PropertyDescriptor.Name!="BreakEventsBubbling") && 		// property of container
 				(e.PropertyDescriptor.Name!="RecalculateAll") && 			// property of container
 				(e.PropertyDescriptor.Name!="Active"); 						// property of container
-
-			e.Include=include;
 		}
 
 		#endregion SpecificPropertyGrid

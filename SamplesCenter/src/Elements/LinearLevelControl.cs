@@ -250,7 +250,7 @@ namespace SamplesCenter.Elements
 			// Runs after InitializeComponent has loaded the instrument stream. The grid edits the
 			// LinearLevel1 element inside indicatorWidget1, the widget beside it, so widget5 in
 			// the Sample box never changes.
-			this.propertyGrid1.SelectedObject = ((GarteTo.Instrumentation.Model.Element)this.indicatorWidget1.Instrument).GetByName("LinearLevel1");
+			this.propertyGrid1.SelectedObject = this.indicatorWidget1.Instrument.GetByName("LinearLevel1");
 
 		}
 

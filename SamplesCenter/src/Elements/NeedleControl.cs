@@ -319,7 +319,7 @@ namespace SamplesCenter.Elements
 		#endregion
 		private void NeedleControl_Load(object sender, System.EventArgs e)
 		{
-			propertyGrid1.SelectedObject = ((Element)indicatorWidget1.Instrument).GetByName("Needle1");
+			propertyGrid1.SelectedObject = indicatorWidget1.Instrument.GetByName("Needle1");
 		}
 
 		/// <summary>

@@ -335,7 +335,7 @@ namespace SamplesCenter.Elements
 		{
 			// "Odometer1" must match the element Name stored in indicatorWidget1's instrument
 			// stream, so the grid edits that odometer directly.
-			propertyGrid1.SelectedObject = ((Element)indicatorWidget1.Instrument).GetByName("Odometer1");
+			propertyGrid1.SelectedObject = indicatorWidget1.Instrument.GetByName("Odometer1");
 		}
 
 		private void propertyGrid1_FilterProperty_1(object sender, SamplesCenter.Common.FilterPropertyEvantArgs e)

@@ -20,11 +20,9 @@ namespace SamplesCenter.Elements
 
         private void PictureSetControl_Load(object sender, EventArgs e)
         {
-            // The instrument is cast to Element to look up the child named "PictureSet1"; renaming
-            // that element in the designer breaks this lookup.
-            GarteTo.Instrumentation.Model.Element pictureSet = ((GarteTo.Instrumentation.Model.Element)(this.indicatorWidget1.Instrument)).GetByName("PictureSet1");
-
-            this.propertyGrid1.SelectedObject = pictureSet;
+            // Looks up the child named "PictureSet1"; renaming that element in the designer breaks
+            // this lookup.
+            this.propertyGrid1.SelectedObject = this.indicatorWidget1.Instrument.GetByName("PictureSet1");
 
         }
 

@@ -346,7 +346,7 @@ namespace SamplesCenter.Elements
 		{
 			// This name must match the element inside indicatorWidget1's InstrumentationStream. If
 			// the element found is not a RangedLevel, the grid gets null and shows nothing.
-			propertyGrid1.SelectedObject = (indicatorWidget1.Instrument as Instrument).GetByName("RangedLevel1") as RangedLevel;
+			propertyGrid1.SelectedObject = indicatorWidget1.Instrument.GetByName("RangedLevel1") as RangedLevel;
 		}
 
 		/// <summary>

@@ -247,7 +247,7 @@ namespace SamplesCenter.Elements
 		{
 			// The name must match an element in indicatorWidget1's stream, not indicatorWidget2's,
 			// so renaming Ticks1 there breaks this lookup.
-			this.propertyGrid1.SelectedObject=((Element)this.indicatorWidget1.Instrument).GetByName("Ticks1");
+			this.propertyGrid1.SelectedObject=this.indicatorWidget1.Instrument.GetByName("Ticks1");
 		}
 
 		private void propertyGrid1_FilterProperty_1(object sender, SamplesCenter.Common.FilterPropertyEvantArgs e)

@@ -339,10 +339,9 @@ namespace SamplesCenter.Functionality
 
 		private void widget11_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			Element element = widget11.GetElementAt(e.X,e.Y);
 			// The grid edits the element object itself, so each change acts on the dial once it
 			// repaints.
-			propertyGrid1.SelectedObject = element;
+			propertyGrid1.SelectedObject = widget11.GetElementAt(e.X,e.Y);
 		}
 
 		private void widget11_MouseLeave(object sender, System.EventArgs e)

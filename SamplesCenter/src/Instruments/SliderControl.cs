@@ -1278,7 +1278,7 @@ namespace SamplesCenter.Instruments
 				designerForm.Instrument = (Instrument)XSerializationManager.Clone(indicatorWidget.Instrument);
 				if (designerForm.ShowDialog() == DialogResult.OK)
 				{
-					indicatorWidget.Instrument = (Instrument)designerForm.Instrument;
+					indicatorWidget.Instrument = designerForm.Instrument;
 				}
 			}
 		}

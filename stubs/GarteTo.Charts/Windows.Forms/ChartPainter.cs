@@ -155,8 +155,7 @@ namespace GarteTo.Charts.Windows.Forms
 			using (Brush brush = new SolidBrush(color))
 				g.DrawString(text, f, brush, -size.Width / 2, -size.Height / 2);
 			g.Restore(state);
-			bool turned = Turned(angle);
-			SizeF box = turned ? new SizeF(size.Height, size.Width) : size;
+			SizeF box = Turned(angle) ? new SizeF(size.Height, size.Width) : size;
 			return new RectangleF(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height);
 		}
 
@@ -712,8 +711,7 @@ namespace GarteTo.Charts.Windows.Forms
 				Color[] colors = PaletteOf(s, palette);
 				foreach (BoundSeries part in s.Bound)
 				{
-					Color color = colors[colorIndex++ % colors.Length];
-					PaintSeries(s, part, argumentScale, valueScale, color, slots, stackBase);
+					PaintSeries(s, part, argumentScale, valueScale, colors[colorIndex++ % colors.Length], slots, stackBase);
 				}
 			}
 			// Value labels over all series.
