@@ -17,7 +17,7 @@ namespace GarteTo.Charts.Windows.Forms
 	internal class ChartPainter
 	{
 		/// <summary>Stream units per pixel.</summary>
-		private const float Unit = 3.125f;
+		private const float Unit = GarteTo.Instrumentation.Painter.UnitsPerPixel;
 
 		private ArrayList hits = new ArrayList();
 		private Graphics g;

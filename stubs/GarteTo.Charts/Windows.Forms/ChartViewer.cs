@@ -14,6 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using GarteTo.Framework.Serialization;
+using GarteTo.Instrumentation;
 using GarteTo.Instrumentation.Model;
 using Rectangle = System.Drawing.Rectangle;
 
@@ -149,7 +150,7 @@ namespace GarteTo.Charts.Windows.Forms
 			{
 				Element element = composite.Elements[i];
 				Element hit = element is ChartArea || element is Axis ? InstrumentElementAt(element, x, y)
-					: ChartPainter.IsChartElement(element) ? null : element.HitTest(new PointF(x * 3.125f, y * 3.125f));
+					: ChartPainter.IsChartElement(element) ? null : element.HitTest(new PointF(x * Painter.UnitsPerPixel, y * Painter.UnitsPerPixel));
 				if (hit != null)
 					return hit;
 			}
@@ -175,7 +176,7 @@ namespace GarteTo.Charts.Windows.Forms
 		{
 			base.OnMouseMove(e);
 			if (pressed != null)
-				pressed.MoveTo(new GarteTo.Framework.Drawing.Vector(e.X * 3.125, e.Y * 3.125));
+				pressed.MoveTo(new GarteTo.Framework.Drawing.Vector(e.X * Painter.UnitsPerPixel, e.Y * Painter.UnitsPerPixel));
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)

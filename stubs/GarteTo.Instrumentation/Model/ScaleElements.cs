@@ -123,7 +123,7 @@ namespace GarteTo.Instrumentation.Model
       {
          SimpleStroke stroke = Either(PaintStroke, Stroke) as SimpleStroke;
          Color color = stroke != null ? stroke.Color : Color.Black;
-         double width = stroke != null ? stroke.Width * 3.125 : 3.125;
+         double width = stroke != null ? stroke.Width * Painter.UnitsPerPixel : Painter.UnitsPerPixel;
          IList<double> values = Values(Divisions, new SmartValue(), new SmartValue());
          for (int i = 0; i < values.Count; i++)
          {
