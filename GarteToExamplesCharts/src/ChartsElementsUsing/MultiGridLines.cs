@@ -77,8 +77,7 @@ public class MultiGridLines : GarteTo.Examples.Charts.BaseUserControl
 		double[] arr = new double[] { 8, 11, 11, 7, 3, 2, 1.5, 0, -3, -7, -6, -1, 0, 3};
 		for(int i = 0; i < arr.Length; i++)
 		{
-			// System.Drawing.Point holds integers, so a fractional value such as 1.5 is rounded
-			// before plotting; X is the index 0..13.
+			// X is the index 0..13; Y is the value as given, fractions such as 1.5 included.
 			list.Add(new Point(i, arr[i]));
 		}
 		return list;
