@@ -27,9 +27,9 @@ namespace Tests
 				Directory.Delete(dir, true);
 		}
 
-		/// <summary>Runs the program; a timer on its thread lets the steps act in turn on the open (modal) forms.</summary>
 		static int pendingClicks;
 
+		/// <summary>Runs the program; a timer on its thread lets the steps act in turn on the open (modal) forms.</summary>
 		static void Run(Action program, params Func<Form, bool>[] steps)
 		{
 			Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);

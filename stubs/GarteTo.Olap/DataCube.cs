@@ -97,7 +97,6 @@ namespace GarteTo.Olap
 
 	public delegate void CellEventHandler(object sender, CellEventArgs e);
 
-	/// <summary>Lets a handler choose another style for a cell as it is drawn.</summary>
 	/// <summary>Lets a handler choose another style for a cell as it is drawn, or draw it itself
 	/// (Handled) on Graphics within Bounds.</summary>
 	public class DrawCellEventArgs : CellEventArgs
